@@ -501,7 +501,7 @@ namespace SelraRex
         {
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Title = "Save Current Generated Code";
-            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataViewManager, "PICDB.Model"].Current.ToString();
+            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataSet.Tables["PICDB"], "Model"].Current.ToString();
             saveFile.DefaultExt = "*.txt";
             saveFile.Filter = "Text Files|*.txt|Header Files|*.h|Source Files|*.c|All Files|*.*";
             if (saveFile.ShowDialog() == DialogResult.OK && saveFile.FileName.Length > 0)
@@ -531,7 +531,7 @@ namespace SelraRex
         {
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.Title = "Save All Generated Code";
-            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataViewManager, "PICDB.Model"].Current.ToString();
+            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataSet.Tables["PICDB"], "Model"].Current.ToString();
             saveFile.DefaultExt = "*.txt";
             saveFile.Filter = "Text Files|*.txt|Header Files|*.h|Source Files|*.c|All Files|*.*";
             if (saveFile.ShowDialog() == DialogResult.OK && saveFile.FileName.Length > 0)
@@ -998,7 +998,7 @@ namespace SelraRex
         {
             string dataSheetID = dbModelsDatasheet.dbDataSet.Tables["PICDATASHEET"].Rows[comboBoxSelectModel.SelectedIndex]["datasheetID"].ToString();
             SaveFileDialog saveFile = new SaveFileDialog();
-            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataViewManager, "PICDB.Model"].Current.ToString();
+            saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataSet.Tables["PICDB"], "Model"].Current.ToString();
             saveFile.Title = "Save " + saveFile.FileName.ToString() + " Datasheet";
             saveFile.DefaultExt = "*.txt";
             saveFile.Filter = "PDF Files|*.pdf|All Files|*.*";
@@ -1184,9 +1184,9 @@ namespace SelraRex
             dbModelsDatasheet.DBGetConnectedToDatabase("PICDATASHEET","BASE.dll");
             dbFamilyID.DBGetConnectedToDatabase("PICDB","DBV.dll");
             
-            comboBoxSelectModel.DisplayMember = "PICDB.Model";
-            comboBoxSelectModel.ValueMember = "PICDB.Model";
-            comboBoxSelectModel.DataSource = dbFamilyID.dbDataViewManager;
+            comboBoxSelectModel.DisplayMember = "Model";
+            comboBoxSelectModel.ValueMember = "Model";
+            comboBoxSelectModel.DataSource = dbFamilyID.dbDataSet.Tables["PICDB"];
 
 
             // listModels mirrors the combo box order, so an index found by the search box is a

@@ -30,7 +30,7 @@ namespace SelraRex
                 string[] tmpClasses = null;
                 // ModuleClasses of the row currently bound to the model combo box is a
                 // comma-separated list of class names.
-                classString = MainForm.SP.comboBoxSelectModel.BindingContext[MainForm.SP.dbFamilyID.dbDataViewManager, "PICDB.ModuleClasses"].Current.ToString();
+                classString = MainForm.SP.comboBoxSelectModel.BindingContext[MainForm.SP.dbFamilyID.dbDataSet.Tables["PICDB"], "ModuleClasses"].Current.ToString();
                 tmpClasses = System.Text.RegularExpressions.Regex.Split(classString, ",");
                 string tempItemName = listBoxSelectModule.SelectedItem.ToString();
                 // The panel is emptied first, so it stays empty when no class matches. The text

@@ -89,6 +89,9 @@ namespace SelraRex
 	        // A background thread does not keep the process alive if the splash is never closed.
 	        _splashThread.IsBackground = true;
 	        _splashThread.Start();
+	        // CloseSplash needs the form and its handle, so wait until the splash is up.
+	        while (_splashForm == null || !_splashForm.IsHandleCreated)
+	            Thread.Sleep(10);
 	    }
 
 	    private static void DoShowSplash()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SelraRex;
@@ -19,6 +20,10 @@ namespace Diviner.Tests
         static readonly object starting = new object();
         public static readonly List<string> Messages = new List<string>();
         public static DialogResult Answer = DialogResult.OK;
+        /// <summary>The file name typed into the next save dialog, which is then accepted.</summary>
+        public static string SaveAs;
+        /// <summary>The vendor's site stand-in (stubs/site/serve.py) is reached through this proxy.</summary>
+        public const int SitePort = 18080;
         static System.Windows.Forms.Timer answering;
 
         public static MainForm Main
@@ -33,6 +38,7 @@ namespace Diviner.Tests
         static void Start()
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            Environment.SetEnvironmentVariable("http_proxy", "http://127.0.0.1:" + SitePort);
             var ready = new ManualResetEventSlim();
             Exception failure = null;
             var ui = new Thread(() =>
@@ -60,10 +66,19 @@ namespace Diviner.Tests
 
         static void AnswerDialogs(object sender, EventArgs e)
         {
+            const BindingFlags hidden = BindingFlags.NonPublic | BindingFlags.Instance;
             foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
             {
+                var owner = f.GetType().GetField("owner", hidden);
+                var dialog = owner == null ? null : owner.GetValue(f) as FileDialog;
+                if (dialog != null && SaveAs != null)
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", hidden).GetValue(dialog)).Text = SaveAs;
+                    SaveAs = null;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", hidden).GetValue(dialog)).PerformClick();
+                }
                 if (f.GetType().Name != "MessageBoxForm") continue;
-                var text = f.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                var text = f.GetType().GetField("msgbox_text", hidden);
                 Messages.Add(text != null ? (string)text.GetValue(f) : f.Text);
                 f.DialogResult = Answer;
             }

@@ -52,10 +52,10 @@ namespace Diviner.Tests
                     answering = new System.Windows.Forms.Timer { Interval = 50 };
                     answering.Tick += AnswerDialogs;
                     answering.Start();
+                    main.Shown += delegate { ready.Set(); };
                 }
-                catch (Exception e) { failure = e; }
-                ready.Set();
-                if (main != null) Application.Run(main);
+                catch (Exception e) { failure = e; ready.Set(); }
+                if (failure == null) Application.Run(main);
             });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;

@@ -40,10 +40,10 @@ namespace SelraRex
         }
 
         /// <summary>
-        /// Keys are built from bool.ToString(), so a key reads like "False_True" (DC2B1 first, then
-        /// DC2B0). Lookups must build their key the same way, or they will never match.
+        /// Keys are built from bool.ToString(), so a key reads like "False_True" (DC4B1 first, then
+        /// DC4B0). Lookups must build their key the same way, or they will never match.
         /// </summary>
-        public Dictionary<string, string> CCP4CON_DC2B1_DC2B0 = new Dictionary<string, string>()
+        public Dictionary<string, string> CCP4CON_DC4B1_DC4B0 = new Dictionary<string, string>()
         {
             {true.ToString() + "_" + true.ToString(), ""},
             {true.ToString() + "_" + false.ToString(), ""},
@@ -59,28 +59,28 @@ namespace SelraRex
             return FS + "CCP4CON: CCP4 CONTROL REGISTER" + CRLF;
         }
         /// <summary>
-        /// Reads DC2B1 and DC2B0 from CCP4CON_BITS and returns "//" plus the matching description.
+        /// Reads DC4B1 and DC4B0 from CCP4CON_BITS and returns "//" plus the matching description.
         /// A missing flag counts as false, so the key always lands in the table.
         /// </summary>
-        public string CCP4CON_DC2B1_DC2B0_COMMENT()
+        public string CCP4CON_DC4B1_DC4B0_COMMENT()
         {
             string tc = "";
             string SD5code = "";
-            bool dc2b1 = false, dc2b0 = false;
-            if (CCP4CON_BITS.TryGetValue("DC2B1", out dc2b1))
+            bool dc4b1 = false, dc4b0 = false;
+            if (CCP4CON_BITS.TryGetValue("DC4B1", out dc4b1))
             {
-                dc2b1 = CCP4CON_BITS["DC2B1"];
+                dc4b1 = CCP4CON_BITS["DC4B1"];
             }
-            if (CCP4CON_BITS.TryGetValue("DC2B0", out dc2b0))
+            if (CCP4CON_BITS.TryGetValue("DC4B0", out dc4b0))
             {
-                dc2b0 = CCP4CON_BITS["DC2B0"];
+                dc4b0 = CCP4CON_BITS["DC4B0"];
             }
-            // The order is DC2B1 then DC2B0, matching the table. For example, DC2B1 false and
-            // DC2B0 true gives "False_True", which maps to "PWM mode".
-            SD5code = dc2b1.ToString() + "_" + dc2b0.ToString();
-            if (CCP4CON_DC2B1_DC2B0.ContainsKey(SD5code))
+            // The order is DC4B1 then DC4B0, matching the table. For example, DC4B1 false and
+            // DC4B0 true gives "False_True", which maps to "PWM mode".
+            SD5code = dc4b1.ToString() + "_" + dc4b0.ToString();
+            if (CCP4CON_DC4B1_DC4B0.ContainsKey(SD5code))
             {
-                tc = FS + CCP4CON_DC2B1_DC2B0[SD5code] + CRLF;
+                tc = FS + CCP4CON_DC4B1_DC4B0[SD5code] + CRLF;
             }
             return tc;
         }
@@ -202,8 +202,8 @@ namespace SelraRex
             {"CCP4M1", false},
             {"CCP4M2", false},
             {"CCP4M3", false},
-            {"DC2B0", false},
-            {"DC2B1", false},
+            {"DC4B0", false},
+            {"DC4B1", false},
             {"NONE6", false},
             {"NONE7", false}
         };
@@ -213,8 +213,8 @@ namespace SelraRex
             {"CCP4M1", "CCP4 Module Mode Select bits"},
             {"CCP4M2", "CCP4 Module Mode Select bits"},
             {"CCP4M3", "CCP4 Module Mode Select bits"},
-            {"DC2B0", "PWM Duty Cycle Bit 0 for CCP4 Module"},
-            {"DC2B1", "PWM Duty Cycle Bit 1 for CCP4 Module"},
+            {"DC4B0", "PWM Duty Cycle Bit 0 for CCP4 Module"},
+            {"DC4B1", "PWM Duty Cycle Bit 1 for CCP4 Module"},
             {"NONE6", ""},
             {"NONE7", ""}
         };
@@ -224,8 +224,8 @@ namespace SelraRex
             {"CCP4M1", ""},
             {"CCP4M2", ""},
             {"CCP4M3", ""},
-            {"DC2B0", ""},
-            {"DC2B1", ""},
+            {"DC4B0", ""},
+            {"DC4B1", ""},
             {"NONE6", ""},
             {"NONE7", ""}
         };
@@ -235,8 +235,8 @@ namespace SelraRex
             {"CCP4M1", ""},
             {"CCP4M2", ""},
             {"CCP4M3", ""},
-            {"DC2B0", ""},
-            {"DC2B1", ""},
+            {"DC4B0", ""},
+            {"DC4B1", ""},
             {"NONE6", ""},
             {"NONE7", ""}
         };
@@ -380,8 +380,8 @@ namespace SelraRex
                 bt = tc + CCP4CON_CODE() + CodeConversion.CodeType(CCP4CON);
                 // The duty-cycle low bits are emitted before the mode bits, in the same order as
                 // in the register.
-                tc += CCP4CON_CODE("DC2B0");
-                tc += CCP4CON_CODE("DC2B1");
+                tc += CCP4CON_CODE("DC4B0");
+                tc += CCP4CON_CODE("DC4B1");
                 tc += CCP4CON_CODE("CCP4M0");
                 tc += CCP4CON_CODE("CCP4M1");
                 tc += CCP4CON_CODE("CCP4M2");

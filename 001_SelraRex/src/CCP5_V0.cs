@@ -98,7 +98,7 @@ namespace SelraRex
 
 
 
-        public string CCP5CON_DC2B1_DC2B0_COMMENT()
+        public string CCP5CON_DC5B1_DC5B0_COMMENT()
         {
             var returnString = "";
 
@@ -107,21 +107,21 @@ namespace SelraRex
             bool Com_54, Com_76;
             // A missing key leaves the out value false, so the lookup falls back to the "False"
             // half of the state key.
-            if (CCP5CON_BITS.TryGetValue("DC2B1", out Com_54))
-                Com_54 = CCP5CON_BITS["DC2B1"];
-            if (CCP5CON_BITS.TryGetValue("DC2B0", out Com_76))
-                Com_76 = CCP5CON_BITS["DC2B0"];
+            if (CCP5CON_BITS.TryGetValue("DC5B1", out Com_54))
+                Com_54 = CCP5CON_BITS["DC5B1"];
+            if (CCP5CON_BITS.TryGetValue("DC5B0", out Com_76))
+                Com_76 = CCP5CON_BITS["DC5B0"];
 
             // bool.ToString gives "True"/"False", which must match the capitalisation of the keys
-            // in CCP5CON_DC2B1_DC2B0.
+            // in CCP5CON_DC5B1_DC5B0.
             bitPort_State = Com_54.ToString() + "_" + Com_76.ToString();
 
 
 
 
-            if (CCP5CON_DC2B1_DC2B0.ContainsKey(bitPort_State))
+            if (CCP5CON_DC5B1_DC5B0.ContainsKey(bitPort_State))
             {
-                returnString = FS + CCP5CON_DC2B1_DC2B0[bitPort_State] + CRLF;
+                returnString = FS + CCP5CON_DC5B1_DC5B0[bitPort_State] + CRLF;
             }
 
 
@@ -359,7 +359,7 @@ namespace SelraRex
 
 
 
-        public Dictionary<string, string> CCP5CON_DC2B1_DC2B0 = new Dictionary<string, string>
+        public Dictionary<string, string> CCP5CON_DC5B1_DC5B0 = new Dictionary<string, string>
         {
              {"True_True","" }
              ,{"True_False","" }
@@ -396,8 +396,8 @@ namespace SelraRex
              ,{"CCP5M1",false }
              ,{"CCP5M2",false }
              ,{"CCP5M3",false }
-             ,{"DC2B0",false }
-             ,{"DC2B1",false }
+             ,{"DC5B0",false }
+             ,{"DC5B1",false }
              ,{"NONE6",false }
              ,{"NONE7",false }
          };
@@ -407,8 +407,8 @@ namespace SelraRex
              ,{"CCP5M1","CCP5 Module Mode Select bits" }
              ,{"CCP5M2","CCP5 Module Mode Select bits" }
              ,{"CCP5M3","CCP5 Module Mode Select bits" }
-             ,{"DC2B0","PWM Duty Cycle Bit 0 for CCP5 Module" }
-             ,{"DC2B1","PWM Duty Cycle Bit 1 for CCP5 Module" }
+             ,{"DC5B0","PWM Duty Cycle Bit 0 for CCP5 Module" }
+             ,{"DC5B1","PWM Duty Cycle Bit 1 for CCP5 Module" }
              ,{"NONE6","" }
              ,{"NONE7","" }
          };
@@ -418,8 +418,8 @@ namespace SelraRex
               ,{"CCP5M1","" }
               ,{"CCP5M2","" }
               ,{"CCP5M3","" }
-              ,{"DC2B0","" }
-              ,{"DC2B1","" }
+              ,{"DC5B0","" }
+              ,{"DC5B1","" }
               ,{"NONE6","" }
               ,{"NONE7","" }
          };
@@ -429,8 +429,8 @@ namespace SelraRex
               ,{"CCP5M1","" }
               ,{"CCP5M2","" }
               ,{"CCP5M3","" }
-              ,{"DC2B0","" }
-              ,{"DC2B1","" }
+              ,{"DC5B0","" }
+              ,{"DC5B1","" }
               ,{"NONE6","" }
               ,{"NONE7","" }
          };
@@ -486,7 +486,7 @@ namespace SelraRex
             var ByteCodeString = "";
 
 
-            // Masking with 0b_0000_1110 drops bit 0 and bits 4-7, so the DC2B bits never affect
+            // Masking with 0b_0000_1110 drops bit 0 and bits 4-7, so the DC5B bits never affect
             // the branch. For example, 0x3D & 0x0E = 0x0C.
             int Mode_Select_bit = (_CCP5CON & 0b_0000_1110);
 
@@ -559,18 +559,18 @@ namespace SelraRex
 
 
                 // Only CCPR5L is emitted in this branch; the two low duty bits go out through
-                // DC2B0 and DC2B1 below.
+                // DC5B0 and DC5B1 below.
                 CodeString += CCPR5L_COMMENT() + CCPR5L_CODE() + CodeConversion.CodeType(CCPR5L);
 
 
 
                 CodeString += CCP5CON_COMMENT();
 
-                // The byte form carries DC2B1:DC2B0 inside the CCP5CON value, so it needs no
+                // The byte form carries DC5B1:DC5B0 inside the CCP5CON value, so it needs no
                 // separate duty-bit lines.
                 ByteCodeString = CodeString + CCP5CON_CODE() + CodeConversion.CodeType(CCP5CON);
-                CodeString += CCP5CON_CODE("DC2B0");
-                CodeString += CCP5CON_CODE("DC2B1");
+                CodeString += CCP5CON_CODE("DC5B0");
+                CodeString += CCP5CON_CODE("DC5B1");
                 CodeString += CCP5CON_CODE("CCP5M0");
                 CodeString += CCP5CON_CODE("CCP5M1");
                 CodeString += CCP5CON_CODE("CCP5M2");

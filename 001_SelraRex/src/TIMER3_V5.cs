@@ -36,6 +36,7 @@ namespace SelraRex
             _TMR3L = 0;
             _TMR3H = 0;
             _T3CON = 0;
+            INSCOPE = false;
         }
 
         //TMR3L Register

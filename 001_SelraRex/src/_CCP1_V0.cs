@@ -259,7 +259,7 @@ namespace SelraRex
                 trackBarPWM_CCP1_V0.Enabled = true;
                 // Resolution in bits is log2 of oscillator frequency divided by PWM frequency,
                 // rounded, and capped at 10. For example, 20 MHz / 19531 Hz is about 1024, which
-                // gives 10 bits. A 2^10 slider has 1024 steps, and each step is about 0.10 %.
+                // gives 10 bits. The slider spans one period, 4 * (PR2 + 1) duty counts, within 10 bits.
                 resolutionTemp = Math.Log(resolutionTemp) / Math.Log(2);
                 resolutionTemp = Math.Round(resolutionTemp, MidpointRounding.AwayFromZero);
                 if (resolutionTemp > 10)
@@ -268,7 +268,7 @@ namespace SelraRex
                 }
                 resolutionTemp2 = Math.Pow(2, resolutionTemp);
                 stepTemp2 = stepTemp2 / resolutionTemp2;
-                trackBarPWM_CCP1_V0.Maximum = (int)resolutionTemp2;
+                trackBarPWM_CCP1_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                 resolutionTemp2 = 1 / resolutionTemp2 * 100;
                 richTextBoxPWMValues_CCP1_V0.Text = "Resolution : " + string.Format("{0:0}", (resolutionTemp)) + "bits"
                                                 + "\r\nFrequency : " + PWMFrequency.ToString() + "Hz"

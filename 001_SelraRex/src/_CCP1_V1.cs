@@ -679,7 +679,7 @@ namespace SelraRex
 				trackBarPWM_CCP1_V1.Enabled = true;
 				
 				// Resolution in bits is round(log2(oscillator / PWM frequency)), capped at 10. For
-				// example, 20 MHz / 19531 Hz ≈ 1024 gives 10 bits, so the slider spans 0..1024.
+				// example, 20 MHz / 19531 Hz ≈ 1024 gives 10 bits.
 				maxValue = Math.Log(maxValue)/Math.Log(2);
 				maxValue = Math.Round(maxValue,MidpointRounding.AwayFromZero);
 				
@@ -689,9 +689,8 @@ namespace SelraRex
 				
 				dutySize /= stepValue;
 				
-				// The slider maximum follows the resolution. With 8 bits the slider runs 0..256
-				// and each step is 100/256 ≈ 0.39 %.
-				trackBarPWM_CCP1_V1.Maximum = (int)stepValue;
+				// The slider spans one period, 4 * (PR2 + 1) duty counts, within 10 bits.
+				trackBarPWM_CCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
 				stepValue = 100 * (1/(stepValue));
 				
 				richTextBoxPWMValues_CCP1_V1.Text = "Resolution : " + string.Format("{0:0}",(maxValue)) + "bits\r\nFrequency : " + PWMFrequency + "Hz\r\n" +

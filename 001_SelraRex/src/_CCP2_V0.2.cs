@@ -119,7 +119,7 @@ namespace SelraRex
             double preScale = 0;
             if (MainForm.SP.timer3_v1.enableCCPAppend)
             {
-                if (MainForm.SP.timer3_v1.T3CON_BITS["T3CCP2"] == false)
+                if (MainForm.SP.timer3_v1.T3CON_BITS["T3CCP2"] == false & MainForm.SP.timer3_v1.T3CON_BITS["T3CCP1"] == false)
                 {
 
                     labelCompareClockSource_CCP2_V0.Text = "Selected Clock Source : Timer 1";
@@ -243,9 +243,9 @@ namespace SelraRex
                 richTextBoxPWM_CCP2_V0.Text = "Resolution : " + string.Format("{0:0}",(pwmResolution)) + "bits"
                                             + "\r\nFrequency : " + PWMFrequency + "Hz" + "\r\nStep size   : " + string.Format("{0:0.00}",(100.0f / DC_multiply)) + "%"
                                             + "\r\nPeriod       : " + string.Format("{0:0.00}",(pwmWidth)) + "µs" + "\r\nStep size   : " + string.Format("{0:0.000}",(DC_Hold)) + "µs";
-                // The track bar range is 0 to 2^resolution, and Value starts at the top, which is
-                // 100%. This also overwrites the designer Maximum of 1024.
-                trackBarPWM_CCP2_V0.Maximum = (int)DC_multiply;
+                // The track bar spans one period, 4 * (PR2 + 1) duty counts within 10 bits, and
+                // Value starts at the top, which is 100%.
+                trackBarPWM_CCP2_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                 trackBarPWM_CCP2_V0.Value = trackBarPWM_CCP2_V0.Maximum;
                 MainForm.SP.ccp2_v0.pwmPeriod = pwmWidth;
                 trackBarPWM_CCP2_V0_Scroll(null, null);
@@ -306,8 +306,7 @@ namespace SelraRex
                     if (MainForm.SP.timer3_v1.enableCCPAppend)
                     {
                         // The non-short-circuit & evaluates both lookups. Timer 1 is used only
-                        // when both T3CCP bits are clear; the label routine tests T3CCP2 alone, so
-                        // the two can name different timers.
+                        // when both T3CCP bits are clear.
                         if (MainForm.SP.timer3_v1.T3CON_BITS["T3CCP2"] == false &
                             MainForm.SP.timer3_v1.T3CON_BITS["T3CCP1"] == false)
                         {

@@ -196,11 +196,10 @@ namespace SelraRex
                 tempDouble2 = Math.Round(tempDouble2, MidpointRounding.AwayFromZero);
                 if (tempDouble2 > 10)
                     tempDouble2 = 10;
-                // The slider maximum becomes 2^bits, so each step is 100/2^bits percent. Example:
-                // 8 bits gives 256 steps of about 0.39%.
+                // The slider spans one period, 4 * (PR2 + 1) duty counts, within 10 bits.
                 tempDouble3 = Math.Pow(2, tempDouble2);
                 tempDouble4 = tempDouble4 / tempDouble3;
-                trackBarPWM_CCP2_V1.Maximum = (int)tempDouble3;
+                trackBarPWM_CCP2_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                 tempDouble3 = 1 / tempDouble3 * 100;
                 richTextBoxPWM_CCP2_V1.Text = "Resolution : " + string.Format("{0:0}",tempDouble2) + "bits\r\nFrequency : "
                     + PWMFrequency.ToString() + "Hz\r\nStep size   : " + string.Format("{0:0.00}", tempDouble3)

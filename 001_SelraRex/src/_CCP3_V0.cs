@@ -196,7 +196,7 @@ namespace SelraRex
                 StepSizeTempD /= StepSizeD;
                 // The trackbar maximum equals the number of duty steps, so the trackbar value is
                 // the raw duty count.
-                trackBarPWM_CCP3_V0.Maximum = (int)StepSizeD;
+                trackBarPWM_CCP3_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                 StepSizeD = 1 / StepSizeD * 100;
                 richTextBoxPWMValues_CCP3_V0.Text = "Resolution : " + string.Format("{0:0}", Resolution) + "bits" +
                     "\r\nFrequency : " + PWMFrequency + "Hz" +

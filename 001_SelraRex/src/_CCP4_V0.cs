@@ -864,7 +864,7 @@ namespace SelraRex
                         if (mixResolution > 10) { mixResolution = 10; }
                         stepSizeRes = System.Math.Pow(2, mixResolution);
                         stepSizeTimeUS = stepSizeTimeUS / stepSizeRes;
-                        trackBarPWM_CCP4_V0.Maximum = (int)stepSizeRes;
+                        trackBarPWM_CCP4_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         stepSizeRes = (1 / stepSizeRes) * 100;
 
                         richTextBoxPWM_CCP4_V0.Text =
@@ -903,7 +903,7 @@ namespace SelraRex
                         if (mixResolution > 10) { mixResolution = 10; }
                         stepSizeRes = System.Math.Pow(2, mixResolution);
                         stepSizeTimeUS = stepSizeTimeUS / stepSizeRes;
-                        trackBarPWM_CCP4_V0.Maximum = (int)stepSizeRes;
+                        trackBarPWM_CCP4_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         stepSizeRes = (1 / stepSizeRes) * 100;
 
                         richTextBoxPWM_CCP4_V0.Text =
@@ -1022,7 +1022,7 @@ namespace SelraRex
                         }
                         else
                         {
-                            if (MainForm.SP.timer3_v0.INSCOPE)
+                            if (MainForm.SP.timer3_v4.INSCOPE)
                             {
                                 if (trackBarCompare_CCP4_V0.Enabled)
                                 {
@@ -1098,7 +1098,7 @@ namespace SelraRex
                         }
                         else
                         {
-                            if (MainForm.SP.timer4_v0.INSCOPE)
+                            if (MainForm.SP.timer4_v1.INSCOPE)
                             {
                                 if (trackBarPWM_CCP4_V0.Enabled)
                                 {

@@ -205,9 +205,9 @@ namespace SelraRex
                             resolution = 10;
                         resolutionSET = System.Math.Pow(2, resolution);
                         resolutionSTEP /= resolutionSET;
-                        // The slider range equals the step count, so Value / Maximum is the duty
-                        // fraction in the scroll handler.
-                        trackBarPWM_CCP5_V0.Maximum = (int)resolutionSET;
+                        // The slider spans one period, 4 * (PR2 + 1) duty counts within 10 bits, so
+                        // Value / Maximum is the duty fraction in the scroll handler.
+                        trackBarPWM_CCP5_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         resolutionSET = 100 / resolutionSET;
                         richTextBoxPWM_CCP5_V0.Text = "Resolution : " + String.Format("{0:0}", resolution) + "bits\r\n" + "Frequency : " + PWMFrequency + "Hz\r\n" + "Step size   : " + String.Format("{0:0.00}", resolutionSET) + "%\r\n" + "Period       : " + String.Format("{0:0.00}", a) + "µs\r\n" + "Step size   : " + String.Format("{0:0.000}", resolutionSTEP) + "µs";
                         // Starts at 100% duty. The scroll call that follows pushes this into
@@ -238,7 +238,7 @@ namespace SelraRex
                             resolution = 10;
                         resolutionSET = System.Math.Pow(2, resolution);
                         resolutionSTEP /= resolutionSET;
-                        trackBarPWM_CCP5_V0.Maximum = (int)resolutionSET;
+                        trackBarPWM_CCP5_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         resolutionSET = 100 / resolutionSET;
                         richTextBoxPWM_CCP5_V0.Text = "Resolution : " + String.Format("{0:0}", resolution) + "bits\r\n" + "Frequency : " + PWMFrequency + "Hz\r\n" + "Step size   : " + String.Format("{0:0.00}", resolutionSET) + "%\r\n" + "Period       : " + String.Format("{0:0.00}", a) + "µs\r\n" + "Step size   : " + String.Format("{0:0.000}", resolutionSTEP) + "µs";
                         trackBarPWM_CCP5_V0.Value = trackBarPWM_CCP5_V0.Maximum;
@@ -354,7 +354,7 @@ namespace SelraRex
                             }
                             else
                             {
-                                if (MainForm.SP.timer4_v0.INSCOPE)
+                                if (MainForm.SP.timer4_v1.INSCOPE)
                                 {
                                     if (trackBarPWM_CCP5_V0.Enabled)
                                         Calculate_CCP5_V0();
@@ -395,8 +395,8 @@ namespace SelraRex
                 stringHolder = stringHolder.Replace("CCP5M1", "CCP5CONbits.CCP5M1");
                 stringHolder = stringHolder.Replace("CCP5M2", "CCP5CONbits.CCP5M2");
                 stringHolder = stringHolder.Replace("CCP5M3", "CCP5CONbits.CCP5M3");
-                stringHolder = stringHolder.Replace("DC4B0", "CCP5CONbits.DC4B0");
-                stringHolder = stringHolder.Replace("DC4B1", "CCP5CONbits.DC4B1");
+                stringHolder = stringHolder.Replace("DC5B0", "CCP5CONbits.DC5B0");
+                stringHolder = stringHolder.Replace("DC5B1", "CCP5CONbits.DC5B1");
             }
             stringHolder = ModuleForm.staticPassModuleForm.RemoveComments(stringHolder);
 

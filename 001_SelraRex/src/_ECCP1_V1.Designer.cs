@@ -379,7 +379,7 @@ namespace SelraRex {
             this.trackBarPWMDBDelay_ECCP1_V1.LargeChange = 8;
             this.trackBarPWMDBDelay_ECCP1_V1.Location = new System.Drawing.Point(3, 19);
             this.trackBarPWMDBDelay_ECCP1_V1.Margin = new System.Windows.Forms.Padding(0);
-            this.trackBarPWMDBDelay_ECCP1_V1.Maximum = 511;
+            this.trackBarPWMDBDelay_ECCP1_V1.Maximum = 127;
             this.trackBarPWMDBDelay_ECCP1_V1.Name = "trackBarPWMDBDelay_ECCP1_V1";
             this.trackBarPWMDBDelay_ECCP1_V1.Size = new System.Drawing.Size(102, 40);
             this.trackBarPWMDBDelay_ECCP1_V1.TabIndex = 0;

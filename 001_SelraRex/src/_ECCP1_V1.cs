@@ -222,9 +222,9 @@ namespace SelraRex
                         if (cycleWithoutScaler > 10) cycleWithoutScaler = 10;
                         N = Math.Pow(2, cycleWithoutScaler);
                         requiredCycle = requiredCycle / N;
-                        // The duty slider range equals N, so its top value means 100 % duty. That
-                        // top value is 2^bits, one step above the largest value the bits can hold.
-                        trackBarPWM_ECCP1_V1.Maximum = (int)N;
+                        // The duty slider spans one period, 4 * (PR4 + 1) duty counts within 10 bits,
+                        // so its top value means 100 % duty.
+                        trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         resolution = (double)1 / N * 100;
                         richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
@@ -270,7 +270,7 @@ namespace SelraRex
                         if (cycleWithoutScaler > 10) cycleWithoutScaler = 10;
                         N = Math.Pow(2, cycleWithoutScaler);
                         requiredCycle = requiredCycle / N;
-                        trackBarPWM_ECCP1_V1.Maximum = (int)N;
+                        trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         resolution = (double)1 / N * 100;
                         richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
@@ -328,9 +328,7 @@ namespace SelraRex
                 labelPWMDC_ECCP1_V1.Text = String.Format("{0:0.00}", DutyCyclePercentage) + "%" + "\r\n\r\n" +
                                             String.Format("{0:0.00}", OnTimePerPeriod) + "µs";
             }
-            // CCPR1L takes the upper eight bits of the ten-bit duty value; with the maximum of
-            // 1024 it becomes 256, which the 0xFF mask turns into 0, so full scale is written as
-            // zero.
+            // CCPR1L takes the upper eight bits of the ten-bit duty value.
             MainForm.SP.eccp1_v1.CCPR1L = (trackBarPWM_ECCP1_V1.Value >> 2) & 0xFF;
             // Clears bits 4 and 5, which hold the two low duty bits, before adding the new ones;
             // without the clear the += would carry into the mode bits above.
@@ -422,9 +420,7 @@ namespace SelraRex
                 else labelPWMDBDelay_ECCP1_V1.Text = "Not\r\n\r\nAssign";
             }
             else labelPWMDBDelay_ECCP1_V1.Text = "Half\r\n" + "Bridge\r\n" + "Only";
-            // Keeps bit 7 of ECCP1DEL and replaces the lower bits with the slider value. The
-            // slider can reach 511, which is wider than those bits, so larger values carry into
-            // bit 7 and above.
+            // Keeps bit 7 of ECCP1DEL and replaces the lower bits with the slider value (0 to 127).
             MainForm.SP.eccp1_v1.ECCP1DEL &= 0b10000000;
             MainForm.SP.eccp1_v1.ECCP1DEL += trackBarPWMDBDelay_ECCP1_V1.Value;
         }

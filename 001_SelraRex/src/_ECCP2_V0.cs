@@ -233,11 +233,11 @@ namespace SelraRex
                         {
                             Resolution = 10;
                         }
-                        value = Math.Pow(2, Resolution);//Maximum value depends on resolution.
+                        value = Math.Pow(2, Resolution);//Step count of the resolution.
                         // The time per duty step is the period divided by 2^Resolution. For a 1000
                         // µs period at 10 bits it is 1000 / 1024, about 0.977 µs.
                         ECCPPeriod = ECCPPeriod / value;
-                        trackBarPWM_ECCP2_V0.Maximum = (int)value;
+                        trackBarPWM_ECCP2_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         value = (1 / value) * 100;//Step Size (%)
                         richTextBoxPWM_ECCP2_V0.Text = "Resolution : " + string.Format("{0:0}", Resolution) + "bits"
                             + "\r\nFrequency : " + PWMFrequency + "Hz"
@@ -289,9 +289,9 @@ namespace SelraRex
                         {
                             Resolution = 10;
                         }
-                        value = Math.Pow(2, Resolution);//Maximum value depends on resolution.
+                        value = Math.Pow(2, Resolution);//Step count of the resolution.
                         ECCPPeriod = ECCPPeriod / value;
-                        trackBarPWM_ECCP2_V0.Maximum = (int)value;
+                        trackBarPWM_ECCP2_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         value = (1 / value) * 100;//Step Size (%)
                         richTextBoxPWM_ECCP2_V0.Text = "Resolution : " + string.Format("{0:0}", Resolution) + "bits"
                             + "\r\nFrequency : " + PWMFrequency + "Hz"
@@ -453,8 +453,7 @@ namespace SelraRex
             else
             {   labelPWMDBDelay_ECCP2_V0.Text = "Half\r\nBridge\r\nOnly";
             }
-            // Only bit 7 of ECCP2DEL is kept, and the slider value is added into bits 6:0. The
-            // slider range goes up to 511, so values above 127 spill into bit 7 and beyond.
+            // Only bit 7 of ECCP2DEL is kept, and the slider value (0 to 127) is added into bits 6:0.
             MainForm.SP.eccp2_v0.ECCP2DEL &= 0x80;
             MainForm.SP.eccp2_v0.ECCP2DEL += trackBarPWMDBDelay_ECCP2_V0.Value;
         }

@@ -190,10 +190,9 @@ namespace SelraRex
                         }
                         DutyCycleResolutionBits = (System.Math.Pow(2, PWMPeriod));
                         StepSize = StepSize / DutyCycleResolutionBits;
-                        // The slider has 2^bits steps, so 100% duty equals the maximum. When the
-                        // resolution is 10 bits, the maximum of 1024 does not fit in the 10-bit
-                        // field written in the duty scroll handler.
-                        trackBarPWM_ECCP3_V0.Maximum = (int)DutyCycleResolutionBits;
+                        // The slider spans one period, 4 * (PR2 + 1) duty counts within the 10-bit
+                        // field, so 100% duty equals the maximum.
+                        trackBarPWM_ECCP3_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         DutyCycleResolutionBits = (1 / DutyCycleResolutionBits) * 100;
                         richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", PWMPeriod) + "bits" +
                              "\r\nFrequency : " + PWMFrequency.ToString() + "Hz" +
@@ -240,7 +239,7 @@ namespace SelraRex
                         }
                         DutyCycleResolutionBits = (System.Math.Pow(2, PWMPeriod));
                         StepSize = StepSize / DutyCycleResolutionBits;
-                        trackBarPWM_ECCP3_V0.Maximum = (int)DutyCycleResolutionBits;
+                        trackBarPWM_ECCP3_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         DutyCycleResolutionBits = (1 / DutyCycleResolutionBits) * 100;
                         richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", PWMPeriod) + "bits" +
                                 "\r\nFrequency : " + PWMFrequency.ToString() + "Hz" +
@@ -339,9 +338,8 @@ namespace SelraRex
                     // oscillator with a value of 2 gives 16e6 / 8 = 2 MHz, which is a 0.5 µs
                     // delay.
                     frequency /= 4 * trackBarPWMDBDelay_ECCP3_V0.Value;
-                    // The result is stored on eccp1_v1, not eccp3_v0, and it is not kept when the
-                    // value or the oscillator frequency is zero.
-                    MainForm.SP.eccp1_v1.pwmDeadBandDelay = 1000000 / frequency;
+                    // It is not kept when the value or the oscillator frequency is zero.
+                    MainForm.SP.eccp3_v0.pwmDeadBandDelay = 1000000 / frequency;
                     if (frequency >= 1000000)
                     {
                         frequency /= 1000000;
@@ -363,8 +361,7 @@ namespace SelraRex
                 else labelPWMDBDelay_ECCP3_V0.Text = "Not\r\n\r\nAssign";
             }
             else labelPWMDBDelay_ECCP3_V0.Text = "Half\r\nBridge\r\nOnly";
-            // Only the track bar's value is added to the cleared low bits, so a value above 127
-            // carries into bit 7. The designer sets the track bar maximum to 511.
+            // Only the track bar's value (0 to 127) is added to the cleared low bits.
             MainForm.SP.eccp3_v0.ECCP3DEL &= 0x80;//bit 7 is must stay as is!
             MainForm.SP.eccp3_v0.ECCP3DEL += trackBarPWMDBDelay_ECCP3_V0.Value;
         }

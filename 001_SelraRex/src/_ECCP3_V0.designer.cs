@@ -425,7 +425,7 @@ namespace SelraRex
             this.trackBarPWMDBDelay_ECCP3_V0.LargeChange = 8;
             this.trackBarPWMDBDelay_ECCP3_V0.Location = new System.Drawing.Point(3, 19);
             this.trackBarPWMDBDelay_ECCP3_V0.Margin = new System.Windows.Forms.Padding(0);
-            this.trackBarPWMDBDelay_ECCP3_V0.Maximum = 511;
+            this.trackBarPWMDBDelay_ECCP3_V0.Maximum = 127;
             this.trackBarPWMDBDelay_ECCP3_V0.Name = "trackBarPWMDBDelay_ECCP3_V0";
             this.trackBarPWMDBDelay_ECCP3_V0.Size = new System.Drawing.Size(102, 40);
             this.trackBarPWMDBDelay_ECCP3_V0.TabIndex = 0;

@@ -11,18 +11,18 @@ namespace SelraRex
     {
         #region initial
         /// <summary>
-        /// Runs when the module is reset. It clears the interrupt entries at bits 4 and 5 of PIR2,
-        /// PIE2 and IPR2, then clears the stored EUSART2 register state, so a later calculation
+        /// Runs when the module is reset. It clears the interrupt entries at bits 4 and 5 of PIR3,
+        /// PIE3 and IPR3, then clears the stored EUSART2 register state, so a later calculation
         /// starts from defaults.
         /// </summary>
         public static void ClassClear()
         {
-            MainForm.SP.interruptForm.InterruptSet("PIR2",      4 );
-            MainForm.SP.interruptForm.InterruptSet("PIR2",      5 );
-            MainForm.SP.interruptForm.InterruptSet("PIE2",      4 );
-            MainForm.SP.interruptForm.InterruptSet("PIE2",      5 );
-            MainForm.SP.interruptForm.InterruptSet("IPR2",      4 );
-            MainForm.SP.interruptForm.InterruptSet("IPR2",      5 );
+            MainForm.SP.interruptForm.InterruptSet("PIR3",      4 );
+            MainForm.SP.interruptForm.InterruptSet("PIR3",      5 );
+            MainForm.SP.interruptForm.InterruptSet("PIE3",      4 );
+            MainForm.SP.interruptForm.InterruptSet("PIE3",      5 );
+            MainForm.SP.interruptForm.InterruptSet("IPR3",      4 );
+            MainForm.SP.interruptForm.InterruptSet("IPR3",      5 );
 
             MainForm.SP.eusart2_v0.EUSART2_V0_CLEAR();
         }
@@ -284,7 +284,7 @@ namespace SelraRex
                 codeEUSART2_v0 = codeEUSART2_v0.Replace(    "RCIDL2" , "BAUDCON2bits.RCIDL"      );
                 codeEUSART2_v0 = codeEUSART2_v0.Replace(    "RXDTP2" , "BAUDCON2bits.RXDTP"      );
                 codeEUSART2_v0 = codeEUSART2_v0.Replace(    "TXCKP2" , "BAUDCON2bits.TXCKP"      );
-                codeEUSART2_v0 = codeEUSART2_v0.Replace(    "BRG262" , "BAUDCON2bits.BRG26"      );
+                codeEUSART2_v0 = codeEUSART2_v0.Replace(    "BRG162" , "BAUDCON2bits.BRG16"      );
                 codeEUSART2_v0 = codeEUSART2_v0.Replace(    "WUE2"   , "BAUDCON2bits.WUE"        );
                 codeEUSART2_v0 = codeEUSART2_v0.Replace(    "ABDEN2" , "BAUDCON2bits.ABDEN"      );
             }

@@ -394,17 +394,17 @@ namespace SelraRex
                 if (T1CON_BITS["T1OSCEN"])
                 {
                     freq = ExternalOSC;
-                    final0 = final0 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
-                    final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
-                    final0 = final0 + "// Configured as counter!" + CRLF;
+                    final1 = final1 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Configured as counter!" + CRLF;
 
                 }
                 else//default
                 {
                     freq = MainOSC;
-                    final0 = final0 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                    final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
-                    final0 = final0 + "// Configured as Timer!" + CRLF;
+                    final1 = final1 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Configured as Timer!" + CRLF;
                 }
    
                 final1 = final1 + T1CON_COMMENT() + T1CON_CODE() + CodeConversion.CodeType(T1CON);

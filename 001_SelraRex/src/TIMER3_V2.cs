@@ -462,18 +462,18 @@ namespace SelraRex
                 if (MainForm.SP.timer1_v0.T1CON_BITS["T1OSCEN"])
                 {
                     freq = ExternalOSC;
-                    final0 = final0 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
-                    final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
-                    final0 = final0 + "// Configured as counter!" + CRLF;
+                    final1 = final1 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Configured as counter!" + CRLF;
                     final1 = final1 + MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
 
                 }
                 else//default
                 {
                     freq = MainOSC;
-                    final0 = final0 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                    final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
-                    final0 = final0 + "// Configured as Timer!" + CRLF;
+                    final1 = final1 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Configured as Timer!" + CRLF;
                 }
                 // Only the descriptive comment is added here, because the CCP bits are already
                 // part of the T3CON value.

@@ -118,9 +118,8 @@ namespace SelraRex
             MainForm.SP.timer3_v0.INSCOPE = false;
             MainForm.SP.timer3_v0.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             double ExternalClkcDevisionToThausend = MainForm.SP.timer1_v0.ExternalOSC;
-            // TIMER1 keeps its external clock in kHz, as its label shows. For example, 32.768 kHz
-            // becomes 32768 Hz.
-            MainForm.SP.timer3_v0.ExternalOSC = ExternalClkcDevisionToThausend * 1000;
+            // TIMER1 already keeps its external clock in Hz.
+            MainForm.SP.timer3_v0.ExternalOSC = ExternalClkcDevisionToThausend;
 
             double enterValue = 0;
             string CurrentItem = comboBoxUnits_TIMER3_V0.SelectedItem.ToString();
@@ -206,7 +205,7 @@ namespace SelraRex
                 }
                 else 
                 {
-                    labelExternalClockSource_TIMER3_V0.Text = (MainForm.SP.timer1_v0.ExternalOSC).ToString() + " KHz";
+                    labelExternalClockSource_TIMER3_V0.Text = (MainForm.SP.timer1_v0.ExternalOSC * 0.001).ToString() + " KHz";
                 }
             }
             else

@@ -90,9 +90,8 @@ namespace SelraRex
             MainForm.SP.timer3_v1.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             // init external OSC from Timer1, which could be its own or the other
             double extOSC = MainForm.SP.timer1_v0.ExternalOSC;
-            // The Timer1 value is multiplied by 1000 before Timer3 uses it, so both timers
-            // calculate from the same source.
-            MainForm.SP.timer3_v1.ExternalOSC = extOSC * 1000;
+            // Timer1 keeps it in Hz, so both timers calculate from the same source.
+            MainForm.SP.timer3_v1.ExternalOSC = extOSC;
 
             double desieredTime;
             string selectUnit = comboBoxUnits_TIMER3_V1.SelectedItem.ToString();

@@ -70,7 +70,7 @@ namespace SelraRex
             MainForm.SP.timer3_v2.INSCOPE = false;
             MainForm.SP.timer3_v2.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             double _T1OSC = MainForm.SP.timer1_v0.ExternalOSC;
-            MainForm.SP.timer3_v2.ExternalOSC = _T1OSC * 1000;
+            MainForm.SP.timer3_v2.ExternalOSC = _T1OSC;
             double _desieredtime;
             string _text = comboBoxUnits_TIMER3_V2.SelectedItem.ToString();
             double.TryParse(textBoxInput_TIMER3_V2.Text, out _desieredtime);

@@ -88,8 +88,8 @@ namespace SelraRex
             MainForm.SP.timer3_v3.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
 
             double temp = MainForm.SP.timer1_v0.ExternalOSC;
-            // The TIMER1 value is scaled by 1000 before being handed to this timer's model.
-            MainForm.SP.timer3_v3.ExternalOSC = temp * 1000;
+            // TIMER1 keeps it in Hz, as this timer's model does.
+            MainForm.SP.timer3_v3.ExternalOSC = temp;
 
             double input;
             string selectedUnits = comboBoxUnits_TIMER3_V3.SelectedItem.ToString();

@@ -280,7 +280,7 @@ namespace SelraRex
 
         private void buttonCleanAll_Click(object sender, EventArgs e)
         {
-            foreach ( int indexChecked in checkedListBoxSelectModule.CheckedIndices)
+            foreach ( int indexChecked in checkedListBoxSelectModule.CheckedIndices.Cast<int>().ToList())
                {
                    checkedListBoxSelectModule.SetItemChecked(indexChecked, false);
                }

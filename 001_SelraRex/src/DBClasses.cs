@@ -120,6 +120,7 @@ namespace SelraRex
                         }
                     }
                 }
+                reader.Close();
             }
             catch (Exception) { }
 

@@ -85,6 +85,10 @@ namespace SelraRex
 	        // Make sure it's only launched once.
 	        if (_splashThread != null)
 	            return;
+	        // Mono marshals every WindowsFormsSynchronizationContext through one control, owned by
+	        // the thread that makes the first; made here, it belongs to the main thread rather than
+	        // the splash thread, whose loop ends (else WebClient's async events never arrive).
+	        new WindowsFormsSynchronizationContext().Dispose();
 	        _splashThread = new Thread(DoShowSplash);
 	        // A background thread does not keep the process alive if the splash is never closed.
 	        _splashThread.IsBackground = true;

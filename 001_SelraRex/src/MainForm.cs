@@ -1015,6 +1015,7 @@ namespace SelraRex
                     HttpWebRequest request = WebRequest.Create("http://www.vendor.example/Datasheet/") as HttpWebRequest;
                     request.Method = "GET";
                     HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                    response.Close();
                     if (response.StatusCode == HttpStatusCode.OK)
                     {
                         // Disabled until Completed runs, so only one download is in flight. The
@@ -1040,6 +1041,7 @@ namespace SelraRex
                         HttpWebRequest request = WebRequest.Create("http://ww1.microchip.com/downloads/en/DeviceDoc/") as HttpWebRequest;
                         request.Method = "GET";
                         HttpWebResponse response = request.GetResponse() as HttpWebResponse;
+                        response.Close();
                         if (response.StatusCode == HttpStatusCode.OK)
                         {
                             buttonDownloadDataSheet.Enabled = false;

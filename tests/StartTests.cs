@@ -13,7 +13,7 @@ namespace Diviner.Tests
             App.Model("877", "4");
 
             Assert.Equal("PIC16F877A", App.Do(() => App.Main.comboBoxSelectModel.Text));
-            Assert.Equal(new[] { "TIMER0", "TIMER1", "TIMER2", "USART", "ADC", "CCP1", "CCP2" },
+            Assert.Equal(new[] { "TIMER0", "TIMER1", "TIMER2", "USART", "ADC" },
                 App.Do(() => App.Main.moduleForm.listBoxSelectModule.Items.Cast<string>().ToArray()));
             Assert.Equal("Max OSC : 20[MHz]", App.Do(() => App.Find<System.Windows.Forms.Label>(App.Main, "labelMaxOSCFrequency").Text));
             Assert.Contains("PIC16F876A", App.Do(() => App.Main.moduleForm.richTextBoxModuleRelevantModules.Text));

@@ -565,6 +565,7 @@ namespace SelraRex
                 calculatedBR = 0;
                 errorBR = 0.0;
                 registersBR = 0;
+                int maxBR = BAUDCON1_BITS["BRG161"] ? int.MaxValue : 0xFF;
 
                 // The three branches cover the SYNC1, BRG161 and BRGH1 combinations in turn; in
                 // synchronous mode only the divisor-4 branch applies.
@@ -572,7 +573,7 @@ namespace SelraRex
                 {
                     // Async, 8-bit generator, low speed: divisor 64. Example: MainOSC 16 MHz,
                     // desiredBR 9600 gives 16000000/614400 - 1 = 25.04, rounded to 25.
-                    registersBR = (int)Math.Round(MainOSC / (64 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (64 * desiredBR) - 1)));
                     // Rate the rounded register value really yields. With 16 MHz and 25: 16000000
                     // / (64 * 26) = 9615 by integer division.
                     calculatedBR = (int)MainOSC / (64 * (registersBR + 1));
@@ -581,7 +582,7 @@ namespace SelraRex
                 {
                     // Async with exactly one of BRG161 and BRGH1 set: divisor 16. Example: 16 MHz
                     // at 9600 gives 103.17, rounded to 103, giving 16000000/1664 = 9615.
-                    registersBR = (int)Math.Round(MainOSC / (16 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (16 * desiredBR) - 1)));
                     calculatedBR = (int)MainOSC / (16 * (registersBR + 1));
                 }
                 else if (TXSTA1_BITS["SYNC1"] | (!TXSTA1_BITS["SYNC1"] & BAUDCON1_BITS["BRG161"] & TXSTA1_BITS["BRGH1"]))
@@ -589,7 +590,7 @@ namespace SelraRex
                     // Synchronous mode, or async with both BRG161 and BRGH1 set: divisor 4.
                     // Example: 16 MHz at 9600 gives 415.67, rounded to 416, giving 16000000/1668 =
                     // 9592.
-                    registersBR = (int)Math.Round(MainOSC / (4 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (4 * desiredBR) - 1)));
                     calculatedBR = (int)MainOSC / (4 * (registersBR + 1));
                 }
                 sTemp1 += "//Goal Baud Rate " + (int)desiredBR + "[bit/s]" + CRLF;
@@ -616,8 +617,8 @@ namespace SelraRex
                 }
                 else
                 {
-                    // In 8-bit mode only the low byte is kept, so a register value above 255 is
-                    // truncated here.
+                    // In 8-bit mode only the low byte is kept; the register value was already
+                    // limited to 255 when it was calculated.
                     SPBRG1 = registersBR & 0xFF;
                     sTemp1 += SPBRG1_COMMENT() + SPBRG1_CODE() + CodeConversion.CodeType(SPBRG1);
                     BaudRegs = sTemp1;

@@ -400,15 +400,16 @@ public class EUSART_V0 {
 					calculatedBR = 0;
 					errorBR = 0;
 					registersBR = 0;
+					int maxBR = BAUDCON_BITS["BRG16"] ? int.MaxValue : 0xFF;
 					// Divisor 64 applies when asynchronous with BRG16 and BRGH both clear. Divisor
 					// 16 applies when asynchronous with exactly one of them set. Divisor 4 covers
 					// synchronous mode or both set. Together the three branches cover every case,
 					// so registersBR is always assigned.
 					if (!TXSTA_BITS["SYNC"] & !BAUDCON_BITS["BRG16"] & !TXSTA_BITS["BRGH"]) {
-						// MainOSC and desiredBR must be positive, and the rate low enough that
-						// this stays at 0 or above. Math.Round rounds halves to even, so 25.5
+						// MainOSC and desiredBR must be positive; the result is kept within the
+						// register range. Math.Round rounds halves to even, so 25.5
 						// becomes 26 and 24.5 becomes 24.
-						registersBR = (int) Math.Round((MainOSC / (64 * desiredBR)) - 1);
+						registersBR = Math.Min(maxBR, Math.Max(0, (int) Math.Round((MainOSC / (64 * desiredBR)) - 1)));
 						// MainOSC is cast to int before dividing, so this is integer division.
 						// With 16000000 Hz and 9600 bit/s: registersBR = round(26.04 - 1) = 25,
 						// and 16000000 / (64 * 26) = 9615.
@@ -417,13 +418,13 @@ public class EUSART_V0 {
 					else if (!TXSTA_BITS["SYNC"] & !(BAUDCON_BITS["BRG16"] == TXSTA_BITS["BRGH"])) {
 						// Same pattern with divisor 16. For 16000000 Hz and 9600 bit/s:
 						// round(104.17 - 1) = 103, giving 16000000 / 1664 = 9615.
-						registersBR = (int) Math.Round((MainOSC / (16 * desiredBR)) - 1);
+						registersBR = Math.Min(maxBR, Math.Max(0, (int) Math.Round((MainOSC / (16 * desiredBR)) - 1)));
 						calculatedBR = (int) MainOSC / (16 * (registersBR + 1));
 					}
 					else if (TXSTA_BITS["SYNC"] || (!TXSTA_BITS["SYNC"] & BAUDCON_BITS["BRG16"] & TXSTA_BITS["BRGH"])) {
 						// Same pattern with divisor 4. For 16000000 Hz and 9600 bit/s:
 						// round(416.67 - 1) = 416, giving 16000000 / 1668 = 9592.
-						registersBR = (int) Math.Round((MainOSC / (4 * desiredBR)) - 1);
+						registersBR = Math.Min(maxBR, Math.Max(0, (int) Math.Round((MainOSC / (4 * desiredBR)) - 1)));
 						calculatedBR = (int) MainOSC / (4 * (registersBR + 1));
 					}
 					CODETEMP = CODETEMP + "//Goal Baud Rate " + (int) desiredBR + "[bit/s]" + CRLF;

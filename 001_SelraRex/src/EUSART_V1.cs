@@ -634,6 +634,13 @@ namespace SelraRex
         #endregion
 
         #region Calculate
+        //Rounds the register value, keeping it at least 0 and within 255 in 8-bit mode.
+        private int ClampRegisterBR(double value)
+        {
+            int reg = Math.Max(0, (int)Math.Round(value));
+            return BAUDCON_BITS["BRG16"] ? reg : Math.Min(reg, 0xff);
+        }
+
         /// <summary>
         /// Builds the C initialisation text from the current bit states, MainOSC and desiredBR, and
         /// stores it in EUSART_V1_CODE.
@@ -667,7 +674,7 @@ namespace SelraRex
                 {
                     // Asynchronous with BRG16=0 and BRGH=0 divides by 64. Example: MainOSC 16 MHz
                     // and 9600 bit/s give 16000000/614400 - 1 = 25.04, which rounds to 25.
-                    registersBR = (int)Math.Round((MainOSC / (64*desiredBR) - 1));
+                    registersBR = ClampRegisterBR((MainOSC / (64*desiredBR) - 1));
                     // The rate is recomputed from the rounded register value, so it differs from
                     // desiredBR. Example: 16000000/(64*26) = 9615 bit/s. The cast truncates
                     // MainOSC to whole Hz before the integer division.
@@ -675,12 +682,12 @@ namespace SelraRex
                 }
                 else if (!TXSTA_BITS["SYNC"]&((BAUDCON_BITS["BRG16"] == TXSTA_BITS["BRGH"])==false))
                 {
-                    registersBR = (int)Math.Round((MainOSC / (16 * desiredBR) - 1));
+                    registersBR = ClampRegisterBR((MainOSC / (16 * desiredBR) - 1));
                     calculatedBR = ((int)MainOSC / (16 * (registersBR + 1)));
                 }
                 else if (TXSTA_BITS["SYNC"]|((!TXSTA_BITS["SYNC"])&(BAUDCON_BITS["BRG16"])&(TXSTA_BITS["BRGH"])))
                 {
-                    registersBR = (int)Math.Round((MainOSC / (4 * desiredBR) - 1));
+                    registersBR = ClampRegisterBR((MainOSC / (4 * desiredBR) - 1));
                     calculatedBR = ((int)MainOSC / (4 * (registersBR + 1)));
                 }
                 CODE += "//Goal Baud Rate " + (int)desiredBR + "[bit/s]\r\n";
@@ -707,8 +714,8 @@ namespace SelraRex
                 }
                 else
                 {
-                    // In 8-bit mode only the low byte is kept, so a register value above 255 is
-                    // silently truncated here.
+                    // In 8-bit mode only the low byte is kept; the register value was already
+                    // limited to 255 when it was calculated.
                     SPBRG = (registersBR & 0xff);
                     CODE += SPBRG_COMMENT() + SPBRG_CODE() + CodeConversion.CodeType(SPBRG);
                     CODE_HEADING = CODE;

@@ -38,10 +38,10 @@ namespace SelraRex
                 panelModuleProperties.Controls.Clear();
                 foreach (string ClassName in tmpClasses)
                 {
-                    // This is a substring match, and the first listed class wins. The item "CCP1"
-                    // also matches a class name containing "ECCP1", so the order of ModuleClasses
-                    // matters.
-                    if (ClassName.Contains(tempItemName) && MainForm.SP.dicUCSet.ContainsKey(ClassName) == true && MainForm.SP.dicUCSet[ClassName] != null)
+                    // The class name must start with the item name and its version's underscore,
+                    // and the first listed class wins. The item "CCP1" matches "CCP1_V0" but not
+                    // "ECCP1_V0".
+                    if (ClassName.StartsWith(tempItemName + "_") && MainForm.SP.dicUCSet.ContainsKey(ClassName) == true && MainForm.SP.dicUCSet[ClassName] != null)
                     {
                          
                         panelModuleProperties.Controls.Add(MainForm.SP.InstanciateMyUserControl(ClassName));

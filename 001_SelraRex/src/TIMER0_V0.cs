@@ -344,6 +344,7 @@ namespace SelraRex
                         // are written.
                         if (i == 0)
                         {  preload = 256 - preload;
+                            TMR0L = (int)preload;
                             T0CON_BIT_SET("PSA",true); //No prescaller
                             comment = comment + T0CON_COMMENT("PSA") + T0CON_CODE("PSA");
                             comment = comment + TMR0L_COMMENT() + TMR0L_CODE() + CodeConversion.CodeType(preload);

@@ -317,8 +317,8 @@ namespace SelraRex
             int p1 = 0b00000010;
             int x = 0;
 
-            // T1OSCEN is an input set beforehand and is read here, not set. It selects the
-            // external oscillator and counter mode.
+            // T1OSCEN is an input set beforehand. It selects the external oscillator and counter
+            // mode, and is set again below so that T1CON holds it too.
             if (T1CON_BITS["T1OSCEN"])
             {
                 freq = ExternalOSC;
@@ -327,6 +327,7 @@ namespace SelraRex
                 final0 = final0 + "// Configured as counter!" + CRLF;
                 T1CON_BIT_SET("TMR1ON", true);
                 final0 = final0 + T1CON_COMMENT("TMR1ON") + T1CON_CODE("TMR1ON");
+                T1CON_BIT_SET("T1OSCEN", true);
                 final0 = final0 + T1CON_COMMENT("T1OSCEN") + T1CON_CODE("T1OSCEN");
                 T1CON_BIT_SET("TMR1CS", true);
                 final0 = final0 + T1CON_COMMENT("TMR1CS") + T1CON_CODE("TMR1CS");
@@ -340,6 +341,7 @@ namespace SelraRex
                 final0 = final0 + "// Configured as Timer!" + CRLF;
                 T1CON_BIT_SET("TMR1ON", true);
                 final0 = final0 + T1CON_COMMENT("TMR1ON") + T1CON_CODE("TMR1ON");
+                T1CON_BIT_SET("TMR1CS", false);
                 final0 = final0 + T1CON_COMMENT("TMR1CS") + T1CON_CODE("TMR1CS");
                 // In timer mode the counter runs at FOSC/4. For example, 8,000,000 becomes
                 // 2,000,000.

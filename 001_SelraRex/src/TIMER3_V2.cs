@@ -392,6 +392,7 @@ namespace SelraRex
                 final0 = final0 + "// Configured as Timer!" + CRLF;
                 T3CON_BIT_SET("TMR3ON", true);
                 final0 = final0 + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
+                T3CON_BIT_SET("TMR3CS", false);
                 final0 = final0 + T3CON_COMMENT("TMR3CS") + T3CON_CODE("TMR3CS");
                 T3CON_BIT_SET("T3RD16", true);
                 final0 = final0 + T3CON_COMMENT("T3RD16") + T3CON_CODE("T3RD16");
@@ -403,6 +404,7 @@ namespace SelraRex
             {
                 final0 = final0 + T3CON_T3ECCP1_T3CCP1_COMMENT();
                 final0 = final0 + T3CON_CODE("T3ECCP1");
+                final0 = final0 + T3CON_CODE("T3CCP1");
             }
 
             y = 0; r = 0;

@@ -325,8 +325,7 @@ namespace SelraRex
                 T3CON_BIT_SET("TMR3ON", true);
                 str = str + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
                 str = str + MainForm.SP.timer1_v0.T1CON_COMMENT("T1OSCEN") + MainForm.SP.timer1_v0.T1CON_CODE("T1OSCEN");
-                // TMR3CS is only ever set here; the timer branch never clears it, so a counter run
-                // followed by a timer run leaves it set. TIMER3_V4_CLEAR resets it.
+                // TMR3CS is set here for the external clock; the timer branch clears it again.
                 T3CON_BIT_SET("TMR3CS", true);
                 str = str + T3CON_COMMENT("TMR3CS") + T3CON_CODE("TMR3CS");
                 str = str + T3CON_COMMENT("T3SYNC") + T3CON_CODE("T3SYNC");
@@ -339,6 +338,7 @@ namespace SelraRex
                 str = str + "// OSC Frequency : " + osc.ToString() + "[Hz]" + CRLF;
                 str = str + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
                 str = str + "// Configured as Timer!" + CRLF;
+                T3CON_BIT_SET("TMR3CS", false);
                 T3CON_BIT_SET("TMR3ON", true);
                 str = str + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
                 str = str + T3CON_COMMENT("TMR3CS") + T3CON_CODE("TMR3CS");

@@ -374,6 +374,7 @@ namespace SelraRex
 
                 T3CON_BIT_SET("TMR3ON", true);
                 _temp += T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
+                T3CON_BIT_SET("TMR3CS", false);
                 _temp += T3CON_COMMENT("TMR3CS") + T3CON_CODE("TMR3CS");
                 T3CON_BIT_SET("T3RD16", true);
                 _temp += T3CON_COMMENT("T3RD16") + T3CON_CODE("T3RD16");

@@ -342,6 +342,7 @@ namespace SelraRex
                 codeLine += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 T3CON_BIT_SET("TMR3ON", true);//run timer
                 codeLine += T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
+                T3CON_BIT_SET("TMR3CS", false);//use internal clock
                 codeLine += T3CON_COMMENT("TMR3CS") + T3CON_CODE("TMR3CS");//uses fosc/4
                 T3CON_BIT_SET("T3RD16", true);//16 bit
                 codeLine += T3CON_COMMENT("T3RD16") + T3CON_CODE("T3RD16");

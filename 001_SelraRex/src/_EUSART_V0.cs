@@ -318,7 +318,7 @@ namespace SelraRex
 
                     //RCSTA
                     strlong = strlong.Replace("SPEN", "RCSTAbits.SPEN");
-                    strlong = strlong.Replace("RX9", "RCSTAbits.RX9");
+                    strlong = Regex.Replace(strlong, "RX9(?!D)", "RCSTAbits.RX9");
                     strlong = strlong.Replace("SREN", "RCSTAbits.SREN");
                     strlong = strlong.Replace("CREN", "RCSTAbits.CREN");
                     strlong = strlong.Replace("ADDEN", "RCSTAbits.ADDEN");
@@ -328,7 +328,7 @@ namespace SelraRex
 
                     //TXSTA
                     strlong = strlong.Replace("CSRC", "TXSTAbits.CSRC");
-                    strlong = strlong.Replace("TX9", "TXSTAbits.TX9");
+                    strlong = Regex.Replace(strlong, "TX9(?!D)", "TXSTAbits.TX9");
                     strlong = strlong.Replace("TXEN", "TXSTAbits.TXEN");
                     strlong = strlong.Replace("SYNC", "TXSTAbits.SYNC");
                     strlong = strlong.Replace("SENDB", "TXSTAbits.SENDB");

@@ -585,13 +585,13 @@ namespace SelraRex
             MainForm.SP.eusart_v1.Calculate_EUSART_V1(MainForm.SP.BitByteMode);
             xSnippet = MainForm.SP.eusart_v1.EUSART_V1_CODE;
             // For microC, binary literals take the '%' prefix and each bare bit name gets its
-            // register's bits prefix. The replacements are plain substring matches applied in this
-            // order, so a name that contains another name is rewritten by both.
+            // register's bits prefix. RX9 and TX9 are matched as whole words, so RX9D and TX9D
+            // are prefixed only once.
             if (MainForm.SP.SelectedCompiler == "microC")
             {
                 xSnippet = xSnippet.Replace("0b", "%");
                 xSnippet = xSnippet.Replace("SPEN", "RCSTAbits.SPEN");
-                xSnippet = xSnippet.Replace("RX9", "RCSTAbits.RX9");
+                xSnippet = Regex.Replace(xSnippet, @"\bRX9\b", "RCSTAbits.RX9");
                 xSnippet = xSnippet.Replace("SREN", "RCSTAbits.SREN");
                 xSnippet = xSnippet.Replace("CREN", "RCSTAbits.CREN");
                 xSnippet = xSnippet.Replace("ADDEN", "RCSTAbits.ADDEN");
@@ -599,7 +599,7 @@ namespace SelraRex
                 xSnippet = xSnippet.Replace("OERR", "RCSTAbits.OERR");
                 xSnippet = xSnippet.Replace("RX9D", "RCSTAbits.RX9D");
                 xSnippet = xSnippet.Replace("CSRC", "TXSTAbits.CSRC");
-                xSnippet = xSnippet.Replace("TX9", "TXSTAbits.TX9");
+                xSnippet = Regex.Replace(xSnippet, @"\bTX9\b", "TXSTAbits.TX9");
                 xSnippet = xSnippet.Replace("TXEN", "TXSTAbits.TXEN");
                 xSnippet = xSnippet.Replace("SYNC", "TXSTAbits.SYNC");
                 xSnippet = xSnippet.Replace("SENDB", "TXSTAbits.SENDB");

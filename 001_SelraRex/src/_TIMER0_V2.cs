@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -124,11 +125,11 @@ namespace SelraRex
             MainForm.SP.timer0_v2.INSCOPE = false;
             MainForm.SP.timer0_v2.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             double mhz = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, out mhz);
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out mhz);
             // The field is in kHz, as its label says. For example, 32.768 becomes 32768 Hz.
             MainForm.SP.timer0_v2.ExternalOSC = mhz * 1000;
-            string unit = comboBoxUnits_TIMER0_V2.SelectedItem.ToString();
-            Double.TryParse(textBoxInput_TIMER0_V2.Text, out desiredTime);
+            string unit = comboBoxUnits_TIMER0_V2.Text;
+            Double.TryParse(textBoxInput_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredTime);
             if (unit == "ms")
             {
                 // A period becomes a frequency. For example, 10 ms gives 1 / 0.01 = 100 Hz.

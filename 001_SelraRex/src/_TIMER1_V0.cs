@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 using SelraRex;
 
@@ -390,9 +391,9 @@ namespace SelraRex
 
             //Get the desiered Timer INPUT
             double _time = 0; 
-            string _Found = comboBoxUnits_TIMER1_V0.SelectedItem.ToString();
+            string _Found = comboBoxUnits_TIMER1_V0.Text;
             
-            double.TryParse(textBoxInput_TIMER1_V0.Text, out _time);
+            double.TryParse(textBoxInput_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
             // The period units are turned into a frequency, so desieredTime always holds Hz. For
             // example, 10 ms gives 1/(10*1e-3) = 100 Hz, 50 µs gives 20000 Hz and 2 kHz gives 2000
             // Hz. Hz passes through unchanged.

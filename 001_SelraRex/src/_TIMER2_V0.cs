@@ -238,7 +238,7 @@ namespace SelraRex
             MainForm.SP.timer2_v0.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
 
             double desiredTime;
-            String TimeUnits = comboBoxUnits_TIMER2_V0.SelectedItem.ToString();
+            String TimeUnits = comboBoxUnits_TIMER2_V0.Text;
             double.TryParse(textBoxInput_TIMER2_V0.Text, out desiredTime);
 
             // Period units become a frequency in Hz. For example, 2 ms gives 1/0.002 = 500 Hz and

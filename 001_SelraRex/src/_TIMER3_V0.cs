@@ -122,7 +122,7 @@ namespace SelraRex
             MainForm.SP.timer3_v0.ExternalOSC = ExternalClkcDevisionToThausend;
 
             double enterValue = 0;
-            string CurrentItem = comboBoxUnits_TIMER3_V0.SelectedItem.ToString();
+            string CurrentItem = comboBoxUnits_TIMER3_V0.Text;
             // The button is enabled only for a parsed nonzero value, so enterValue is nonzero here
             // and the inversions above stay finite.
             double.TryParse(textBoxInput_TIMER3_V0.Text, out enterValue);
@@ -199,6 +199,7 @@ namespace SelraRex
             // Otherwise the box is forced off.
             if (MainForm.SP.timer1_v0.T1CON_BITS["T1OSCEN"])
             {
+                checkBoxNotSynchronizeExternalClockSource_TIMER3_V0.Enabled = checkBoxExternalClockSource_TIMER3_V0.Checked;
                 if (MainForm.SP.timer1_v0.ExternalOSC == 0)
                 {
                     labelExternalClockSource_TIMER3_V0.Text = "Define in TIMER1";

@@ -180,7 +180,7 @@ namespace SelraRex
                 // raises the T3SYNC handler, which clears that bit.
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V2.Checked = false;
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V2.Enabled = false;
-                MainForm.SP.timer3_v2.T3CON_BIT_SET("TMR3CS", false);
+                MainForm.SP.timer3_v2.T3CON_BIT_SET("TMR3CS", checkBoxExternalClockSource_TIMER3_V2.Checked);
             }
             else
             {   radioButtonTimer1forCCP_TIMER3_V2.Enabled = false;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
+using System.Globalization;
 
 namespace SelraRex
 {
@@ -42,7 +43,7 @@ namespace SelraRex
         {
             //Disabled button
             double temp = 0;
-            double.TryParse(textBoxInput_TIMER4_V0.Text, out temp);
+            double.TryParse(textBoxInput_TIMER4_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
 
             // An empty, unparsable or zero entry parses to 0 and keeps Calculate disabled, so a
             // zero never reaches the ms and µs inversion. This includes "1.2.3", which the key
@@ -94,9 +95,9 @@ namespace SelraRex
             double desieredTime;
 
             // Any unit other than ms, µs or kHz is treated as Hz.
-            string unit = comboBoxUnits_TIMER4_V0.SelectedItem.ToString();
+            string unit = comboBoxUnits_TIMER4_V0.Text;
 
-            double.TryParse(textBoxInput_TIMER4_V0.Text, out desieredTime);
+            double.TryParse(textBoxInput_TIMER4_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desieredTime);
             // Periods become frequencies: 2 ms gives 1 / 0.002 = 500 Hz, 50 µs gives 20000 Hz and
             // 4 kHz gives 4000 Hz. From here on desieredTime holds Hz.
             if (unit == "ms" )

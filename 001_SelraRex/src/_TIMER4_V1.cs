@@ -65,7 +65,7 @@ namespace SelraRex
             MainForm.SP.timer4_v1.INSCOPE = false;
             MainForm.SP.timer4_v1.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             double FinalFrequency;
-            string Units = comboBoxUnits_TIMER4_V1.SelectedItem.ToString();
+            string Units = comboBoxUnits_TIMER4_V1.Text;
             double.TryParse(textBoxInput_TIMER4_V1.Text, out FinalFrequency);
             // Periods in ms or µs are turned into a frequency in Hz, and kHz is scaled up. For
             // example, 2 ms gives 1 / 0.002 = 500 Hz and 4 kHz gives 4000 Hz. Hz is used as

@@ -218,7 +218,7 @@ namespace SelraRex
                 code = code.Replace("0b", "%");
 
                 code = code.Replace("SPEN", "RCSTAbits.SPEN");
-                code = code.Replace("RX9", "RCSTAbits.RX9");
+                code = Regex.Replace(code, @"\bRX9\b", "RCSTAbits.RX9");
                 code = code.Replace("SREN", "RCSTAbits.SREN");
                 code = code.Replace("CREN", "RCSTAbits.CREN");
                 code = code.Replace("ADDEN", "RCSTAbits.ADDEN");
@@ -227,7 +227,7 @@ namespace SelraRex
                 code = code.Replace("RX9D", "RCSTAbits.RX9D");
 
                 code = code.Replace("CSRC", "TXSTAbits.CSRC");
-                code = code.Replace("TX9", "TXSTAbits.TX9");
+                code = Regex.Replace(code, @"\bTX9\b", "TXSTAbits.TX9");
                 code = code.Replace("TXEN", "TXSTAbits.TXEN");
                 code = code.Replace("SYNC", "TXSTAbits.SYNC");
                 // Matched only after a newline, so only BRGH at the start of a line is rewritten.

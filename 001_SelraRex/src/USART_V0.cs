@@ -471,7 +471,7 @@ namespace SelraRex
                 {
                     // Low-speed async divisor is 64: with MainOSC 4000000 and desiredBR 9600,
                     // 4000000/614400 - 1 = 5.51, rounded to 6, giving 4000000/448 = 8928 bit/s.
-                    registersBR = (int)Math.Round((((MainOSC) / (64 * desiredBR)) - 1));
+                    registersBR = Math.Min(0xFF, Math.Max(0, (int)Math.Round((((MainOSC) / (64 * desiredBR)) - 1))));
                     // The cast binds to MainOSC before the division, so the oscillator is
                     // truncated first and the quotient is integer division.
                     calculatedBR = (int)MainOSC / (64 * (registersBR + 1)); 
@@ -481,7 +481,7 @@ namespace SelraRex
                     // Synchronous master divisor is 4: MainOSC 4000000 and desiredBR 9600 give
                     // 4000000/38400 - 1 = 103.17, rounded to 103, so the rate is 4000000/416 =
                     // 9615 bit/s.
-                    registersBR = (int)Math.Round((((MainOSC) / (4 * desiredBR)) - 1));
+                    registersBR = Math.Min(0xFF, Math.Max(0, (int)Math.Round((((MainOSC) / (4 * desiredBR)) - 1))));
                     calculatedBR = (int)MainOSC / (4 * (registersBR + 1));
                 }
                 else if (!(TXSTA_BITS["SYNC"]) && (TXSTA_BITS["BRGH"]))//8bit Asynchronous HIGH speed
@@ -489,7 +489,7 @@ namespace SelraRex
                     // High-speed async divisor is 16: MainOSC 4000000 and desiredBR 9600 give
                     // 4000000/153600 - 1 = 25.04, rounded to 25, so the rate is 4000000/416 = 9615
                     // bit/s.
-                    registersBR = (int)Math.Round((((MainOSC) / (16 * desiredBR)) - 1));
+                    registersBR = Math.Min(0xFF, Math.Max(0, (int)Math.Round((((MainOSC) / (16 * desiredBR)) - 1))));
                     calculatedBR = (int)MainOSC / (16 * (registersBR + 1));
                 }  
 
@@ -502,8 +502,7 @@ namespace SelraRex
 
                 line += "//Error " +                                        string.Format("{0:0.00}%", (errorBR * 100)) + CRLF;
 
-                // Only the low byte is kept, so a computed value above 255 wraps, e.g. 300 becomes
-                // 44, and a negative value from a rate too high for the clock also gets masked.
+                // The register value was kept within 0 to 255 when it was calculated.
                 SPBRG = registersBR & 0x00FF;
 
                 line += SPBRG_COMMENT() +

@@ -222,7 +222,7 @@ namespace SelraRex
                 // Unchecking raises that box's handler, which clears T3SYNC.
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V1.Checked = false;
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V1.Enabled = false;
-                MainForm.SP.timer3_v1.T3CON_BIT_SET("TMR3CS", false);   // disable ext clk, otherwise problem if changing from ext clk
+                MainForm.SP.timer3_v1.T3CON_BIT_SET("TMR3CS", checkBoxExternalClockSource_TIMER3_V1.Checked);
             }
             else
             {

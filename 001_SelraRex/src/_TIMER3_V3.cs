@@ -211,8 +211,8 @@ namespace SelraRex
                 // model.
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V3.Checked = false;
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V3.Enabled = false;
-                // TMR3CS is cleared in the model whatever the external clock checkbox shows.
-                MainForm.SP.timer3_v3.T3CON_BIT_SET("TMR3CS", false);
+                // TMR3CS follows the external clock checkbox, which keeps its state.
+                MainForm.SP.timer3_v3.T3CON_BIT_SET("TMR3CS", checkBoxExternalClockSource_TIMER3_V3.Checked);
             }
             else
             {

@@ -218,8 +218,8 @@ namespace SelraRex
 
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V5.Checked = false;
                 checkBoxNotSynchronizeExternalClockSource_TIMER3_V5.Enabled = false;
-                // TMR3CS is cleared here even though the external clock checkbox keeps its state.
-                MainForm.SP.timer3_v5.T3CON_BIT_SET("TMR3CS", false);
+                // TMR3CS follows the external clock checkbox, which keeps its state.
+                MainForm.SP.timer3_v5.T3CON_BIT_SET("TMR3CS", checkBoxExternalClockSource_TIMER3_V5.Checked);
             }
             else
             {

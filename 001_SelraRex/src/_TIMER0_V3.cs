@@ -40,7 +40,7 @@ namespace SelraRex
 
             // time
             double tempValueDouble2;
-            string selectedItem = comboBoxUnits_TIMER0_V3.SelectedItem.ToString();
+            string selectedItem = comboBoxUnits_TIMER0_V3.Text;
             double.TryParse(textBoxInput_TIMER0_V3.Text, out tempValueDouble2);
             // Periods are turned into frequencies: 10 ms gives 1/0.01 = 100 Hz, and 50 µs gives
             // 20000 Hz. "Hz" is passed through unchanged, so desieredTime always holds a frequency

@@ -194,7 +194,7 @@ namespace SelraRex
 
             //Get the desiered Timer INPUT
             double _time = 0;
-            string _Found = comboBoxUnits_TIMER1_V1.SelectedItem.ToString();
+            string _Found = comboBoxUnits_TIMER1_V1.Text;
 
             double.TryParse(textBoxInput_TIMER1_V1.Text, out _time);
             // desieredTime is a frequency in Hz: 10 ms gives 100 Hz, 50 µs gives 20000 Hz and

@@ -94,7 +94,7 @@ namespace SelraRex
             double desieredTime;
 
             // Any unit other than ms, µs or kHz is treated as Hz.
-            string unit = comboBoxUnits_TIMER2_V1.SelectedItem.ToString();
+            string unit = comboBoxUnits_TIMER2_V1.Text;
 
             double.TryParse(textBoxInput_TIMER2_V1.Text, out desieredTime);
             // Periods become frequencies: 2 ms gives 1 / 0.002 = 500 Hz, 50 µs gives 20000 Hz and

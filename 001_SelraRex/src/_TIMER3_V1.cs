@@ -94,7 +94,7 @@ namespace SelraRex
             MainForm.SP.timer3_v1.ExternalOSC = extOSC;
 
             double desieredTime;
-            string selectUnit = comboBoxUnits_TIMER3_V1.SelectedItem.ToString();
+            string selectUnit = comboBoxUnits_TIMER3_V1.Text;
             double.TryParse(textBoxInput_TIMER3_V1.Text, out desieredTime); // try get a number
             if (selectUnit == "ms")
             {

@@ -72,7 +72,7 @@ namespace SelraRex
             double _T1OSC = MainForm.SP.timer1_v0.ExternalOSC;
             MainForm.SP.timer3_v2.ExternalOSC = _T1OSC;
             double _desieredtime;
-            string _text = comboBoxUnits_TIMER3_V2.SelectedItem.ToString();
+            string _text = comboBoxUnits_TIMER3_V2.Text;
             double.TryParse(textBoxInput_TIMER3_V2.Text, out _desieredtime);
 
             //Analyse input of desired frequency

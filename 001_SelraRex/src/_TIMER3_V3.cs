@@ -92,7 +92,7 @@ namespace SelraRex
             MainForm.SP.timer3_v3.ExternalOSC = temp;
 
             double input;
-            string selectedUnits = comboBoxUnits_TIMER3_V3.SelectedItem.ToString();
+            string selectedUnits = comboBoxUnits_TIMER3_V3.Text;
             double.TryParse(textBoxInput_TIMER3_V3.Text, out input);
 
             // Periods are turned into a frequency in Hz, so 2 ms becomes 1 / 0.002 = 500 Hz and 50

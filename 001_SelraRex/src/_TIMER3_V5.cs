@@ -87,7 +87,7 @@ namespace SelraRex
             MainForm.SP.timer3_v5.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
 
             double txt2Num;
-            string unit = comboBoxUnits_TIMER3_V5.SelectedItem.ToString();
+            string unit = comboBoxUnits_TIMER3_V5.Text;
             double.TryParse(textBoxInput_TIMER3_V5.Text, out txt2Num);
             // The target is converted to a frequency in Hz. For example, 2 ms gives 1/0.002 = 500
             // Hz, 100 µs gives 10000 Hz, and 2 kHz gives 2000 Hz. Hz is passed through unchanged.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Drawing;
 using System.IO;
 using System.Diagnostics;
@@ -344,7 +345,7 @@ namespace SelraRex
         {
             double inputOSCFreq = 0;
             // Text that does not parse leaves 0, which the next check treats as invalid.
-            double.TryParse(textBoxInputOscillatorFrequency.Text, out inputOSCFreq);
+            double.TryParse(textBoxInputOscillatorFrequency.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out inputOSCFreq);
             double inputOSCFreq_KHz = 1000 * inputOSCFreq;
             // Anything at or below 1 kHz is rejected. "0.001" gives 1 kHz and fails, while "0.002"
             // passes.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelraRex
@@ -407,7 +408,7 @@ namespace SelraRex
             CalculateButtonEnable();
 
             // If the text does not parse, TryParse leaves desiredBR at 0.
-            Double.TryParse(textBoxBaudRate_EUSART1_V0.Text, out MainForm.SP.eusart1_v0.desiredBR);
+            Double.TryParse(textBoxBaudRate_EUSART1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out MainForm.SP.eusart1_v0.desiredBR);
         }
 
         /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -412,7 +413,7 @@ namespace SelraRex
         {
             CalculateButtonEnable();
             // If the text is not a number, TryParse stores 0 in desiredBR.
-            double.TryParse( textBoxBaudRate_EUSART2_V0.Text, out MainForm.SP.eusart2_v0.desiredBR);
+            double.TryParse( textBoxBaudRate_EUSART2_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out MainForm.SP.eusart2_v0.desiredBR);
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 namespace SelraRex
 {
     using System;
+    using System.Globalization;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
@@ -602,7 +603,7 @@ namespace SelraRex
             CalculateButtonEnable();
             // A failed parse leaves desiredBR at 0. The button logic uses its own int parse, so
             // Calculate stays disabled for such text.
-            double.TryParse(textBoxBaudRate_EUSART_V0.Text, out MainForm.SP.eusart_v0.desiredBR);
+            double.TryParse(textBoxBaudRate_EUSART_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out MainForm.SP.eusart_v0.desiredBR);
         }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Text.RegularExpressions;
@@ -728,7 +729,7 @@ namespace SelraRex
             CalculateButtonEnable();
             // A failed parse leaves desiredBR at 0, so an empty box is stored as 0. Calculate
             // stays disabled in that case, except in Slave mode.
-            double.TryParse(textBoxBaudRate_EUSART_V1.Text, out MainForm.SP.eusart_v1.desiredBR);
+            double.TryParse(textBoxBaudRate_EUSART_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out MainForm.SP.eusart_v1.desiredBR);
         }
 
         private void CalculateButtonEnable()

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -52,7 +53,7 @@ namespace SelraRex
         private void textBoxInput_TIMER0_V0_TextChanged(object sender, EventArgs e)
         {
             double test = 0;
-            Double.TryParse(textBoxInput_TIMER0_V0.Text, out test);
+            Double.TryParse(textBoxInput_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
             // Zero or unparsable input keeps Calculate disabled.
             if (test == 0)
             {
@@ -71,7 +72,7 @@ namespace SelraRex
                 if (checkBoxTransitionOnT0CKI_TIMER0_V0.Checked == true)
                 {
                     double test = 0;
-                    Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, out test);
+                    Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
                     // A zero external frequency blocks the calculation only while warnings are not
                     // cancelled.
                     if (test == 0 && MainForm.SP.checkBoxCancelWarnings.Checked == false)
@@ -99,7 +100,7 @@ namespace SelraRex
             MainForm.SP.timer0_v0.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
 
             double test = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, out test);
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
             // The external clock box is entered in kHz (see its label), so 32 becomes 32000 Hz. It
             // is read even when the external clock is off, and empty text gives 0.
             MainForm.SP.timer0_v0.ExternalOSC = test * 1000;
@@ -108,7 +109,7 @@ namespace SelraRex
             double inputTime;
             string selectedUnit = Convert.ToString(comboBoxUnits_TIMER0_V0.SelectedItem);
 
-            Double.TryParse(textBoxInput_TIMER0_V0.Text, out inputTime);
+            Double.TryParse(textBoxInput_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out inputTime);
 
             if (selectedUnit == "ms")
             {
@@ -178,7 +179,7 @@ namespace SelraRex
                 // sets T0SE through that radio's handler.
                 radioButtonLtHTransitionOnT0CKI_TIMER0_V0.Checked = true;
                 double test = 0;
-                Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, out test);
+                Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
                 // With the external clock on, the button follows the clock frequency field.
                 if (test == 0)
                 {
@@ -192,7 +193,7 @@ namespace SelraRex
             else
             {
                 double test = 0;
-                Double.TryParse(textBoxInput_TIMER0_V0.Text, out test);
+                Double.TryParse(textBoxInput_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
                 if (test == 0)
                 {
                     buttonCalc_TIMER0_V0.Enabled = false;
@@ -219,7 +220,7 @@ namespace SelraRex
         private void textBoxTransitionOnT0CKL_TIMER0_V0_TextChanged(object sender, EventArgs e)
         {
             double test = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, out test);
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out test);
             if (test == 0)
             {
                 buttonCalc_TIMER0_V0.Enabled = false;

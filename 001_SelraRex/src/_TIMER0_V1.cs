@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
@@ -32,7 +33,7 @@ namespace SelraRex
             double value;
             string units = comboBoxUnits_TIMER0_V1.Text;
             // If parsing fails, value is 0.
-            double.TryParse(textBoxInput_TIMER0_V1.Text, out value);
+            double.TryParse(textBoxInput_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             if (units == "ms")
             {
                 // A period in ms becomes a frequency in Hz, e.g. 2 ms gives 1 / 0.002 = 500 Hz.
@@ -50,7 +51,7 @@ namespace SelraRex
             }
             MainForm.SP.timer0_v1.desieredTime = value;
             double externalClock = 0d;
-            double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, out externalClock);
+            double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
             // The external clock is entered in kHz and stored as whole Hz, truncated, e.g. 1.0005
             // kHz gives 1000.
             MainForm.SP.timer0_v1.ExternalOSC = (int)(externalClock * 1000);
@@ -88,7 +89,7 @@ namespace SelraRex
         private void textBoxInput_TIMER0_V1_TextChanged(object sender, System.EventArgs e)
         {
             double value = 0d;
-            double.TryParse(textBoxInput_TIMER0_V1.Text, out value);
+            double.TryParse(textBoxInput_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             // Calculate is enabled only when the input parses to a nonzero number. Unparsable text
             // counts as zero.
             if (value == 0d)
@@ -117,7 +118,7 @@ namespace SelraRex
                 if (checkBoxTransitionOnT0CKI_TIMER0_V1.Checked)
                 {
                     double externalClock = 0d;
-                    double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, out externalClock);
+                    double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
                     // A zero external clock stops the run only while warnings are not cancelled.
                     // Otherwise the calculation goes on with ExternalOSC at 0.
                     if (externalClock == 0d && !MainForm.SP.checkBoxCancelWarnings.Checked)
@@ -135,7 +136,7 @@ namespace SelraRex
         private void textBoxTransitionOnT0CKI_TIMER0_V1_TextChanged(object sender, System.EventArgs e)
         {
             double value = 0d;
-            double.TryParse(textBoxInput_TIMER0_V1.Text, out value);
+            double.TryParse(textBoxInput_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             if (value == 0d)
             {
                 buttonCalc_TIMER0_V1.Enabled = false;
@@ -162,7 +163,7 @@ namespace SelraRex
                 // false.
                 radioButtonLtHTransitionOnT0CKI_TIMER0_V1.Checked = true;
                 double externalClock = 0d;
-                double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, out externalClock);
+                double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
                 if (externalClock == 0d)
                 {
                     buttonCalc_TIMER0_V1.Enabled = false;
@@ -172,7 +173,7 @@ namespace SelraRex
                 return;
             }
             double value = 0d;
-            double.TryParse(textBoxInput_TIMER0_V1.Text, out value);
+            double.TryParse(textBoxInput_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
             if (value == 0d)
             {
                 buttonCalc_TIMER0_V1.Enabled = false;

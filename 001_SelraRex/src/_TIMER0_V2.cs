@@ -51,7 +51,7 @@ namespace SelraRex
         private void textBoxInput_TIMER0_V2_TextChanged(object sender, EventArgs e)
         {
             double desiredFrequency = 0;
-            Double.TryParse(textBoxInput_TIMER0_V2.Text, out desiredFrequency);
+            Double.TryParse(textBoxInput_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
             // An empty or unparsable entry leaves 0 from TryParse and disables the button.
             if (desiredFrequency == 0) { buttonCalc_TIMER0_V2.Enabled = false; }
             else { buttonCalc_TIMER0_V2.Enabled = true; }
@@ -79,7 +79,7 @@ namespace SelraRex
         private void textBoxtextBoxTransitionOnT0CKI_TIMER0_V2_TextChanged(object sender, EventArgs e)
         {
             double desiredFrequency = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, out desiredFrequency);
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
             // This box drives the same button as the main input, so whichever box was edited last
             // decides.
             if (desiredFrequency == 0) { buttonCalc_TIMER0_V2.Enabled = false; }
@@ -101,7 +101,7 @@ namespace SelraRex
                     if (checkBoxTransitionOnT0CKI_TIMER0_V2.Checked == true)
                     {
                         double desiredFrequency = 0;
-                        Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, out desiredFrequency);
+                        Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
                         // With warnings cancelled, calculation goes ahead even when the external
                         // frequency is 0.
                         if (desiredFrequency == 0  &&  !MainForm.SP.checkBoxCancelWarnings.Checked)
@@ -207,7 +207,7 @@ namespace SelraRex
                 // Going back to the internal clock re-checks the main input, since the button was
                 // disabled while external was on.
                 double desiredFrequency = 0;
-                Double.TryParse(textBoxInput_TIMER0_V2.Text, out desiredFrequency);
+                Double.TryParse(textBoxInput_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
                 if (desiredFrequency == 0) { buttonCalc_TIMER0_V2.Enabled = false; }
                 else { buttonCalc_TIMER0_V2.Enabled = true; }
                 groupBoxTransitionOn_TIMER0_V2.Enabled = false;

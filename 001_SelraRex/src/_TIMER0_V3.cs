@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelraRex
@@ -33,7 +34,7 @@ namespace SelraRex
 
             // "Enter external clock source:"
             double tempValueDouble = 0;
-            double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, out tempValueDouble);
+            double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
             // The external clock is entered in kHz and stored as whole Hz. For example, 32.768
             // becomes 32768, and 1.0005 is truncated to 1000.
             MainForm.SP.timer0_v3.ExternalOSC = (int)(tempValueDouble * 1000);
@@ -41,7 +42,7 @@ namespace SelraRex
             // time
             double tempValueDouble2;
             string selectedItem = comboBoxUnits_TIMER0_V3.Text;
-            double.TryParse(textBoxInput_TIMER0_V3.Text, out tempValueDouble2);
+            double.TryParse(textBoxInput_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble2);
             // Periods are turned into frequencies: 10 ms gives 1/0.01 = 100 Hz, and 50 µs gives
             // 20000 Hz. "Hz" is passed through unchanged, so desieredTime always holds a frequency
             // in Hz.
@@ -86,7 +87,7 @@ namespace SelraRex
         private void textBoxInput_TIMER0_V3_TextChanged(object sender, EventArgs e)
         {
             double tempValueDouble = 0;
-            double.TryParse(textBoxInput_TIMER0_V3.Text, out tempValueDouble);
+            double.TryParse(textBoxInput_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
             // Text that can't be parsed reads as 0, so the button stays disabled for both empty
             // and invalid input.
             if (tempValueDouble == 0) { buttonCalc_TIMER0_V3.Enabled = false; }
@@ -110,7 +111,7 @@ namespace SelraRex
                 {
                     // "Enter external clock source:"
                     double tempValueDouble = 0;
-                    double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, out tempValueDouble);
+                    double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
                     // A zero external clock is rejected unless warnings are cancelled, in which
                     // case the calculation runs with ExternalOSC = 0.
                     if (tempValueDouble == 0 && !MainForm.SP.checkBoxCancelWarnings.Checked) { MessageBox.Show("Please input correct \"Enter external clock source:\" OSC Freq", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1); return; }
@@ -123,7 +124,7 @@ namespace SelraRex
         private void textBoxTransitionOnT0CKI_TIMER0_V3_TextChanged(object sender, EventArgs e)
         {
             double tempValueDouble = 0;
-            double.TryParse(textBoxInput_TIMER0_V3.Text, out tempValueDouble);
+            double.TryParse(textBoxInput_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
             if (tempValueDouble == 0) { buttonCalc_TIMER0_V3.Enabled = false; }
             else { buttonCalc_TIMER0_V3.Enabled = true; }
         }
@@ -144,14 +145,14 @@ namespace SelraRex
                 radioButtonLtHTransitionOnT0CKI_TIMER0_V3.Checked = true;
                 // "Enter external clock source:"
                 double tempValueDouble = 0;
-                double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, out tempValueDouble);
+                double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
                 if (tempValueDouble == 0) { buttonCalc_TIMER0_V3.Enabled = false; }
                 else { buttonCalc_TIMER0_V3.Enabled = true; }
             }
             else
             {
                 double tempValueDouble = 0;
-                double.TryParse(textBoxInput_TIMER0_V3.Text, out tempValueDouble);
+                double.TryParse(textBoxInput_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble);
                 if (tempValueDouble == 0) { buttonCalc_TIMER0_V3.Enabled = false; }
                 else { buttonCalc_TIMER0_V3.Enabled = true; }
                 groupBoxTransitionOnT0CKI_TIMER0_V3.Enabled = false;

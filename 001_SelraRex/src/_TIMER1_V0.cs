@@ -220,7 +220,7 @@ namespace SelraRex
             double _TIME = 0;
             // A failed parse leaves 0, so empty text, a lone dot or several dots keep Calculate
             // disabled.
-            double.TryParse(textBoxInput_TIMER1_V0.Text, out _TIME);
+            double.TryParse(textBoxInput_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _TIME);
             if (_TIME == 0)
             {
                 buttonCalc_TIMER1_V0.Enabled = false;
@@ -254,7 +254,7 @@ namespace SelraRex
             if (checkBoxExternalClockSource_TIMER1_V0.Checked == true)
             {
                double _exteernalClk = 0;
-               double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text,out _exteernalClk);
+               double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _exteernalClk);
                // The warning only blocks when warnings are not cancelled. With warnings cancelled,
                // the calculation runs with a zero external clock.
                if (_exteernalClk == 0 & !MainForm.SP.checkBoxCancelWarnings.Checked)
@@ -305,7 +305,7 @@ namespace SelraRex
                 checkBoxNotSynchronizeExternalClockSource_TIMER1_V0.Enabled = true;
                  //If the TIMEER input is 0 no button enabled
                 double _TIME = 0;
-                double.TryParse(textBoxInput_TIMER1_V0.Text, out _TIME);
+                double.TryParse(textBoxInput_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _TIME);
                 // The button state is rechecked here because otherwise it only changes when the
                 // time text changes.
                 if (_TIME == 0)
@@ -347,7 +347,7 @@ namespace SelraRex
         {
             //Get the value
             double _input = 0;
-            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text, out _input);
+            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _input);
 
             //Is the 0 then disable OSC
             if (_input == 0)
@@ -383,7 +383,7 @@ namespace SelraRex
 
             //Set the external AOSC
             double _input = 0;
-            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text,out _input);
+            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _input);
             // The box is read again here instead of trusting the value set on text change. The
             // text is in kHz, so 32.768 becomes 32768 Hz. Text that is empty or does not parse
             // gives 0.

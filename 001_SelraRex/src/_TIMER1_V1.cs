@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -40,7 +41,7 @@ namespace SelraRex
         {
             double _TIME = 0;
             // A failed parse leaves 0, so empty text or a lone dot keeps Calculate disabled.
-            double.TryParse(textBoxInput_TIMER1_V1.Text, out _TIME);
+            double.TryParse(textBoxInput_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _TIME);
             if (_TIME == 0)
             {
                 buttonCalc_TIMER1_V1.Enabled = false;
@@ -73,7 +74,7 @@ namespace SelraRex
             if (checkBoxExternalClockSource_TIMER1_V1.Checked == true)
             {
                 double _exteernalClk = 0;
-                double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, out _exteernalClk);
+                double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _exteernalClk);
                 if (_exteernalClk == 0 & !MainForm.SP.checkBoxCancelWarnings.Checked)
                 {
                     //Blocking message box
@@ -119,7 +120,7 @@ namespace SelraRex
                 checkBoxNotSynchronizeExternalClockSource_TIMER1_V1.Enabled = true;
                 //If the TIMEER input is 0 no button enabled
                 double _TIME = 0;
-                double.TryParse(textBoxInput_TIMER1_V1.Text, out _TIME);
+                double.TryParse(textBoxInput_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _TIME);
                 if (_TIME == 0)
                 {
                     buttonCalc_TIMER1_V1.Enabled = false;
@@ -156,7 +157,7 @@ namespace SelraRex
         {
             //Get the value
             double _input = 0;
-            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, out _input);
+            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _input);
 
             // T1OSCEN selects counter mode in TIMER1_V1, so it is on only for a nonzero clock.
             MainForm.SP.timer1_v1.T1CON_BIT_SET("T1OSCEN", _input != 0);
@@ -183,7 +184,7 @@ namespace SelraRex
 
             //Set the external OSC, the text is in kHz
             double _input = 0;
-            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, out _input);
+            double.TryParse(textBoxEnterExternalClockSource_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _input);
             MainForm.SP.timer1_v1.ExternalOSC = _input * 1000;
 
             // TIMER1_V1_CLEAR zeroes T1CON but keeps the bit dictionary, so the bits shown by the
@@ -196,7 +197,7 @@ namespace SelraRex
             double _time = 0;
             string _Found = comboBoxUnits_TIMER1_V1.Text;
 
-            double.TryParse(textBoxInput_TIMER1_V1.Text, out _time);
+            double.TryParse(textBoxInput_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
             // desieredTime is a frequency in Hz: 10 ms gives 100 Hz, 50 µs gives 20000 Hz and
             // 2 kHz gives 2000 Hz.
             if (_Found == "ms")

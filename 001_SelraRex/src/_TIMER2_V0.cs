@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using SelraRex;
 
@@ -197,7 +198,7 @@ namespace SelraRex
         private void textBoxInput_TIMER2_V0_TextChanged(object sender, EventArgs e)
         {
             double Input_double = 0;  //validate input numeric
-            double.TryParse(textBoxInput_TIMER2_V0.Text, out Input_double);
+            double.TryParse(textBoxInput_TIMER2_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Input_double);
 
             // TryParse leaves 0 on failure, so both unparsable text and a zero value disable
             // Calculate.
@@ -239,7 +240,7 @@ namespace SelraRex
 
             double desiredTime;
             String TimeUnits = comboBoxUnits_TIMER2_V0.Text;
-            double.TryParse(textBoxInput_TIMER2_V0.Text, out desiredTime);
+            double.TryParse(textBoxInput_TIMER2_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredTime);
 
             // Period units become a frequency in Hz. For example, 2 ms gives 1/0.002 = 500 Hz and
             // 50 µs gives 20000 Hz. kHz is scaled by 1000 and Hz passes through unchanged.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
@@ -42,7 +43,7 @@ namespace SelraRex
         {
             //Disabled button
             double temp = 0;
-            double.TryParse(textBoxInput_TIMER2_V1.Text, out temp);
+            double.TryParse(textBoxInput_TIMER2_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
 
             // An empty, unparsable or zero entry parses to 0 and keeps Calculate disabled, so a
             // zero never reaches the ms and µs inversion. This includes "1.2.3", which the key
@@ -96,7 +97,7 @@ namespace SelraRex
             // Any unit other than ms, µs or kHz is treated as Hz.
             string unit = comboBoxUnits_TIMER2_V1.Text;
 
-            double.TryParse(textBoxInput_TIMER2_V1.Text, out desieredTime);
+            double.TryParse(textBoxInput_TIMER2_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desieredTime);
             // Periods become frequencies: 2 ms gives 1 / 0.002 = 500 Hz, 50 µs gives 20000 Hz and
             // 4 kHz gives 4000 Hz. From here on desieredTime holds Hz.
             if (unit == "ms" )

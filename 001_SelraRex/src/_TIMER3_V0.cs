@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -39,7 +40,7 @@ namespace SelraRex
         private void textBoxInput_TIMER3_V0_TextChanged(object sender, EventArgs e)
         {
             double val = 0;
-            if (double.TryParse(textBoxInput_TIMER3_V0.Text, out val))
+            if (double.TryParse(textBoxInput_TIMER3_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out val))
             {
                 if (val == 0)
                 {
@@ -125,7 +126,7 @@ namespace SelraRex
             string CurrentItem = comboBoxUnits_TIMER3_V0.Text;
             // The button is enabled only for a parsed nonzero value, so enterValue is nonzero here
             // and the inversions above stay finite.
-            double.TryParse(textBoxInput_TIMER3_V0.Text, out enterValue);
+            double.TryParse(textBoxInput_TIMER3_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out enterValue);
             //converting
             if (CurrentItem == "ms") //milliseconds
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -30,7 +31,7 @@ namespace SelraRex
         private void textBoxInput_TIMER3_V1_TextChanged(object sender, EventArgs e)
         {
             double doubleocr = 0;
-            double.TryParse(textBoxInput_TIMER3_V1.Text, out doubleocr); // try get a number
+            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleocr); // try get a number
             // A failed parse also leaves 0, so empty text or text such as "." or "1.2.3" keeps
             // Calculate disabled.
             if (doubleocr == 0)
@@ -95,7 +96,7 @@ namespace SelraRex
 
             double desieredTime;
             string selectUnit = comboBoxUnits_TIMER3_V1.Text;
-            double.TryParse(textBoxInput_TIMER3_V1.Text, out desieredTime); // try get a number
+            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desieredTime); // try get a number
             if (selectUnit == "ms")
             {
                 // Every unit is turned into a frequency in Hz before it is stored. For periods, 10

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelraRex
@@ -26,7 +27,7 @@ namespace SelraRex
         private void textBoxInput_TIMER3_V2_TextChanged(object sender, EventArgs e)
         {
             double _value = 0;
-            double.TryParse(textBoxInput_TIMER3_V2.Text, out _value);
+            double.TryParse(textBoxInput_TIMER3_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _value);
             // A failed parse leaves 0, so text such as "." or "1.2.3" also disables the button.
             // Pasted text does not pass the KeyPress filter, so this check still applies.
             if (_value == 0) { buttonCalc_TIMER3_V2.Enabled = false; }
@@ -73,7 +74,7 @@ namespace SelraRex
             MainForm.SP.timer3_v2.ExternalOSC = _T1OSC;
             double _desieredtime;
             string _text = comboBoxUnits_TIMER3_V2.Text;
-            double.TryParse(textBoxInput_TIMER3_V2.Text, out _desieredtime);
+            double.TryParse(textBoxInput_TIMER3_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _desieredtime);
 
             //Analyse input of desired frequency
             if (_text == "ms")

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -29,7 +30,7 @@ namespace SelraRex
         private void textBoxInput_TIMER3_V3_TextChanged(object sender, EventArgs e)
         {
             double temp = 0;
-            double.TryParse(textBoxInput_TIMER3_V3.Text, out temp);
+            double.TryParse(textBoxInput_TIMER3_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out temp);
 
             // A failed parse leaves temp at 0, so text such as "." or "1.2.3" disables Calculate
             // just like a zero.
@@ -93,7 +94,7 @@ namespace SelraRex
 
             double input;
             string selectedUnits = comboBoxUnits_TIMER3_V3.Text;
-            double.TryParse(textBoxInput_TIMER3_V3.Text, out input);
+            double.TryParse(textBoxInput_TIMER3_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out input);
 
             // Periods are turned into a frequency in Hz, so 2 ms becomes 1 / 0.002 = 500 Hz and 50
             // µs becomes 20000 Hz. "Hz" input passes through unchanged.

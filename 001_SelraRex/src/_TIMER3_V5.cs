@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -25,7 +26,7 @@ namespace SelraRex
         private void textBoxInput_TIMER3_V5_TextChanged(object sender, EventArgs e)
         {
             double err = 0;
-            double.TryParse(textBoxInput_TIMER3_V5.Text, out err);
+            double.TryParse(textBoxInput_TIMER3_V5.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out err);
 
             // Text that fails to parse, such as "." alone, yields 0 and keeps Calculate disabled.
             if (err != 0)
@@ -88,7 +89,7 @@ namespace SelraRex
 
             double txt2Num;
             string unit = comboBoxUnits_TIMER3_V5.Text;
-            double.TryParse(textBoxInput_TIMER3_V5.Text, out txt2Num);
+            double.TryParse(textBoxInput_TIMER3_V5.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out txt2Num);
             // The target is converted to a frequency in Hz. For example, 2 ms gives 1/0.002 = 500
             // Hz, 100 µs gives 10000 Hz, and 2 kHz gives 2000 Hz. Hz is passed through unchanged.
             if (unit == "ms")

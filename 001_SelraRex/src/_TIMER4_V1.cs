@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace SelraRex
@@ -27,7 +28,7 @@ namespace SelraRex
             double Enters = 0;
             // A failed parse leaves 0, so empty, zero or unparsable text keeps the button
             // disabled.
-            double.TryParse(textBoxInput_TIMER4_V1.Text, out Enters);
+            double.TryParse(textBoxInput_TIMER4_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Enters);
             if (Enters == 0)
             {
                 buttonCalc_TIMER4_V1.Enabled = false;
@@ -66,7 +67,7 @@ namespace SelraRex
             MainForm.SP.timer4_v1.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             double FinalFrequency;
             string Units = comboBoxUnits_TIMER4_V1.Text;
-            double.TryParse(textBoxInput_TIMER4_V1.Text, out FinalFrequency);
+            double.TryParse(textBoxInput_TIMER4_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out FinalFrequency);
             // Periods in ms or µs are turned into a frequency in Hz, and kHz is scaled up. For
             // example, 2 ms gives 1 / 0.002 = 500 Hz and 4 kHz gives 4000 Hz. Hz is used as
             // entered.

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.Text.RegularExpressions;
 
@@ -339,7 +340,7 @@ namespace SelraRex
         {
             CalculateButtonEnable();
             // TryParse leaves desiredBR at 0 when the text is empty or not a number.
-            double.TryParse(textBoxBaudRate_USART_V0.Text, out MainForm.SP.usart_v0.desiredBR);
+            double.TryParse(textBoxBaudRate_USART_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out MainForm.SP.usart_v0.desiredBR);
         }
 
         private void CalculateButtonEnable()

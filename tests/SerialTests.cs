@@ -90,6 +90,24 @@ namespace Diviner.Tests
             Assert.Equal(hi + " - " + lo + " [bit/s]", r.Item2);
             Assert.Null(r.Item3);
             Assert.Contains("Please input correct Main OSC Frequency", App.Messages.Skip(messages));
+
+            // A rate checked at 16 MHz and calculated after the oscillator changed keeps the
+            // register within 0 to 255: 1 MHz would give -1, 20 MHz 318.
+            string n = char.IsDigit(module.Last()) ? module.Substring(module.Length - 1) : "";
+            App.Answer = DialogResult.Yes;
+            try
+            {
+                var registers = App.Do(() => new[] { Tuple.Create(hi, "1"), Tuple.Create(lo, "20") }.Select(t =>
+                {
+                    App.Main.textBoxInputOscillatorFrequency.Text = "16";
+                    App.Find<TextBox>(c, "textBoxBaudRate_" + cls).Text = t.Item1.ToString();
+                    App.Main.textBoxInputOscillatorFrequency.Text = t.Item2;
+                    App.Find<Button>(c, "buttonCalculate_" + cls).PerformClick();
+                    return Val(App.Main.dicCodeSet[module], "SPBRG" + n);
+                }).ToArray());
+                Assert.Equal(new[] { 0, 255 }, registers);
+            }
+            finally { App.Answer = DialogResult.OK; }
         }
 
         /// <summary>Picks another model first, so that picking this one always cleans all modules.</summary>

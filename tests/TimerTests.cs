@@ -180,6 +180,41 @@ namespace Diviner.Tests
             }
         }
 
+        [Theory, MemberData(nameof(Versions))]
+        public void AnEmptyUnitBoxCountsTheInputInHz(string version, string model, string mhz, string input, string unit, string flag)
+        {
+            var panel = Open(version, model, mhz);
+            string v = panel.GetType().Name, hz = Hz(input, unit).ToString();
+            App.Do(() =>
+            {
+                App.Find<ComboBox>(panel, "comboBoxUnits" + v).SelectedIndex = -1;
+                App.Find<TextBox>(panel, "textBoxInput" + v).Text = hz;
+                App.Find<Button>(panel, "buttonCalc" + v).PerformClick();
+            });
+
+            AssertTiming(version, App.Code, double.Parse(mhz) * 1e6 / 4, double.Parse(hz));
+        }
+
+        [Fact]
+        public void AnEightBitTimer0WithoutPrescalerLoadsTMR0LInByteMode()
+        {
+            var panel = Open("TIMER0_V0", "PIC18F452", "4");
+            try
+            {
+                App.Do(() => App.Find<RadioButton>(panel, "radioButton8BIT_TIMER0_V0").Checked = true);
+                ByteMode(true);
+                // 1 MHz / 10 kHz - 2 = 98 counts fit without the prescaler.
+                Calculate(panel, "100", "µs");
+
+                Assert.Equal(256 - 98, Registers(App.Code)["TMR0L"]);
+            }
+            finally
+            {
+                ByteMode(false);
+                App.Do(() => App.Find<RadioButton>(panel, "radioButton16BIT_TIMER0_V0").Checked = true);
+            }
+        }
+
         /// <summary>Picks another model and then this one, so the modules are cleaned, and selects the version's module.</summary>
         Control Open(string version, string model, string mhz)
         {

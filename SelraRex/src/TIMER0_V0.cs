@@ -89,7 +89,7 @@ namespace SelraRex
         { "TMR0ON","Stops Timer0" },
         };
         public double ExternalOSC;
-        public double desieredTime;
+        public double desiredFrequency;
 
         public void TIMER0_V0_CLEAR()
         {
@@ -284,7 +284,7 @@ namespace SelraRex
         {
             string comment= "/////////////TIMER0/////////////" + CRLF;
             string commentFull = comment;
-            double time = desieredTime;
+            double time = desiredFrequency;
             double osc = MainOSC;
             // TMR0ON is set before any text is built, so both output styles show the timer
             // enabled.
@@ -445,14 +445,14 @@ namespace SelraRex
                 {
                     osc = ExternalOSC;
                     commentFull = commentFull + "// OSC Frequency on T0CKI : " + osc + "[Hz]" + CRLF +
-                    "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF +
+                    "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF +
                     "// Configured as Counter!" + CRLF;
                 }
                 else
                 {
                     osc = MainOSC;
                     commentFull = commentFull + "// OSC Frequency : " + osc + "[Hz]" + CRLF +
-                    "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF +
+                    "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF +
                     "// Configured as Timer!" + CRLF;
                 }
 

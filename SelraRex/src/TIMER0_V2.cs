@@ -286,7 +286,7 @@ namespace SelraRex
 
         #endregion
 
-        public double desieredTime = 0;
+        public double desiredFrequency = 0;
         public double ExternalOSC = 0;
 
         //--------------------------------------
@@ -304,7 +304,7 @@ namespace SelraRex
             {
                 osc = ExternalOSC;
                 str = str + "// OSC Frequency on T0CKI : " + osc.ToString() + "[Hz]" + CRLF;
-                str = str + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                str = str + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 str = str + "// Configured as Counter!" + CRLF;
                 str = str + T0CON_COMMENT("TMR0ON") + T0CON_CODE("TMR0ON");
                 str = str + T0CON_COMMENT("T0CS") + T0CON_CODE("T0CS");
@@ -313,7 +313,7 @@ namespace SelraRex
             else
             {
                 str = str + "// OSC Frequency : " + osc.ToString() + "[Hz]" + CRLF;
-                str = str + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                str = str + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 str = str + "// Configured as Timer!" + CRLF;
                 str = str + T0CON_COMMENT("TMR0ON") + T0CON_CODE("TMR0ON");
                 str = str + T0CON_COMMENT("T0CS") + T0CON_CODE("T0CS");
@@ -338,7 +338,7 @@ namespace SelraRex
                     // The minus 2 accounts for the cycles the timer does not count after it is
                     // written. With osc 2,000,000, prescale 1 and 10,000 Hz the result is 198,
                     // which fits in 8 bits.
-                    value = (osc / (preScal[i] * desieredTime)) - 2;
+                    value = (osc / (preScal[i] * desiredFrequency)) - 2;
                     value = Math.Round(value);
                     if (value < 1)
                         break;
@@ -399,7 +399,7 @@ namespace SelraRex
                 str = str + T0CON_COMMENT("T016BIT") + T0CON_CODE("T016BIT");
                 for (int i = 0; i < preScal.Length; i++)
                 {
-                    value = (osc / (preScal[i] * desieredTime)) - 2;
+                    value = (osc / (preScal[i] * desiredFrequency)) - 2;
                     value = Math.Round(value);
                     if (value < 1)
                         break;
@@ -461,14 +461,14 @@ namespace SelraRex
                 {
                     osc = ExternalOSC;
                     byteCode = byteCode + "// OSC Frequency on T0CKI : " + osc.ToString() + "[Hz]" + CRLF;
-                    byteCode = byteCode + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    byteCode = byteCode + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     byteCode = byteCode + "// Configured as Counter!" + CRLF;
                 }
                 else
                 {
                     osc = MainOSC;
                     byteCode = byteCode + "// OSC Frequency : " + osc.ToString() + "[Hz]" + CRLF;
-                    byteCode = byteCode + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    byteCode = byteCode + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     byteCode = byteCode + "// Configured as Timer!" + CRLF;
                 }
                 byteCode = byteCode + T0CON_COMMENT() + T0CON_CODE() + CodeConversion.CodeType(T0CON);

@@ -16,9 +16,9 @@ namespace SelraRex
         private int _OPTION;
         public double ExternalOSC;
         /// <summary>
-        /// Despite the name, this is a frequency in Hz and is used as a divisor.
+        /// A frequency in Hz, used as a divisor.
         /// </summary>
-        public double desieredTime;
+        public double desiredFrequency;
         //CLEAR TIMER!
         public void TIMER0_V3_CLEAR()
         {
@@ -282,7 +282,7 @@ namespace SelraRex
             {
                 _OSC = ExternalOSC;
                 _temp += "// OSC Frequency on T0CKI : " + _OSC + "[Hz]" + CRLF;
-                _temp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                _temp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 _temp += "// Configured as counter!" + CRLF;
                 _temp += "//The TRIS of the T0CKI pin is overridden" + CRLF;
                 _temp += OPTION_COMMENT("T0CS") + OPTION_CODE("T0CS");
@@ -291,7 +291,7 @@ namespace SelraRex
             else
             {
                 _temp += "// OSC Frequency : " + _OSC + "[Hz]" + CRLF;
-                _temp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                _temp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 _temp += "// Configured as Timer!" + CRLF;
                 _temp += OPTION_COMMENT("T0CS") + OPTION_CODE("T0CS");
                 // Example: MainOSC 4000000 gives a 1000000 Hz count rate in timer mode.
@@ -313,7 +313,7 @@ namespace SelraRex
                 {
                     // Two counts are taken off each period. Example: 1000000 Hz and 1000 Hz at 1:2
                     // gives 498, which is over 256. At 1:4 it gives 248, which fits.
-                    _postLoad = _OSC / (_prescaler[i] * desieredTime) - 2;
+                    _postLoad = _OSC / (_prescaler[i] * desiredFrequency) - 2;
 
                     _postLoad = Math.Round(_postLoad);
                     if (_postLoad < 1) break;
@@ -353,7 +353,7 @@ namespace SelraRex
             {
                 // Without a prescaler the count rate is used directly, minus the same two counts.
                 // A result outside 1..256 emits nothing and leaves INSCOPE unchanged.
-                _postLoad = _OSC / desieredTime - 2;
+                _postLoad = _OSC / desiredFrequency - 2;
 
                 _postLoad = Math.Round(_postLoad);
 
@@ -377,7 +377,7 @@ namespace SelraRex
                 {
                     _OSC = ExternalOSC;
                     _bytetemp += "// OSC Frequency on T0CKI : " + _OSC + "[Hz]" + CRLF;
-                    _bytetemp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    _bytetemp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     _bytetemp += "// Configured as Counter!" + CRLF;
                     _bytetemp += "//The TRIS of the T0CKI pin is overridden" + CRLF;
                 }
@@ -385,7 +385,7 @@ namespace SelraRex
                 {
                     _OSC = MainOSC;
                     _bytetemp += "// OSC Frequency : " + _OSC + "[Hz]" + CRLF;
-                    _bytetemp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    _bytetemp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     _bytetemp += "// Configured as Timer!" + CRLF;
                 }
 

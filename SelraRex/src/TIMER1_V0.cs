@@ -16,7 +16,7 @@ namespace SelraRex
         string FS = "//";
         public double MainOSC;
         public double ExternalOSC;
-        public double desieredTime;
+        public double desiredFrequency;
         public bool INSCOPE = false;
         #endregion
 
@@ -304,7 +304,7 @@ namespace SelraRex
             {
                 freq = ExternalOSC;
                 final0 = final0 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
-                final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                final0 = final0 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 final0 = final0 + "// Configured as counter!" + CRLF;
                 T1CON_BIT_SET("TMR1ON", true);
                 final0 = final0 + T1CON_COMMENT("TMR1ON") + T1CON_CODE("TMR1ON");
@@ -318,7 +318,7 @@ namespace SelraRex
             {
                 freq = MainOSC;
                 final0 = final0 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                final0 = final0 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 final0 = final0 + "// Configured as Timer!" + CRLF;
                 T1CON_BIT_SET("TMR1ON", true);
                 final0 = final0 + T1CON_COMMENT("TMR1ON") + T1CON_CODE("TMR1ON");
@@ -336,7 +336,7 @@ namespace SelraRex
             {
                 // Ticks per period. For example, 2,000,000 and 10 Hz give 200000 at 1:1, which is
                 // too large. At 1:4 it is 50000, which fits.
-                r = freq / (prescaler[x] * desieredTime);
+                r = freq / (prescaler[x] * desiredFrequency);
                 r = Math.Round(r);
                 if (r < 1)//it's so slow
                 {
@@ -380,14 +380,14 @@ namespace SelraRex
                 {
                     freq = ExternalOSC;
                     final1 = final1 + "// OSC Frequency on T1OSI & T1OSO pins : " + freq.ToString() + "[Hz]" + CRLF;
-                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     final1 = final1 + "// Configured as counter!" + CRLF;
                 }
                 else//default
                 {
                     freq = MainOSC;
                     final1 = final1 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     final1 = final1 + "// Configured as Timer!" + CRLF;
                 }
 

@@ -16,7 +16,7 @@ namespace SelraRex
         string FS = "//";
         public double MainOSC;
         public double ExternalOSC;
-        public double desieredTime;
+        public double desiredFrequency;
         public bool enableCCPAppend;
         public bool INSCOPE = false;
         #endregion
@@ -342,7 +342,7 @@ namespace SelraRex
             {
                 freq = ExternalOSC;
                 final0 = final0 + "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + freq.ToString() + "[Hz]" + CRLF;
-                final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                final0 = final0 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 final0 = final0 + "// Configured as counter!" + CRLF;
                 T3CON_BIT_SET("TMR3ON", true);
                 final0 = final0 + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
@@ -356,7 +356,7 @@ namespace SelraRex
             {
                 freq = MainOSC;
                 final0 = final0 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                final0 = final0 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 final0 = final0 + "// Configured as Timer!" + CRLF;
                 T3CON_BIT_SET("TMR3ON", true);
                 final0 = final0 + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
@@ -381,7 +381,7 @@ namespace SelraRex
             {
                 // Ticks per period. For example, MainOSC 4,000,000 and 100 Hz gives freq
                 // 1,000,000, and r = 1,000,000 / (1 * 100) = 10000.
-                r = freq / (prescaler[x] * desieredTime);
+                r = freq / (prescaler[x] * desiredFrequency);
                 r = Math.Round(r);
                 if (r < 1)//it's so slow
                 {
@@ -425,7 +425,7 @@ namespace SelraRex
                 {
                     freq = ExternalOSC;
                     final1 = final1 + "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + freq.ToString() + "[Hz]" + CRLF;
-                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     final1 = final1 + "// Configured as counter!" + CRLF;
                     final1 = final1 + MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
                 }
@@ -433,7 +433,7 @@ namespace SelraRex
                 {
                     freq = MainOSC;
                     final1 = final1 + "// OSC Frequency : " + freq.ToString() + "[Hz]" + CRLF;
-                    final1 = final1 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    final1 = final1 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     final1 = final1 + "// Configured as Timer!" + CRLF;
                 }
                 // The CCP bits are already part of the T3CON value.

@@ -305,7 +305,7 @@ namespace SelraRex
 
         #endregion
 
-        public double desieredTime = 0;
+        public double desiredFrequency = 0;
         public double ExternalOSC = 0;
         public bool enableCCPAppend = false;
         //--------------------------------------
@@ -320,7 +320,7 @@ namespace SelraRex
             {
                 osc = ExternalOSC;
                 str = str + "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + osc.ToString() + "[Hz]" + CRLF;
-                str = str + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                str = str + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 str = str + "// Configured as counter!" + CRLF;
                 T3CON_BIT_SET("TMR3ON", true);
                 str = str + T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
@@ -336,7 +336,7 @@ namespace SelraRex
             {
                 osc = MainOSC;
                 str = str + "// OSC Frequency : " + osc.ToString() + "[Hz]" + CRLF;
-                str = str + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                str = str + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 str = str + "// Configured as Timer!" + CRLF;
                 T3CON_BIT_SET("TMR3CS", false);
                 T3CON_BIT_SET("TMR3ON", true);
@@ -364,7 +364,7 @@ namespace SelraRex
                 // Reload count for this prescaler: timer clock divided by prescale times target
                 // frequency, rounded. With osc 2,000,000 (8 MHz / 4), prescale 1 and 100 Hz this
                 // is 20000, which fits, so the loop stops there.
-                value = osc / (preScal[i] * desieredTime);
+                value = osc / (preScal[i] * desiredFrequency);
                 value = Math.Round(value);
                 // A count below 1 only shrinks as the prescaler grows, so no later entry can fit;
                 // the loop ends with INSCOPE still false and no prescale or reload lines are
@@ -414,7 +414,7 @@ namespace SelraRex
                 {
                     osc = ExternalOSC;
                     byteCode = byteCode + "// OSC Frequency on T1OSI & T1OSO pins : " + osc.ToString() + "[Hz]" + CRLF;
-                    byteCode = byteCode + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    byteCode = byteCode + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     byteCode = byteCode + "// Configured as counter!" + CRLF;
                     byteCode = byteCode + MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
                 }
@@ -422,7 +422,7 @@ namespace SelraRex
                 {
                     osc = MainOSC;
                     byteCode = byteCode + "// OSC Frequency : " + osc.ToString() + "[Hz]" + CRLF;
-                    byteCode = byteCode + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    byteCode = byteCode + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     byteCode = byteCode + "// Configured as Timer!" + CRLF;
                 }
                 if(enableCCPAppend) {

@@ -25,10 +25,10 @@ namespace SelraRex
         private int _T3CON;
         public double ExternalOSC;
         /// <summary>
-        /// Despite the name, this is a frequency in Hz. It is used as a divisor, so 0 makes every
+        /// A frequency in Hz. It is used as a divisor, so 0 makes every
         /// count Infinity, no prescaler fits and no preload is emitted.
         /// </summary>
-        public double desieredTime;
+        public double desiredFrequency;
         public bool enableCCPAppend = false;
         //CLEAR TIMER!
         public void TIMER3_V5_CLEAR()
@@ -353,7 +353,7 @@ namespace SelraRex
             {
                 _OSC = ExternalOSC;
                 _temp += "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + _OSC + "[Hz]" + CRLF;
-                _temp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                _temp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 _temp += "// Configured as counter!" + CRLF;
 
                 T3CON_BIT_SET("TMR3ON", true);
@@ -369,7 +369,7 @@ namespace SelraRex
             {
                 _OSC = MainOSC;
                 _temp += "// OSC Frequency : " + _OSC + "[Hz]" + CRLF;
-                _temp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                _temp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                 _temp += "// Configured as Timer!" + CRLF;
 
                 T3CON_BIT_SET("TMR3ON", true);
@@ -398,7 +398,7 @@ namespace SelraRex
             // resolution. Example: 1000000 Hz and 100 Hz at 1:1 gives 10000 counts, which fits.
             for (int i = 0; i < _prescaler.Length; i++)
             {
-                _postLoad = _OSC / (_prescaler[i] * desieredTime);
+                _postLoad = _OSC / (_prescaler[i] * desiredFrequency);
 
                 _postLoad = Math.Round(_postLoad);
                 // A count below 1 only shrinks further with larger prescalers, so the search
@@ -449,7 +449,7 @@ namespace SelraRex
                 {
                     _OSC = ExternalOSC;
                     _bytetemp += "// OSC Frequency on T1OSI & T1OSO pins : " + _OSC + "[Hz]" + CRLF;
-                    _bytetemp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    _bytetemp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     _bytetemp += "// Configured as counter!" + CRLF;
                     
                     _bytetemp += MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
@@ -458,7 +458,7 @@ namespace SelraRex
                 {
                     _OSC = MainOSC;
                     _bytetemp += "// OSC Frequency : " + _OSC + "[Hz]" + CRLF;
-                    _bytetemp += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+                    _bytetemp += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
                     _bytetemp += "// Configured as Timer!" + CRLF;
                 }
 

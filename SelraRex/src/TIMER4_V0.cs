@@ -16,10 +16,10 @@ namespace SelraRex
         string FS = "//";
         public double MainOSC;
         /// <summary>
-        /// Despite the name, this is a frequency in Hz (the TMR4 to PR4 match rate after the
+        /// A frequency in Hz (the TMR4 to PR4 match rate after the
         /// postscaler).
         /// </summary>
-        public double desieredTime;
+        public double desiredFrequency;
         public bool INSCOPE = false;
         #endregion
 
@@ -180,14 +180,14 @@ namespace SelraRex
 
         /// <summary>
         /// Finds the postscaler (1:1 first), then the smallest prescaler, whose period count fits
-        /// PR4, so that FOSC/4 / (prescale * (PR4 + 1) * postscale) = desieredTime. When byteBit
+        /// PR4, so that FOSC/4 / (prescale * (PR4 + 1) * postscale) = desiredFrequency. When byteBit
         /// is true the output is whole-register assignments, otherwise bit-by-bit assignments.
         /// </summary>
         public void Calculate_TIMER4_V0(bool byteBit)
         {
             string final0 = "/////////////TIMER4/////////////" + CRLF;
             final0 = final0 + "// OSC Frequency : " + MainOSC.ToString() + "[Hz]" + CRLF;
-            final0 = final0 + "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;
+            final0 = final0 + "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;
             final0 = final0 + "// Configured as Timer!" + CRLF;
             string final1 = final0;
 
@@ -202,7 +202,7 @@ namespace SelraRex
             // Too fast even with prescale and postscale 1:1: nothing fits, INSCOPE stays false.
             // Past this check the first count at most 256 is also at least 1, as each step below
             // divides by no more than 4.
-            if (Math.Round(freq / desieredTime) >= 1)
+            if (Math.Round(freq / desiredFrequency) >= 1)
             {
                 for (int post = 1; post <= 16 && !INSCOPE; post++)
                 {
@@ -210,7 +210,7 @@ namespace SelraRex
                     {
                         // Counts per period. For example, 4,000,000 Hz and 1000 Hz give
                         // 1,000,000 / 1000 = 1000 at 1:1, too many; at 1:4 it is 250, so PR4 = 249.
-                        r = Math.Round(freq / (prescaler[x] * post * desieredTime));
+                        r = Math.Round(freq / (prescaler[x] * post * desiredFrequency));
                         if (r > 256)
                             continue;
 

@@ -248,7 +248,7 @@ namespace SelraRex
         public double MainOSC = 0.0; //main crystal oscillator output = M/2
         public bool INSCOPE = false;// true when find a setting covering teh requireed timing calculation
         public double ExternalOSC = 0.0; //crystal oscillator output = E/1
-        public double desieredTime=0.0;//target time not being interrupt time
+        public double desiredFrequency=0.0;//target frequency in Hz, not a time
         /// <summary>
         /// generates registry code, comments and puts the contents on the calculator window
         /// </summary>
@@ -270,7 +270,7 @@ namespace SelraRex
                 // In counter mode the T0CKI frequency is counted directly, with no divide by 4.
                 timerMaxCount = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
                 codeLine += "// OSC Frequency on T0CKI : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
-                codeLine += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 codeLine += "//The TRIS of the T0CKI pin is overridden" + CRLF;
                 codeLine += OPTION_COMMENT("T0CS") + OPTION_CODE("T0CS");
@@ -279,7 +279,7 @@ namespace SelraRex
             else
             {
                 codeLine += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
-                codeLine += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 codeLine += OPTION_COMMENT("T0CS") + OPTION_CODE("T0CS");//
                 // Timer mode counts instruction cycles, one per four oscillator clocks.
@@ -302,14 +302,14 @@ namespace SelraRex
                     // Example: MainOSC 4,000,000 gives 1,000,000 after the divide by 4. At 1000
                     // Hz, prescale 2 gives 498, which is too many, and prescale 4 gives 248, which
                     // fits.
-                    timerCount = timerMaxCount / (predividerList[i] * desieredTime)-2;//change iin frequency（xtal/4）
+                    timerCount = timerMaxCount / (predividerList[i] * desiredFrequency)-2;//change iin frequency（xtal/4）
                     timerCount = Math.Round(timerCount);//round to little glitches
                     // Larger prescalers only lower the count. Once it rounds below 1 nothing later
                     // can fit, so the search ends with INSCOPE and TMR0 unchanged.
                     if (timerCount < 1)//if timerCount becomes less than 1 (becomes 0 or neg), we know the settings u7se are wrong and break out of the loop, so we are getting faster than the main clock we are using
                         break;
                     // 256 itself is accepted and loads TMR0 with 0, the full 8-bit period. If
-                    // desieredTime is zero the quotient is infinite, so every prescaler is
+                    // desiredFrequency is zero the quotient is infinite, so every prescaler is
                     // skipped.
                     if (timerCount > 256 )//if timerCounter is literalyl bigger than the Max count for tiemr 0
                     {
@@ -347,7 +347,7 @@ namespace SelraRex
             {
                 // With PSA set, the prescaler is assigned to the watchdog. The timer clock is used
                 // undivided, and only the same count less 2 is checked.
-                timerCount = timerMaxCount / (desieredTime) - 2;//change iin frequency（xtal/4）
+                timerCount = timerMaxCount / (desiredFrequency) - 2;//change iin frequency（xtal/4）
                 timerCount = Math.Round(timerCount);//round to little glitches
                 // A count outside 1 to 256 writes nothing: TMR0, the code text and INSCOPE stay as
                 // they were.
@@ -371,7 +371,7 @@ namespace SelraRex
                 {
                     timerMaxCount = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
                     codeLineWithRegisterCode += "// OSC Frequency on T0CKI : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
-                    codeLineWithRegisterCode += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                    codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                     codeLineWithRegisterCode += "//The TRIS of the T0CKI pin is overridden" + CRLF;
                 }
@@ -379,7 +379,7 @@ namespace SelraRex
                 {
                     timerMaxCount = MainOSC;
                     codeLineWithRegisterCode += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
-                    codeLineWithRegisterCode += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                    codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 }
                 codeLineWithRegisterCode += OPTION_COMMENT() + OPTION_CODE() + CodeConversion.CodeType(OPTION);

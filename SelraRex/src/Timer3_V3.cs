@@ -294,7 +294,7 @@ namespace SelraRex
         public double MainOSC = 0.0; //main crystal oscillator output = M/2
         public bool INSCOPE = false;// true when find a setting covering teh requireed timing calculation
         public double ExternalOSC = 0.0; //crystal oscillator output = E/1
-        public double desieredTime = 0.0;//target time not being interrupt time
+        public double desiredFrequency = 0.0;//target frequency in Hz, not a time
         public bool enableCCPAppend = false;//true when the capture/compare source bits are appended
         /// <summary>
         /// generates registry code, comments and puts the contents on the calculator window
@@ -318,7 +318,7 @@ namespace SelraRex
                 timerMaxCount = ExternalOSC;//we count the external clock signals on the t3cki pin = kHz or MHz not Hz, insteads of the crystal cock
 
                 codeLine += "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
-                codeLine += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 // Each bit is set before its comment and code are emitted, because those read the
                 // current state in T3CON_BITS.
@@ -338,7 +338,7 @@ namespace SelraRex
             {
                 timerMaxCount = MainOSC;//crystal OSC settings
                 codeLine += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
-                codeLine += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 T3CON_BIT_SET("TMR3ON", true);//run timer
                 codeLine += T3CON_COMMENT("TMR3ON") + T3CON_CODE("TMR3ON");
@@ -367,7 +367,7 @@ namespace SelraRex
                 // MainOSC 4,000,000 gives 1,000,000 after the divide by 4. At 10 Hz, prescale 1
                 // needs 100,000 counts, which is too many, and prescale 2 needs 50,000, which
                 // fits.
-                timerCount = timerMaxCount / (predividerList[i] * desieredTime);//change iin frequency（xtal/4）
+                timerCount = timerMaxCount / (predividerList[i] * desiredFrequency);//change iin frequency（xtal/4）
                 timerCount = Math.Round(timerCount);//round to little glitches
                 // A larger prescaler only gives fewer counts. Once the count rounds below 1 no
                 // later entry can fit, so the search stops with INSCOPE and the registers
@@ -377,7 +377,7 @@ namespace SelraRex
                     break;
                 }
                 // 65536 itself is accepted because it gives a start count of 0, a full 16-bit
-                // period. If desieredTime is zero the quotient is infinite, every prescaler is
+                // period. If desiredFrequency is zero the quotient is infinite, every prescaler is
                 // skipped and no register is written.
                 if (timerCount > 65536)//if timerCounter is literalyl bigger than the Max count for 1,2,3, try the next prescaler
                 {
@@ -427,7 +427,7 @@ namespace SelraRex
                 {
                     timerMaxCount = ExternalOSC;
                     codeLineWithRegisterCode += "// OSC Frequency on T1OSI & T1OSO pins : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
-                    codeLineWithRegisterCode += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                    codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                     codeLineWithRegisterCode += MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
                 }
@@ -435,7 +435,7 @@ namespace SelraRex
                 {
                     timerMaxCount = MainOSC;
                     codeLineWithRegisterCode += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
-                    codeLineWithRegisterCode += "// Selected Frequency : " + desieredTime.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
+                    codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 }
                 if (enableCCPAppend)

@@ -177,7 +177,7 @@ namespace SelraRex
                         trackBarCompare_CCP1_V0.Maximum = (int)tempValue - 1;
                         // CompareMax scales the slider position into the Hz and seconds shown by
                         // the Scroll handler.
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * tempValue;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * tempValue;
                         trackBarCompare_CCP1_V0_Scroll(null, null);
                     }
                     else
@@ -196,7 +196,7 @@ namespace SelraRex
                         tempValue = tempValue + MainForm.SP.timer3_v1.TMR3L;
                         tempValue = 65536 - tempValue;
                         trackBarCompare_CCP1_V0.Maximum = (int)tempValue - 1;
-                        CompareMax = MainForm.SP.timer3_v1.desieredTime * tempValue;
+                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * tempValue;
                         trackBarCompare_CCP1_V0_Scroll(null, null);
                     }
                     else
@@ -247,10 +247,10 @@ namespace SelraRex
         {
             // PWM values are read only when Timer 2 has been calculated and has a non-zero time.
             // Otherwise the slider is disabled and the placeholder text returns.
-            if ((MainForm.SP.timer2_v0.desieredTime != 0) & MainForm.SP.timer2_v0.INSCOPE)
+            if ((MainForm.SP.timer2_v0.desiredFrequency != 0) & MainForm.SP.timer2_v0.INSCOPE)
             {
                 // The Timer 2 time is used here directly as the PWM frequency in Hz.
-                PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                 Double periodTemp = (1 / PWMFrequency) * 1000000;
                 Double resolutionTemp = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                 Double resolutionTemp2 = 0;

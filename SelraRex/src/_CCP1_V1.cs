@@ -601,7 +601,7 @@ namespace SelraRex
 						trackBarCompare_CCP1_V1.Maximum = (int)(testValue - 1);
 						// CompareMax scales the timer's chosen rate by the count span. The
 						// frequency shown is then CompareMax divided by the slider value.
-						CompareMax = MainForm.SP.timer3_v5.desieredTime * testValue;
+						CompareMax = MainForm.SP.timer3_v5.desiredFrequency * testValue;
 						// Called with null arguments to refresh the labels and registers
 						// immediately, without waiting for a user scroll.
 						trackBarCompare_CCP1_V1_Scroll(null,null);
@@ -619,7 +619,7 @@ namespace SelraRex
 						testValue += MainForm.SP.timer1_v0.TMR1L;
 						testValue = 65536 - testValue;
 						trackBarCompare_CCP1_V1.Maximum = (int)(testValue - 1);
-						CompareMax = MainForm.SP.timer1_v0.desieredTime * testValue;
+						CompareMax = MainForm.SP.timer1_v0.desiredFrequency * testValue;
 						trackBarCompare_CCP1_V1_Scroll(null,null);
 					}
 					else labelCompareValueUnits_CCP1_V1.Text = "Please\r\nConfigure\r\nTimer 1";
@@ -667,9 +667,9 @@ namespace SelraRex
 		{
 			// A zero rate would divide by zero below, and an out-of-scope Timer 2 has no usable
 			// rate, so both are rejected.
-			if ((MainForm.SP.timer2_v0.desieredTime != 0) && (MainForm.SP.timer2_v0.INSCOPE))
+			if ((MainForm.SP.timer2_v0.desiredFrequency != 0) && (MainForm.SP.timer2_v0.INSCOPE))
 			{
-				PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+				PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
 				// PWM period in microseconds. For example, 19531 Hz gives about 51.2 µs.
 				double stepsize = (double)(1/PWMFrequency)*1000000;
 				double maxValue = (double)(MainForm.SP.MicrocontrollerOscillatorFrequency/PWMFrequency);

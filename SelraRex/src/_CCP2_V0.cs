@@ -115,7 +115,7 @@ namespace SelraRex
         private void buttonCompareGetValues_CCP2_V0_Click(object sender, EventArgs e)
         {
             // The period count is held as a double so the 65536 subtraction and the multiply by
-            // desieredTime are done in floating point.
+            // desiredFrequency are done in floating point.
             double preScale = 0;
             if (MainForm.SP.timer3_v1.enableCCPAppend)
             {
@@ -138,9 +138,9 @@ namespace SelraRex
                         // A preload of 0xFFFF gives 1 tick, which makes Maximum 0. That is below
                         // the designer Minimum of 1.
                         trackBarCompare_CCP2_V0.Maximum = (int)preScale - 1;
-                        // CompareMax scales the timer's desieredTime by the tick count. The track
+                        // CompareMax scales the timer's desiredFrequency by the tick count. The track
                         // bar value divides it in the Scroll handler.
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * preScale;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * preScale;
                         // Recomputes the labels and the CCPR2 registers right away from the new
                         // range. The null sender marks the call as internal.
                         trackBarCompare_CCP2_V0_Scroll(null, null);
@@ -162,7 +162,7 @@ namespace SelraRex
                         preScale = preScale + MainForm.SP.timer3_v1.TMR3L;
                         preScale = 65536 - preScale;
                         trackBarCompare_CCP2_V0.Maximum = (int)preScale - 1;
-                        CompareMax = MainForm.SP.timer3_v1.desieredTime * preScale;
+                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * preScale;
                         trackBarCompare_CCP2_V0_Scroll(null, null);
                         return;
                     }
@@ -217,11 +217,11 @@ namespace SelraRex
         {
             // PWM needs Timer 2 to be both calculated and nonzero. Without the zero check, the
             // period and resolution below would divide by zero.
-            if (MainForm.SP.timer2_v0.desieredTime != 0 && MainForm.SP.timer2_v0.INSCOPE)
+            if (MainForm.SP.timer2_v0.desiredFrequency != 0 && MainForm.SP.timer2_v0.INSCOPE)
             {
-                PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
 
-                // desieredTime from Timer 2 is used as a frequency in Hz here. For example, 10000
+                // desiredFrequency from Timer 2 is used as a frequency in Hz here. For example, 10000
                 // Hz gives a period of 100 µs.
                 double pwmWidth = 1.0f / PWMFrequency * 1000000; // Period
                 double pwmResolution = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;

@@ -120,7 +120,7 @@ namespace SelraRex
                         // The slider stops one below the remaining count, so it never spans the
                         // full 16-bit range.
                         trackBarCompare_CCP2_V1.Maximum = (int)tempDouble - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * tempDouble;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * tempDouble;
                         // Called directly with null arguments so labels and registers refresh
                         // without waiting for a user scroll.
                         trackBarCompare_CCP2_V1_Scroll(null, null);
@@ -138,7 +138,7 @@ namespace SelraRex
                         tempDouble += MainForm.SP.timer3_v5.TMR3L;
                         tempDouble = 65536 - tempDouble;
                         trackBarCompare_CCP2_V1.Maximum = (int)tempDouble - 1;
-                        CompareMax = MainForm.SP.timer3_v5.desieredTime * tempDouble;
+                        CompareMax = MainForm.SP.timer3_v5.desiredFrequency * tempDouble;
                         trackBarCompare_CCP2_V1_Scroll(null, null);
                     }
                     else labelCompareValueUnits_CCP2_V1.Text = "Please\r\nConfigure\r\nTimer 3";
@@ -180,11 +180,11 @@ namespace SelraRex
         {
             double tempDouble, tempDouble2, tempDouble3, tempDouble4;
 
-            // A zero desieredTime is rejected here because it is used as a divisor below and in
+            // A zero desiredFrequency is rejected here because it is used as a divisor below and in
             // the PWM scroll handler.
-            if (MainForm.SP.timer2_v0.desieredTime != 0 && MainForm.SP.timer2_v0.INSCOPE)
+            if (MainForm.SP.timer2_v0.desiredFrequency != 0 && MainForm.SP.timer2_v0.INSCOPE)
             {
-                PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                 tempDouble = 1 / PWMFrequency * 1000000;
                 tempDouble2 = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                 tempDouble4 = 1 / PWMFrequency * 1000000;

@@ -108,7 +108,7 @@ namespace SelraRex
                         Lc = 65536 - Lc; // Value to be placed in to TMR1H:TMR1L register
                         
                         trackBarCompare_CCP3_V0.Maximum = (int)Lc - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * Lc;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * Lc;
                         // This refreshes the label and the CCPR3 registers for the new range
                         // without waiting for a user scroll.
                         trackBarCompare_CCP3_V0_Scroll(null, null);
@@ -130,7 +130,7 @@ namespace SelraRex
                         Lc = 65536 - Lc; // Value to be placed in to TMR3H:TMR3L register
                         
                         trackBarCompare_CCP3_V0.Maximum = (int)Lc - 1;
-                        CompareMax = MainForm.SP.timer3_v5.desieredTime * Lc;
+                        CompareMax = MainForm.SP.timer3_v5.desiredFrequency * Lc;
                         trackBarCompare_CCP3_V0_Scroll(null, null);
                     }
                     else
@@ -148,7 +148,7 @@ namespace SelraRex
         }
         private void trackBarCompare_CCP3_V0_Scroll(object sender, EventArgs e)
         {
-            // CompareMax is the timer's desieredTime times the count span. Dividing by the
+            // CompareMax is the timer's desiredFrequency times the count span. Dividing by the
             // trackbar value gives the match frequency, and the inverse ratio gives the period.
             // The trackbar Minimum is 1, so the divisor is never zero.
             double CompareCurrent = CompareMax / trackBarCompare_CCP3_V0.Value;
@@ -177,9 +177,9 @@ namespace SelraRex
         #region PWMTAB
         private void buttonPWMValues_CCP_V0_Click(object sender, EventArgs e)
         {
-            if (MainForm.SP.timer2_v0.desieredTime != 0 & MainForm.SP.timer2_v0.INSCOPE)
+            if (MainForm.SP.timer2_v0.desiredFrequency != 0 & MainForm.SP.timer2_v0.INSCOPE)
             {
-                PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                 double PWMPeriod = 1 / PWMFrequency * 1000000;
                 double Resolution = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                 double StepSizeD = 0;

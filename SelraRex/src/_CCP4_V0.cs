@@ -755,7 +755,7 @@ namespace SelraRex
                         TimerMax += MainForm.SP.timer1_v0.TMR1L;
                         TimerMax = 65536 - TimerMax;
                         trackBarCompare_CCP4_V0.Maximum = (int)TimerMax - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * TimerMax;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * TimerMax;
 
                         //Update the value for text
                         trackBarCompare_CCP4_V0_Scroll(null, null);
@@ -781,7 +781,7 @@ namespace SelraRex
                         TimerMax += MainForm.SP.timer3_v4.TMR3L;
                         TimerMax = 65536 - TimerMax;
                         trackBarCompare_CCP4_V0.Maximum = (int)TimerMax - 1;
-                        CompareMax = MainForm.SP.timer3_v4.desieredTime * TimerMax;
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * TimerMax;
 
                         //Update the value for text
                         trackBarCompare_CCP4_V0_Scroll(null, null);
@@ -852,7 +852,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer2_v0.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                        PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                         double pwmPeriod = 1 / PWMFrequency * 1000000;
                         double mixResolution = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         double stepSizeRes = 0;
@@ -891,7 +891,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer4_v1.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer4_v1.desieredTime;
+                        PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency;
                         double pwmPeriod = 1 / PWMFrequency * 1000000;
                         double mixResolution = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         double stepSizeRes = 0;

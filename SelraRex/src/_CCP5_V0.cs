@@ -123,7 +123,7 @@ namespace SelraRex
                         // the TrackBar then clamps Value down to it, so the slider starts at full
                         // range.
                         trackBarCompare_CCP5_V0.Maximum = (int)a-1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * a;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * a;
                         // Null sender and args are passed so the scroll handler recomputes the
                         // label and registers immediately.
                         trackBarCompare_CCP5_V0_Scroll(null, null);
@@ -141,7 +141,7 @@ namespace SelraRex
                         a = MainForm.SP.timer3_v4.TMR3H << 8; a += MainForm.SP.timer3_v4.TMR3L;
                         a = 65536 - a;
                         trackBarCompare_CCP5_V0.Maximum = (int)a-1;
-                        CompareMax = MainForm.SP.timer3_v4.desieredTime * a;
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * a;
                         trackBarCompare_CCP5_V0_Scroll(null, null);
                     }
                     else
@@ -189,7 +189,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer2_v0.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                        PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                         double a = ((1 / PWMFrequency) * 1000000);
                         // The oscillator-to-PWM frequency ratio is turned into bits with log2,
                         // rounded, and capped at 10. For example, 4 MHz / 10 kHz = 400, and
@@ -226,7 +226,7 @@ namespace SelraRex
                 else
                     if (MainForm.SP.timer4_v1.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer4_v1.desieredTime;
+                        PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency;
                         double a = ((1 / PWMFrequency) * 1000000);
                         double resolution = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         double resolutionSET = 0;

@@ -128,7 +128,7 @@ namespace SelraRex
                         OutputFrequency += MainForm.SP.timer3_v1.TMR3L;
                         OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
                         trackBarCompare_ECCP1_V0.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer3_v1.desieredTime * OutputFrequency; // OutputFrequency
+                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * OutputFrequency; // OutputFrequency
                         trackBarCompare_ECCP1_V0_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V0.Text = "Please\r\n" + "Configure\r\n" + "Timer 3";
@@ -144,7 +144,7 @@ namespace SelraRex
                         OutputFrequency += MainForm.SP.timer1_v0.TMR1L;
                         OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
                         trackBarCompare_ECCP1_V0.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * OutputFrequency; // OutputFrequency
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * OutputFrequency; // OutputFrequency
                         trackBarCompare_ECCP1_V0_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V0.Text = "Please\r\n" + "Configure\r\n" + "Timer 1";
@@ -188,7 +188,7 @@ namespace SelraRex
         // Frequency calculation is taken from Timer2
         private void buttonPWMValues_ECCP1_V0_Click(object sender, EventArgs e)
         {
-            if ((MainForm.SP.timer2_v0.desieredTime != 0) & MainForm.SP.timer2_v0.INSCOPE)
+            if ((MainForm.SP.timer2_v0.desiredFrequency != 0) & MainForm.SP.timer2_v0.INSCOPE)
             {
                 double PWMPeriod;
                 double N;
@@ -197,7 +197,7 @@ namespace SelraRex
                 // TMR2 prescaler from T2CKPS1:T2CKPS0 (T2CON bits 1:0): 1, 4 or 16
                 int prescaler = MainForm.SP.timer2_v0.T2CON & 0x03;
                 prescaler = prescaler == 0 ? 1 : (prescaler == 1 ? 4 : 16);
-                PWMFrequency = MainForm.SP.timer2_v0.desieredTime; // This button acts as a datasheet calculation
+                PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency; // This button acts as a datasheet calculation
                 PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
                 // A duty value of 4 * (PR2 + 1) is the whole period: FOSC / (FPWM * prescaler).
                 // For example, 20 MHz, 19.53 kHz and 1:1 give 1024, so CCPR1L:DC1B runs 0 to 1023.

@@ -129,10 +129,10 @@ namespace SelraRex
                         OutputFrequency += MainForm.SP.timer3_v4.TMR3L;
                         OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
                         trackBarCompare_ECCP1_V1.Maximum = (int)OutputFrequency - 1;
-                        // desieredTime multiplied by the tick count gives the ratio that the
+                        // desiredFrequency multiplied by the tick count gives the ratio that the
                         // scroll handler divides by the slider value to show the compare frequency
                         // and period.
-                        CompareMax = MainForm.SP.timer3_v4.desieredTime * OutputFrequency; // OutputFrequency
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * OutputFrequency; // OutputFrequency
                         trackBarCompare_ECCP1_V1_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V1.Text = "Please\r\n" + "Configure\r\n" + "Timer 3";
@@ -148,7 +148,7 @@ namespace SelraRex
                         OutputFrequency += MainForm.SP.timer1_v0.TMR1L;
                         OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
                         trackBarCompare_ECCP1_V1.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * OutputFrequency; // OutputFrequency
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * OutputFrequency; // OutputFrequency
                         trackBarCompare_ECCP1_V1_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V1.Text = "Please\r\n" + "Configure\r\n" + "Timer 1";
@@ -208,7 +208,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer4_v1.INSCOPE == true)
                     {
-                        PWMFrequency = MainForm.SP.timer4_v1.desieredTime; // This button acts as a datasheet calculation
+                        PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency; // This button acts as a datasheet calculation
                         PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
                         cycleWithoutScaler = (double)MainForm.SP.MicrocontrollerOscillatorFrequency / (double)PWMFrequency;
                         N = 0;
@@ -259,7 +259,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer2_v0.INSCOPE == true)
                     {
-                        PWMFrequency = MainForm.SP.timer2_v0.desieredTime; // This button acts as a datasheet calculation
+                        PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency; // This button acts as a datasheet calculation
                         PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
                         cycleWithoutScaler = (double)MainForm.SP.MicrocontrollerOscillatorFrequency / (double)PWMFrequency;
                         N = 0;

@@ -132,9 +132,9 @@ namespace SelraRex
                         // The slider tops out one below the remaining count. Its minimum of 1
                         // keeps the division in the scroll handler off zero.
                         trackBarCompare_ECCP2_V0.Maximum = (int)Value-1;
-                        // CompareMax is desieredTime scaled by the remaining count. The scroll
+                        // CompareMax is desiredFrequency scaled by the remaining count. The scroll
                         // handler divides it by the slider position to get the frequency shown.
-                        CompareMax = MainForm.SP.timer3_v4.desieredTime * Value;
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * Value;
                         trackBarCompare_ECCP2_V0_Scroll(null,null);
                     }
                     else
@@ -153,7 +153,7 @@ namespace SelraRex
                         Value = Value + (MainForm.SP.timer1_v0.TMR1L);
                         Value = 65536 - Value;
                         trackBarCompare_ECCP2_V0.Maximum = (int)Value-1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * Value;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * Value;
                         trackBarCompare_ECCP2_V0_Scroll(null, null);
                     }
                     else
@@ -214,8 +214,8 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer4_v1.INSCOPE)
                     {
-                        // desieredTime of the PWM timer is taken as the PWM frequency in Hz.
-                        PWMFrequency = MainForm.SP.timer4_v1.desieredTime;
+                        // desiredFrequency of the PWM timer is taken as the PWM frequency in Hz.
+                        PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency;
                         // The period in µs is 1e6 / frequency. At 1 kHz that is 1000 µs.
                         period = (1 / (PWMFrequency) * 1000000);
                         MicroFreq = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
@@ -277,7 +277,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer2_v0.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                        PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                         period = (1 / (PWMFrequency) * 1000000);
                         MicroFreq = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         value = 0;

@@ -100,7 +100,7 @@ namespace SelraRex
                         // The maximum is one less than the count, so Value stays below Max and the
                         // 65536 - Value written to CCPR3 is always above the preload.
                         trackBarCompare_ECCP3_V0.Maximum = (int)Max - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desieredTime * Max;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * Max;
                         trackBarCompare_ECCP3_V0_Scroll(null, null);
                     }
                     else
@@ -119,7 +119,7 @@ namespace SelraRex
                         Max += MainForm.SP.timer3_v4.TMR3L;
                         Max = 65536 - Max;
                         trackBarCompare_ECCP3_V0.Maximum = (int)Max - 1;
-                        CompareMax = MainForm.SP.timer3_v4.desieredTime * Max;
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * Max;
                         trackBarCompare_ECCP3_V0_Scroll(null, null);
                     }
                     else
@@ -174,7 +174,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer2_v0.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer2_v0.desieredTime;
+                        PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                         PeriodMicro = (1 / PWMFrequency) * 1000000;
                         PWMPeriod = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
                         StepSize = (1 / PWMFrequency) * 1000000;
@@ -226,7 +226,7 @@ namespace SelraRex
                 {
                     if (MainForm.SP.timer4_v1.INSCOPE)
                     {
-                        PWMFrequency = MainForm.SP.timer4_v1.desieredTime;
+                        PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency;
                         PeriodMicro = (1 / PWMFrequency) * 1000000;
                         PWMPeriod = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
                         StepSize = (1 / PWMFrequency) * 1000000;

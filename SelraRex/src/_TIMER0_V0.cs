@@ -127,7 +127,7 @@ namespace SelraRex
                 // 4 kHz becomes 4000 Hz.
                 inputTime = (inputTime * 1000);
             }
-            MainForm.SP.timer0_v0.desieredTime = inputTime;
+            MainForm.SP.timer0_v0.desiredFrequency = inputTime;
             //End of unit conversion test
 
             MainForm.SP.timer0_v0.Calculate_TIMER0_V0(MainForm.SP.BitByteMode);

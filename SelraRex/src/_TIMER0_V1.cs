@@ -49,7 +49,7 @@ namespace SelraRex
                 // 2.5 kHz becomes 2500 Hz; with "Hz" the value passes unchanged.
                 value *= 1000d;
             }
-            MainForm.SP.timer0_v1.desieredTime = value;
+            MainForm.SP.timer0_v1.desiredFrequency = value;
             double externalClock = 0d;
             double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
             // The external clock is entered in kHz and stored as whole Hz, truncated, e.g. 1.0005

@@ -145,7 +145,7 @@ namespace SelraRex
                 // Hz needs no conversion, so after this block the value is in Hz for every unit.
                 desiredTime = desiredTime * 1000;
             }
-            MainForm.SP.timer0_v2.desieredTime = desiredTime;
+            MainForm.SP.timer0_v2.desiredFrequency = desiredTime;
             MainForm.SP.timer0_v2.Calculate_TIMER0_V2(MainForm.SP.BitByteMode);
             fileLoadString = MainForm.SP.timer0_v2.TIMER0_V2_CODE;
             if (MainForm.SP.SelectedCompiler == "microC")

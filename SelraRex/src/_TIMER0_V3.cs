@@ -44,12 +44,12 @@ namespace SelraRex
             string selectedItem = comboBoxUnits_TIMER0_V3.Text;
             double.TryParse(textBoxInput_TIMER0_V3.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out tempValueDouble2);
             // Periods are turned into frequencies: 10 ms gives 1/0.01 = 100 Hz, and 50 µs gives
-            // 20000 Hz. "Hz" is passed through unchanged, so desieredTime always holds a frequency
+            // 20000 Hz. "Hz" is passed through unchanged, so desiredFrequency always holds a frequency
             // in Hz.
             if (selectedItem == "ms") { tempValueDouble2 = 1 / (tempValueDouble2 * 0.001); }   // ms
             else if (selectedItem == "µs") { tempValueDouble2 = 1 / (tempValueDouble2 * 0.000001); }    // us
             else if (selectedItem == "kHz") { tempValueDouble2 = tempValueDouble2 * 1000; }  // kHz
-            MainForm.SP.timer0_v3.desieredTime = tempValueDouble2;
+            MainForm.SP.timer0_v3.desiredFrequency = tempValueDouble2;
 
             MainForm.SP.timer0_v3.Calculate_TIMER0_V3(MainForm.SP.BitByteMode);
             GeneratedCode = MainForm.SP.timer0_v3.TIMER0_V3_CODE;

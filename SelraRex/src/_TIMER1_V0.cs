@@ -394,7 +394,7 @@ namespace SelraRex
             string _Found = comboBoxUnits_TIMER1_V0.Text;
             
             double.TryParse(textBoxInput_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
-            // The period units are turned into a frequency, so desieredTime always holds Hz. For
+            // The period units are turned into a frequency, so desiredFrequency always holds Hz. For
             // example, 10 ms gives 1/(10*1e-3) = 100 Hz, 50 µs gives 20000 Hz and 2 kHz gives 2000
             // Hz. Hz passes through unchanged.
             if (_Found == "ms")
@@ -404,7 +404,7 @@ namespace SelraRex
             else if (_Found == "kHz")
                 _time = (_time * 1000);
             
-            MainForm.SP.timer1_v0.desieredTime = _time;
+            MainForm.SP.timer1_v0.desiredFrequency = _time;
             
             MainForm.SP.timer1_v0.Calculate_TIMER1_V0(MainForm.SP.BitByteMode);
 

@@ -198,7 +198,7 @@ namespace SelraRex
             string _Found = comboBoxUnits_TIMER1_V1.Text;
 
             double.TryParse(textBoxInput_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
-            // desieredTime is a frequency in Hz: 10 ms gives 100 Hz, 50 µs gives 20000 Hz and
+            // desiredFrequency is a frequency in Hz: 10 ms gives 100 Hz, 50 µs gives 20000 Hz and
             // 2 kHz gives 2000 Hz.
             if (_Found == "ms")
                 _time = (1 / ((_time) * 1e-3));
@@ -207,7 +207,7 @@ namespace SelraRex
             else if (_Found == "kHz")
                 _time = (_time * 1000);
 
-            MainForm.SP.timer1_v1.desieredTime = _time;
+            MainForm.SP.timer1_v1.desiredFrequency = _time;
 
             MainForm.SP.timer1_v1.Calculate_TIMER1_V1(MainForm.SP.BitByteMode);
 

@@ -251,7 +251,7 @@ namespace SelraRex
             else if (TimeUnits == "kHz")
                 desiredTime *= 1000;
 
-            MainForm.SP.timer2_v0.desieredTime = desiredTime;
+            MainForm.SP.timer2_v0.desiredFrequency = desiredTime;
 
             MainForm.SP.timer2_v0.Calculate_TIMER2_V0(MainForm.SP.BitByteMode);
             temp_code = MainForm.SP.timer2_v0.TIMER2_V0_CODE;                  //Assign Temp Value as Preparation to Set Form Code    

@@ -92,25 +92,25 @@ namespace SelraRex
             
             //Get this from UI
 
-            double desieredTime;
+            double desiredFrequency;
 
             // Any unit other than ms, µs or kHz is treated as Hz.
             string unit = comboBoxUnits_TIMER2_V1.Text;
 
-            double.TryParse(textBoxInput_TIMER2_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desieredTime);
+            double.TryParse(textBoxInput_TIMER2_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
             // Periods become frequencies: 2 ms gives 1 / 0.002 = 500 Hz, 50 µs gives 20000 Hz and
-            // 4 kHz gives 4000 Hz. From here on desieredTime holds Hz.
+            // 4 kHz gives 4000 Hz. From here on desiredFrequency holds Hz.
             if (unit == "ms" )
-                desieredTime = 1 / (desieredTime * 0.001);
+                desiredFrequency = 1 / (desiredFrequency * 0.001);
             else if (unit == "µs")
-                desieredTime = 1 / (desieredTime * 0.000001);
+                desiredFrequency = 1 / (desiredFrequency * 0.000001);
             else if (unit == "kHz")
-                desieredTime = desieredTime * 1000;
+                desiredFrequency = desiredFrequency * 1000;
             
 
             //Calculator
 
-            MainForm.SP.timer2_v1.desieredTime = desieredTime;
+            MainForm.SP.timer2_v1.desiredFrequency = desiredFrequency;
             MainForm.SP.timer2_v1.Calculate_TIMER2_V1(MainForm.SP.BitByteMode);
 
             //Code in Rich Text Box

@@ -130,7 +130,7 @@ namespace SelraRex
             //converting
             if (CurrentItem == "ms") //milliseconds
             {
-                // A period in milliseconds becomes a frequency in Hz, so desieredTime always holds
+                // A period in milliseconds becomes a frequency in Hz, so desiredFrequency always holds
                 // Hz. For example, 10 ms gives 1 / 0.01 = 100 Hz.
                 enterValue = 1.0 / (enterValue * 0.001);
             }
@@ -147,7 +147,7 @@ namespace SelraRex
                 enterValue *= 1000;
             }
 
-            MainForm.SP.timer3_v0.desieredTime = enterValue;
+            MainForm.SP.timer3_v0.desiredFrequency = enterValue;
             MainForm.SP.timer3_v0.Calculate_TIMER3_V0(MainForm.SP.BitByteMode);
             code = MainForm.SP.timer3_v0.TIMER3_V0_CODE;
             if (MainForm.SP.SelectedCompiler == "microC")

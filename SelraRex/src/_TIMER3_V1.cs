@@ -94,25 +94,25 @@ namespace SelraRex
             // Timer1 keeps it in Hz, so both timers calculate from the same source.
             MainForm.SP.timer3_v1.ExternalOSC = extOSC;
 
-            double desieredTime;
+            double desiredFrequency;
             string selectUnit = comboBoxUnits_TIMER3_V1.Text;
-            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desieredTime); // try get a number
+            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency); // try get a number
             if (selectUnit == "ms")
             {
                 // Every unit is turned into a frequency in Hz before it is stored. For periods, 10
                 // ms gives 1 / 0.01 = 100 Hz and 50 µs gives 1 / 0.00005 = 20000 Hz. For kHz, 2
                 // kHz gives 2000 Hz. Hz, or any other item text, passes through unchanged.
-                desieredTime = 1 / (desieredTime * (double)0.001);
+                desiredFrequency = 1 / (desiredFrequency * (double)0.001);
             }
             else if (selectUnit == "µs")
             {
-                desieredTime = 1 / (desieredTime * (double)0.000001);
+                desiredFrequency = 1 / (desiredFrequency * (double)0.000001);
             }
             else if (selectUnit == "kHz")
             {
-                desieredTime = (desieredTime * (double)1000);
+                desiredFrequency = (desiredFrequency * (double)1000);
             }
-            MainForm.SP.timer3_v1.desieredTime=desieredTime;
+            MainForm.SP.timer3_v1.desiredFrequency=desiredFrequency;
 
             MainForm.SP.timer3_v1.Calculate_TIMER3_V1(MainForm.SP.BitByteMode);
             InputString = MainForm.SP.timer3_v1.TIMER3_V1_CODE;

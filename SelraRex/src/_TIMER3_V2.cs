@@ -92,7 +92,7 @@ namespace SelraRex
             {
                 _desieredtime = _desieredtime * 1000;
             }
-            MainForm.SP.timer3_v2.desieredTime = _desieredtime;
+            MainForm.SP.timer3_v2.desiredFrequency = _desieredtime;
            
             // Do the calculations              
             MainForm.SP.timer3_v2.Calculate_TIMER3_V2(MainForm.SP.BitByteMode);

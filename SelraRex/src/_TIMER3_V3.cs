@@ -111,7 +111,7 @@ namespace SelraRex
                 input = (input *1000);
             }
 
-            MainForm.SP.timer3_v3.desieredTime = input;
+            MainForm.SP.timer3_v3.desiredFrequency = input;
             MainForm.SP.timer3_v3.Calculate_TIMER3_V3(MainForm.SP.BitByteMode);
             modulecode = MainForm.SP.timer3_v3.TIMER3_V3_CODE;
 

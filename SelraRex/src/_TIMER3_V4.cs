@@ -104,7 +104,7 @@ namespace SelraRex
             {
                 txt2Num = (txt2Num * 1000);
             }
-            MainForm.SP.timer3_v4.desieredTime = txt2Num;
+            MainForm.SP.timer3_v4.desiredFrequency = txt2Num;
 
             MainForm.SP.timer3_v4.Calculate_TIMER3_V4(MainForm.SP.BitByteMode);
 

@@ -104,7 +104,7 @@ namespace SelraRex
             {
                 txt2Num = (txt2Num * 1000);
             }
-            MainForm.SP.timer3_v5.desieredTime = txt2Num;
+            MainForm.SP.timer3_v5.desiredFrequency = txt2Num;
 
             MainForm.SP.timer3_v5.Calculate_TIMER3_V5(MainForm.SP.BitByteMode);
 

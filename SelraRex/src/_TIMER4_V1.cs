@@ -83,7 +83,7 @@ namespace SelraRex
             {
                 FinalFrequency = FinalFrequency * 1000;
             }
-            MainForm.SP.timer4_v1.desieredTime = FinalFrequency;
+            MainForm.SP.timer4_v1.desiredFrequency = FinalFrequency;
             MainForm.SP.timer4_v1.Calculate_TIMER4_V1(MainForm.SP.BitByteMode);
             str = MainForm.SP.timer4_v1.TIMER4_V1_CODE;
             if (MainForm.SP.SelectedCompiler == "microC")

@@ -79,8 +79,8 @@ namespace SelraRex
             Version _newVersion = null;
             string _url = "";
             String _revision = "";
-            String _title = "New version is detected.";
-            String _messageBoxText = "Download the new version?";
+            String _messageBoxText = "New version is detected.";
+            String _title = "Download the new version?";
             try
             {
                 string url = "http://vendor.example/Programs/appCheck.xml";
@@ -128,10 +128,10 @@ namespace SelraRex
             // Version.CompareTo(null) returns 1, so no prompt appears when no version was read.
             if (applicationVersion.CompareTo(_newVersion) < 0)
             {
-                _title += _revision;
+                _messageBoxText += _revision;
 
                 DialogResult result;
-                result = MessageBox.Show(_title, _messageBoxText, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
+                result = MessageBox.Show(_messageBoxText, _title, MessageBoxButtons.YesNo, MessageBoxIcon.Information);
                 if (result == DialogResult.Yes)
                 {
                     Uri downloadUri;

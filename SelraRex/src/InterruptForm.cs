@@ -204,11 +204,11 @@ namespace SelraRex
                 treeViewInterrupts.BeginUpdate();
                 treeViewInterrupts.Nodes.Clear();
                 // The mask starts at bit 7 and moves down one bit per pass, matching i.
-                int temp = 0x80;
+                int mask = 0x80;
 
                 for (int i = 7; i >= 0; i--)
                 {
-                    if ((val & temp) == temp)
+                    if ((val & mask) == mask)
                     {
                         // Bits that are not set get "None", which is not a key in
                         // InterruptInstance, so their nodes have no children. The tree always
@@ -219,7 +219,7 @@ namespace SelraRex
                     {
                         treeViewInterrupts.Nodes.Add(InterruptsTreeNode("None", i));
                     }
-                    temp >>= 1;
+                    mask >>= 1;
                 }
 
                 treeViewInterrupts.EndUpdate();

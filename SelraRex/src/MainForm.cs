@@ -164,7 +164,7 @@ namespace SelraRex
 
         #region DICTIONARY CLASSES & CODES METHODS
 
-        public UserControl InstanciateMyUserControl(string className)
+        public UserControl GetUserControl(string className)
         {
             // Throws KeyNotFoundException for a class that the registration branch in effect did
             // not add.
@@ -704,8 +704,7 @@ namespace SelraRex
             else if (Relevance == "left")
                 x = MainFormPosition.X - ChildWidth;
             else x = MainFormPosition.X;
-            Point ReportedPosition = new Point(x,y);
-            return ReportedPosition;
+            return new Point(x,y);
         }
 
         private void MainForm_Move(object sender, EventArgs e)
@@ -817,11 +816,9 @@ namespace SelraRex
             CurrentModulesInModel = dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["ModuleClasses"].ToString();
             var modules = Regex.Split(CurrentModulesInModel, @",");
 
-            string t = dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["InterruptType"].ToString();
-            interruptForm.InterruptType(t);
+            interruptForm.InterruptType(dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["InterruptType"].ToString());
 
-            string modelSharings = dbModelsDatasheet.dbDataSet.Tables["PICDATASHEET"].Rows[comboBoxSelectModel.SelectedIndex]["SharingModels"].ToString();
-            moduleForm.richTextBoxModuleRelevantModules.Text = modelSharings;
+            moduleForm.richTextBoxModuleRelevantModules.Text = dbModelsDatasheet.dbDataSet.Tables["PICDATASHEET"].Rows[comboBoxSelectModel.SelectedIndex]["SharingModels"].ToString();
 
             foreach (var module in modules)
             {
@@ -868,7 +865,7 @@ namespace SelraRex
                     }
                     else
                     {
-                        s = listModels[i].ToString();
+                        s = listModels[i];
                         if (s.Contains(textBoxSearchModel.Text))
                         {
                             comboBoxSelectModel.SelectedIndex = i;
@@ -1000,7 +997,7 @@ namespace SelraRex
             string dataSheetID = dbModelsDatasheet.dbDataSet.Tables["PICDATASHEET"].Rows[comboBoxSelectModel.SelectedIndex]["datasheetID"].ToString();
             SaveFileDialog saveFile = new SaveFileDialog();
             saveFile.FileName = this.comboBoxSelectModel.BindingContext[dbFamilyID.dbDataSet.Tables["PICDB"], "Model"].Current.ToString();
-            saveFile.Title = "Save " + saveFile.FileName.ToString() + " Datasheet";
+            saveFile.Title = "Save " + saveFile.FileName + " Datasheet";
             saveFile.DefaultExt = "*.txt";
             saveFile.Filter = "PDF Files|*.pdf|All Files|*.*";
 
@@ -1032,7 +1029,7 @@ namespace SelraRex
                             // Param1 = Link of file
                             new Uri("http://www.vendor.example/Datasheet/" + dataSheetID + ".pdf"),
                             // Param2 = Path to save
-                            saveFile.FileName.ToString());
+                            saveFile.FileName);
                     }
                 }
                 catch
@@ -1053,7 +1050,7 @@ namespace SelraRex
                                 // Param1 = Link of file
                                 new Uri("http://ww1.microchip.com/downloads/en/DeviceDoc/" + dataSheetID + ".pdf"),
                                 // Param2 = Path to save
-                                saveFile.FileName.ToString());
+                                saveFile.FileName);
                         }
                     }
                     catch

@@ -44,7 +44,7 @@ namespace SelraRex
                     if (ClassName.StartsWith(tempItemName + "_") && MainForm.SP.dicUCSet.ContainsKey(ClassName) == true && MainForm.SP.dicUCSet[ClassName] != null)
                     {
                          
-                        panelModuleProperties.Controls.Add(MainForm.SP.InstanciateMyUserControl(ClassName));
+                        panelModuleProperties.Controls.Add(MainForm.SP.GetUserControl(ClassName));
                         richTextBoxCodeGenerated.Text = MainForm.SP.dicCodeSet[tempItemName];
                         // Stop at the first match so only one settings control is added.
                         return;

@@ -284,7 +284,6 @@ namespace SelraRex
         {
             string comment= "/////////////TIMER0/////////////" + CRLF;
             string commentFull = comment;
-            double time = desiredFrequency;
             double osc = MainOSC;
             // TMR0ON is set before any text is built, so both output styles show the timer
             // enabled.
@@ -294,7 +293,7 @@ namespace SelraRex
             {
                 osc = ExternalOSC;
                 comment = comment + "// OSC Frequency on T0CKI : " + osc + "[Hz]" + CRLF +
-                                    "// Selected Frequency : " + time.ToString("#.###") + "[Hz]" + CRLF +
+                                    "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF +
                                     "// Configured as Counter!"+CRLF;
 
                 comment = comment + T0CON_COMMENT("TMR0ON") + T0CON_CODE("TMR0ON");
@@ -304,7 +303,7 @@ namespace SelraRex
             }
             else
             {   comment = comment + "// OSC Frequency : " + osc + "[Hz]" + CRLF +
-                                    "// Selected Frequency : " + time.ToString("#.###") + "[Hz]" + CRLF +
+                                    "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF +
                                     "// Configured as Timer!" + CRLF;
 
                 comment = comment + T0CON_COMMENT("TMR0ON") + T0CON_CODE("TMR0ON");
@@ -333,7 +332,7 @@ namespace SelraRex
                 {
                     // Counts needed per period at this prescaler, minus 2, rounded. For example,
                     // 2,000,000 / (8 * 1000) - 2 = 248.
-                    preload = osc/(prescalers[i] * time) - 2;
+                    preload = osc/(prescalers[i] * desiredFrequency) - 2;
                     preload = Math.Round(preload);
                     // Prescalers grow along the array, so a result below 1 here only gets smaller.
                     // The search stops without a setting.
@@ -386,7 +385,7 @@ namespace SelraRex
                 {
                     // Same search with a 65536-count range. For example, 2,000,000 / 1000 - 2 =
                     // 19998 fits with no prescaler.
-                    preloadbyte = osc / (prescalers[i] * time) - 2;
+                    preloadbyte = osc / (prescalers[i] * desiredFrequency) - 2;
                     preloadbyte = Math.Round(preloadbyte);
                     if (preloadbyte < 1) { break; }
                     if (!(preloadbyte > 65536))

@@ -92,15 +92,13 @@ namespace SelraRex
         //--------------------------------------
         public string TMR0L_CODE()
         {
-            string SFValue = "TMR0L = ";
-            return SFValue;
+            return "TMR0L = ";
         }
 
         //--------------------------------------
         public string TMR0L_COMMENT()
         {
-            string SFValue = FS + "TMR0L: Timer0 Register Low Byte" + CRLF;
-            return SFValue;
+            return FS + "TMR0L: Timer0 Register Low Byte" + CRLF;
         }
 
         //--------------------------------------
@@ -123,15 +121,13 @@ namespace SelraRex
         //--------------------------------------
         public string TMR0H_CODE()
         {
-            string SFValue = "TMR0H = ";
-            return SFValue;
+            return "TMR0H = ";
         }
 
         //--------------------------------------
         public string TMR0H_COMMENT()
         {
-            string SFValue = FS + "TMR0H: Timer0 Register High Byte" + CRLF;
-            return SFValue;
+            return FS + "TMR0H: Timer0 Register High Byte" + CRLF;
         }
 
         //--------------------------------------
@@ -153,14 +149,12 @@ namespace SelraRex
         //--------------------------------------
         public string T0CON_CODE()
         {
-            string SFValue = "T0CON = ";
-            return SFValue;
+            return "T0CON = ";
         }
         //--------------------------------------
         public string T0CON_COMMENT()
         {
-            string SFValue = FS + "T0CON: CONTROL REGISTER" + CRLF;
-            return SFValue;
+            return FS + "T0CON: CONTROL REGISTER" + CRLF;
         }
         public string T0CON_T0PS2_T0PS1_T0PS0_COMMENT() {
             string SFValue = "";

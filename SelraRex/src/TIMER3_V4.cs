@@ -93,15 +93,13 @@ namespace SelraRex
         //--------------------------------------
         public string TMR3L_CODE()
         {
-            string SFValue = "TMR3L = ";
-            return SFValue;
+            return "TMR3L = ";
         }
 
         //--------------------------------------
         public string TMR3L_COMMENT()
         {
-            string SFValue = FS + "TMR3L: Timer3 Register Low Byte" + CRLF;
-            return SFValue;
+            return FS + "TMR3L: Timer3 Register Low Byte" + CRLF;
         }
 
         //--------------------------------------
@@ -124,15 +122,13 @@ namespace SelraRex
         //--------------------------------------
         public string TMR3H_CODE()
         {
-            string SFValue = "TMR3H = ";
-            return SFValue;
+            return "TMR3H = ";
         }
 
         //--------------------------------------
         public string TMR3H_COMMENT()
         {
-            string SFValue = FS + "TMR3H: Timer3 Register High Byte" + CRLF;
-            return SFValue;
+            return FS + "TMR3H: Timer3 Register High Byte" + CRLF;
         }
 
         //--------------------------------------
@@ -154,14 +150,12 @@ namespace SelraRex
         //--------------------------------------
         public string T3CON_CODE()
         {
-            string SFValue = "T3CON = ";
-            return SFValue;
+            return "T3CON = ";
         }
         //--------------------------------------
         public string T3CON_COMMENT()
         {
-            string SFValue = FS + "T3CON: CONTROL REGISTER" + CRLF;
-            return SFValue;
+            return FS + "T3CON: CONTROL REGISTER" + CRLF;
         }
         public string T3CON_T3CCP2_T3CCP1_COMMENT() {
             string SFValue = "";

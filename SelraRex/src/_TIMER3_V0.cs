@@ -118,9 +118,8 @@ namespace SelraRex
             // calculation sets.
             MainForm.SP.timer3_v0.INSCOPE = false;
             MainForm.SP.timer3_v0.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
-            double ExternalClkcDevisionToThausend = MainForm.SP.timer1_v0.ExternalOSC;
             // TIMER1 already keeps its external clock in Hz.
-            MainForm.SP.timer3_v0.ExternalOSC = ExternalClkcDevisionToThausend;
+            MainForm.SP.timer3_v0.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
 
             double enterValue = 0;
             string CurrentItem = comboBoxUnits_TIMER3_V0.Text;

@@ -90,9 +90,8 @@ namespace SelraRex
             // init main OSC
             MainForm.SP.timer3_v1.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             // init external OSC from Timer1, which could be its own or the other
-            double extOSC = MainForm.SP.timer1_v0.ExternalOSC;
             // Timer1 keeps it in Hz, so both timers calculate from the same source.
-            MainForm.SP.timer3_v1.ExternalOSC = extOSC;
+            MainForm.SP.timer3_v1.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
 
             double desiredFrequency;
             string selectUnit = comboBoxUnits_TIMER3_V1.Text;
@@ -102,15 +101,15 @@ namespace SelraRex
                 // Every unit is turned into a frequency in Hz before it is stored. For periods, 10
                 // ms gives 1 / 0.01 = 100 Hz and 50 µs gives 1 / 0.00005 = 20000 Hz. For kHz, 2
                 // kHz gives 2000 Hz. Hz, or any other item text, passes through unchanged.
-                desiredFrequency = 1 / (desiredFrequency * (double)0.001);
+                desiredFrequency = 1 / (desiredFrequency * 0.001);
             }
             else if (selectUnit == "µs")
             {
-                desiredFrequency = 1 / (desiredFrequency * (double)0.000001);
+                desiredFrequency = 1 / (desiredFrequency * 0.000001);
             }
             else if (selectUnit == "kHz")
             {
-                desiredFrequency = (desiredFrequency * (double)1000);
+                desiredFrequency = (desiredFrequency * 1000);
             }
             MainForm.SP.timer3_v1.desiredFrequency=desiredFrequency;
 
@@ -178,7 +177,7 @@ namespace SelraRex
                 else
                 {
                     // External Clock is the "Enter external clock source: " as per adjacent TIMER1 value
-                    labelExternalClockSource_TIMER3_V1.Text = (MainForm.SP.timer1_v0.ExternalOSC * (double)0.001).ToString() + " KHz";
+                    labelExternalClockSource_TIMER3_V1.Text = (MainForm.SP.timer1_v0.ExternalOSC * 0.001).ToString() + " KHz";
                 }
             }
             else

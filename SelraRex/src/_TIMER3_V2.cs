@@ -70,8 +70,7 @@ namespace SelraRex
             // in scope.
             MainForm.SP.timer3_v2.INSCOPE = false;
             MainForm.SP.timer3_v2.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
-            double _T1OSC = MainForm.SP.timer1_v0.ExternalOSC;
-            MainForm.SP.timer3_v2.ExternalOSC = _T1OSC;
+            MainForm.SP.timer3_v2.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
             double _desieredtime;
             string _text = comboBoxUnits_TIMER3_V2.Text;
             double.TryParse(textBoxInput_TIMER3_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _desieredtime);

@@ -88,9 +88,8 @@ namespace SelraRex
             MainForm.SP.timer3_v3.INSCOPE = false;
             MainForm.SP.timer3_v3.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
 
-            double temp = MainForm.SP.timer1_v0.ExternalOSC;
             // TIMER1 keeps it in Hz, as this timer's model does.
-            MainForm.SP.timer3_v3.ExternalOSC = temp;
+            MainForm.SP.timer3_v3.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
 
             double input;
             string selectedUnits = comboBoxUnits_TIMER3_V3.Text;

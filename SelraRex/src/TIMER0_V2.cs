@@ -313,7 +313,7 @@ namespace SelraRex
                 str = str + T0CON_COMMENT("T0CS") + T0CON_CODE("T0CS");
                 osc = osc / 4;
             }
-            double high = 0.0;
+            double registerByte = 0.0;
             double value = 0.0;
             int[] preScal = { 1, 2, 4, 8, 16, 32, 64, 128, 256 };
             int bit0 = 0x01;
@@ -408,12 +408,12 @@ namespace SelraRex
                             value = 0x10000 - value;
                             T0CON_BIT_SET("PSA", true);
                             str = str + T0CON_COMMENT("PSA") + T0CON_CODE("PSA");
-                            high = ((int)value >> 8) & 0xFF;
-                            TMR0H = (int)high;
-                            str = str + TMR0H_COMMENT() + TMR0H_CODE() + CodeConversion.CodeType(high);
-                            high = ((int)value) & 0xFF;
-                            TMR0L = (int)high;
-                            str = str + TMR0L_COMMENT() + TMR0L_CODE() + CodeConversion.CodeType(high);
+                            registerByte = ((int)value >> 8) & 0xFF;
+                            TMR0H = (int)registerByte;
+                            str = str + TMR0H_COMMENT() + TMR0H_CODE() + CodeConversion.CodeType(registerByte);
+                            registerByte = ((int)value) & 0xFF;
+                            TMR0L = (int)registerByte;
+                            str = str + TMR0L_COMMENT() + TMR0L_CODE() + CodeConversion.CodeType(registerByte);
                             INSCOPE = true;
                             break;
                         }
@@ -439,10 +439,10 @@ namespace SelraRex
                             str += T0CON_CODE("T0PS1");
                             str += T0CON_CODE("T0PS2");
                             value = 0x10000 - value;
-                            high = ((int)value >> 8) & 0xFF; TMR0H = (int)high;
-                            str = str + TMR0H_COMMENT() + TMR0H_CODE() + CodeConversion.CodeType(high);
-                            high = ((int)value) & 0xFF; TMR0L = (int)high;
-                            str = str + TMR0L_COMMENT() + TMR0L_CODE() + CodeConversion.CodeType(high);
+                            registerByte = ((int)value >> 8) & 0xFF; TMR0H = (int)registerByte;
+                            str = str + TMR0H_COMMENT() + TMR0H_CODE() + CodeConversion.CodeType(registerByte);
+                            registerByte = ((int)value) & 0xFF; TMR0L = (int)registerByte;
+                            str = str + TMR0L_COMMENT() + TMR0L_CODE() + CodeConversion.CodeType(registerByte);
                             INSCOPE = true;
                             break;
                         }

@@ -348,7 +348,7 @@ namespace SelraRex
                 str += T3CON_CODE("T3CCP2");
             }
 
-            double high = 0.0;
+            double registerByte = 0.0;
             double value = 0.0;
             int[] preScal = { 1, 2, 4, 8 };
             int bit0 = 0x01;
@@ -391,9 +391,9 @@ namespace SelraRex
                     // complement of the count. A count of 20000 gives 45536 = 0xB1E0, so TMR3H =
                     // 0xB1 and TMR3L = 0xE0.
                     value = 0x10000 - value;
-                    high = ((int)value >> 8) & 0xFF; TMR3H = (int)high;
+                    registerByte = ((int)value >> 8) & 0xFF; TMR3H = (int)registerByte;
                     str = str + TMR3H_COMMENT() + TMR3H_CODE() + CodeConversion.CodeType(TMR3H);
-                    high = ((int)value) & 0xFF; TMR3L = (int)high;
+                    registerByte = ((int)value) & 0xFF; TMR3L = (int)registerByte;
                     str = str + TMR3L_COMMENT() + TMR3L_CODE() + CodeConversion.CodeType(TMR3L);
                     INSCOPE = true;
                     break;

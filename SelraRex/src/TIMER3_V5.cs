@@ -341,7 +341,7 @@ namespace SelraRex
             string _temp = "/////////////TIMER3/////////////" + CRLF;
             string _bytetemp = _temp; //byte temporary value
             double _OSC = MainOSC; //setup weighted osc
-            double _preLoad = 0;
+            double _highByte = 0;
             double _postLoad = 0;
             int[] _prescaler = new int[] { 1, 2, 4, 8 };
             int _bit0 = 0x01;
@@ -391,7 +391,7 @@ namespace SelraRex
                 _temp += T3CON_CODE("T3CCP2");
             }
 
-            _preLoad = 0;
+            _highByte = 0;
             _postLoad = 0;
 
             // Prescalers are tried from smallest to largest, so the first fit gives the finest
@@ -425,8 +425,8 @@ namespace SelraRex
                     // Example: 65536-10000=55536=0xD8F0, giving TMR3H=216 and TMR3L=240. A count
                     // of exactly 65536 gives 0 in both bytes.
                     _postLoad = 65536 - _postLoad;
-                    _preLoad = ((int)_postLoad >> 8) & 0xFF;
-                    TMR3H = (int)_preLoad; //apply preload value!
+                    _highByte = ((int)_postLoad >> 8) & 0xFF;
+                    TMR3H = (int)_highByte; //apply preload value!
 
                     _temp += TMR3H_COMMENT() + TMR3H_CODE() + CodeConversion.CodeType(TMR3H);
 

@@ -257,8 +257,8 @@ namespace SelraRex
             string codeLine =//setup comment
             "/////////////TIMER0/////////////" + CRLF;//setup comment
             string codeLineWithRegisterCode = codeLine;//needs copy for emitting register code
-            double timerMaxCount = MainOSC;//clock frequency feeding the timer
-            double timerCount = 0.0;//timerMaxCount-timerCount=the clock counts
+            double timerClock = MainOSC;//clock frequency feeding the timer
+            double timerCount = 0.0;//timerClock-timerCount=the clock counts
             int[] predividerList = {2,4,8,16,32,64,128,256};//possible prescaler values
             int bit0 = 1;
             int bit1 = 2;
@@ -268,8 +268,8 @@ namespace SelraRex
             if (OPTION_BITS["T0CS"])//timer 0 clock source select. yes = counts using the external oscilator, no = it counts using the main crystal oscillator
             {
                 // In counter mode the T0CKI frequency is counted directly, with no divide by 4.
-                timerMaxCount = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
-                codeLine += "// OSC Frequency on T0CKI : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
+                timerClock = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
+                codeLine += "// OSC Frequency on T0CKI : " + timerClock.ToString() + "[Hz]" + CRLF;//the frequency we input
                 codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 codeLine += "//The TRIS of the T0CKI pin is overridden" + CRLF;
@@ -278,12 +278,12 @@ namespace SelraRex
             }
             else
             {
-                codeLine += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
+                codeLine += "// OSC Frequency : " + timerClock.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
                 codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 codeLine += OPTION_COMMENT("T0CS") + OPTION_CODE("T0CS");//
                 // Timer mode counts instruction cycles, one per four oscillator clocks.
-                timerMaxCount /= 4;//the real update speed = Frosc/4 = Hz/4
+                timerClock /= 4;//the real update speed = Frosc/4 = Hz/4
             }
             timerCount = 0.0;//counter starts at 0000 0000 but we actually want 1111 1111 + 0000 0001 = 0 0000 0000
             
@@ -302,7 +302,7 @@ namespace SelraRex
                     // Example: MainOSC 4,000,000 gives 1,000,000 after the divide by 4. At 1000
                     // Hz, prescale 2 gives 498, which is too many, and prescale 4 gives 248, which
                     // fits.
-                    timerCount = timerMaxCount / (predividerList[i] * desiredFrequency)-2;//change iin frequency（xtal/4）
+                    timerCount = timerClock / (predividerList[i] * desiredFrequency)-2;//change iin frequency（xtal/4）
                     timerCount = Math.Round(timerCount);//round to little glitches
                     // Larger prescalers only lower the count. Once it rounds below 1 nothing later
                     // can fit, so the search ends with INSCOPE and TMR0 unchanged.
@@ -347,7 +347,7 @@ namespace SelraRex
             {
                 // With PSA set, the prescaler is assigned to the watchdog. The timer clock is used
                 // undivided, and only the same count less 2 is checked.
-                timerCount = timerMaxCount / (desiredFrequency) - 2;//change iin frequency（xtal/4）
+                timerCount = timerClock / (desiredFrequency) - 2;//change iin frequency（xtal/4）
                 timerCount = Math.Round(timerCount);//round to little glitches
                 // A count outside 1 to 256 writes nothing: TMR0, the code text and INSCOPE stay as
                 // they were.
@@ -369,16 +369,16 @@ namespace SelraRex
             {
                 if (OPTION_BITS["T0CS"])//timer 0 clock source select. yes = counts using the external oscilator, no = it counts using the main crystal oscillator
                 {
-                    timerMaxCount = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
-                    codeLineWithRegisterCode += "// OSC Frequency on T0CKI : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
+                    timerClock = ExternalOSC;//external clocking signals = kHz or MHz not Hz, insteads of the crystal cock
+                    codeLineWithRegisterCode += "// OSC Frequency on T0CKI : " + timerClock.ToString() + "[Hz]" + CRLF;//the frequency we input
                     codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                     codeLineWithRegisterCode += "//The TRIS of the T0CKI pin is overridden" + CRLF;
                 }
                 else
                 {
-                    timerMaxCount = MainOSC;
-                    codeLineWithRegisterCode += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
+                    timerClock = MainOSC;
+                    codeLineWithRegisterCode += "// OSC Frequency : " + timerClock.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
                     codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 }

@@ -304,8 +304,8 @@ namespace SelraRex
             string codeLine =//setup comment
                 "/////////////TIMER3/////////////" + CRLF;
             string codeLineWithRegisterCode = codeLine;//needs copy for emitting register code
-            double timerMaxCount = 0.0;//clock frequency feeding the timer
-            double timerCount = 0.0;//timerMaxCount-timerCount=the clock counts
+            double timerClock = 0.0;//clock frequency feeding the timer
+            double timerCount = 0.0;//timerClock-timerCount=the clock counts
             double registerByte = 0.0;//high or low byte of the start count
             int[] predividerList = { 1, 2, 4, 8 };//possible prescaler values
             int bit0 = 1;
@@ -315,9 +315,9 @@ namespace SelraRex
             // no divide by 4.
             if (MainForm.SP.timer1_v0.T1CON_BITS["T1OSCEN"])//if the timer 1 event counter is selected
             {
-                timerMaxCount = ExternalOSC;//we count the external clock signals on the t3cki pin = kHz or MHz not Hz, insteads of the crystal cock
+                timerClock = ExternalOSC;//we count the external clock signals on the t3cki pin = kHz or MHz not Hz, insteads of the crystal cock
 
-                codeLine += "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
+                codeLine += "// OSC Frequency on T1OSI & T1OSO/T13CKI pins : " + timerClock.ToString() + "[Hz]" + CRLF;//the frequency we input
                 codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 // Each bit is set before its comment and code are emitted, because those read the
@@ -336,8 +336,8 @@ namespace SelraRex
             }
             else//if the timer1 event counter is NOT selected = use the timer3 as a timer
             {
-                timerMaxCount = MainOSC;//crystal OSC settings
-                codeLine += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
+                timerClock = MainOSC;//crystal OSC settings
+                codeLine += "// OSC Frequency : " + timerClock.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
                 codeLine += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                 codeLine += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 T3CON_BIT_SET("TMR3ON", true);//run timer
@@ -348,7 +348,7 @@ namespace SelraRex
                 codeLine += T3CON_COMMENT("T3RD16") + T3CON_CODE("T3RD16");
                 // Timer mode counts instruction cycles, one per four oscillator clocks, so a 4 MHz
                 // oscillator feeds the timer 1 MHz.
-                timerMaxCount /= 4;//the real update speed = Frosc/4 = Hz/4
+                timerClock /= 4;//the real update speed = Frosc/4 = Hz/4
             }
             //is enabling the capture/compare ?
             if (enableCCPAppend)
@@ -367,7 +367,7 @@ namespace SelraRex
                 // MainOSC 4,000,000 gives 1,000,000 after the divide by 4. At 10 Hz, prescale 1
                 // needs 100,000 counts, which is too many, and prescale 2 needs 50,000, which
                 // fits.
-                timerCount = timerMaxCount / (predividerList[i] * desiredFrequency);//change iin frequency（xtal/4）
+                timerCount = timerClock / (predividerList[i] * desiredFrequency);//change iin frequency（xtal/4）
                 timerCount = Math.Round(timerCount);//round to little glitches
                 // A larger prescaler only gives fewer counts. Once the count rounds below 1 no
                 // later entry can fit, so the search stops with INSCOPE and the registers
@@ -425,16 +425,16 @@ namespace SelraRex
             {
                 if (MainForm.SP.timer1_v0.T1CON_BITS["T1OSCEN"])//if the timer 1 event counter is selected
                 {
-                    timerMaxCount = ExternalOSC;
-                    codeLineWithRegisterCode += "// OSC Frequency on T1OSI & T1OSO pins : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the frequency we input
+                    timerClock = ExternalOSC;
+                    codeLineWithRegisterCode += "// OSC Frequency on T1OSI & T1OSO pins : " + timerClock.ToString() + "[Hz]" + CRLF;//the frequency we input
                     codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as counter!" + CRLF;//tells the user what we configured the device for, a counter or timer
                     codeLineWithRegisterCode += MainForm.SP.timer1_v0.T1CON_COMMENT() + MainForm.SP.timer1_v0.T1CON_CODE() + CodeConversion.CodeType(MainForm.SP.timer1_v0.T1CON);
                 }
                 else//normal crystal oscilator
                 {
-                    timerMaxCount = MainOSC;
-                    codeLineWithRegisterCode += "// OSC Frequency : " + timerMaxCount.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
+                    timerClock = MainOSC;
+                    codeLineWithRegisterCode += "// OSC Frequency : " + timerClock.ToString() + "[Hz]" + CRLF;//the crystal frequency, this shows the 
                     codeLineWithRegisterCode += "// Selected Frequency : " + desiredFrequency.ToString("#.###") + "[Hz]" + CRLF;//the desired freqyency for what we want
                     codeLineWithRegisterCode += "// Configured as Timer!" + CRLF;//tells the user what we configured the device for, a counter or timer
                 }

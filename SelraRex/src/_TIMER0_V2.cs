@@ -78,11 +78,11 @@ namespace SelraRex
 
         private void textBoxtextBoxTransitionOnT0CKI_TIMER0_V2_TextChanged(object sender, EventArgs e)
         {
-            double desiredFrequency = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
+            double externalClock = 0;
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
             // This box drives the same button as the main input, so whichever box was edited last
             // decides.
-            if (desiredFrequency == 0) { buttonCalc_TIMER0_V2.Enabled = false; }
+            if (externalClock == 0) { buttonCalc_TIMER0_V2.Enabled = false; }
             else { buttonCalc_TIMER0_V2.Enabled = true; }
         }
 
@@ -100,11 +100,11 @@ namespace SelraRex
                 {
                     if (checkBoxTransitionOnT0CKI_TIMER0_V2.Checked == true)
                     {
-                        double desiredFrequency = 0;
-                        Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredFrequency);
+                        double externalClock = 0;
+                        Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out externalClock);
                         // With warnings cancelled, calculation goes ahead even when the external
                         // frequency is 0.
-                        if (desiredFrequency == 0  &&  !MainForm.SP.checkBoxCancelWarnings.Checked)
+                        if (externalClock == 0  &&  !MainForm.SP.checkBoxCancelWarnings.Checked)
                         {
                             MessageBox.Show("Please input correct \"Enter external clock source:\" OSC Freq", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
                         }
@@ -124,10 +124,10 @@ namespace SelraRex
             // failed calculation. Only the calculator can set it back.
             MainForm.SP.timer0_v2.INSCOPE = false;
             MainForm.SP.timer0_v2.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
-            double mhz = 0;
-            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out mhz);
+            double khz = 0;
+            Double.TryParse(textBoxTransitionOnT0CKI_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out khz);
             // The field is in kHz, as its label says. For example, 32.768 becomes 32768 Hz.
-            MainForm.SP.timer0_v2.ExternalOSC = mhz * 1000;
+            MainForm.SP.timer0_v2.ExternalOSC = khz * 1000;
             string unit = comboBoxUnits_TIMER0_V2.Text;
             Double.TryParse(textBoxInput_TIMER0_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out desiredTime);
             if (unit == "ms")

@@ -391,17 +391,17 @@ namespace SelraRex
 
             //Get the desiered Timer INPUT
             double _time = 0; 
-            string _Found = comboBoxUnits_TIMER1_V0.Text;
+            string _unit = comboBoxUnits_TIMER1_V0.Text;
             
             double.TryParse(textBoxInput_TIMER1_V0.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
             // The period units are turned into a frequency, so desiredFrequency always holds Hz. For
             // example, 10 ms gives 1/(10*1e-3) = 100 Hz, 50 µs gives 20000 Hz and 2 kHz gives 2000
             // Hz. Hz passes through unchanged.
-            if (_Found == "ms")
+            if (_unit == "ms")
                 _time = (1/((_time) * 1e-3));
-            else if (_Found == "µs")
+            else if (_unit == "µs")
                 _time = (1/((_time) * 1e-6));
-            else if (_Found == "kHz")
+            else if (_unit == "kHz")
                 _time = (_time * 1000);
             
             MainForm.SP.timer1_v0.desiredFrequency = _time;

@@ -195,16 +195,16 @@ namespace SelraRex
 
             //Get the desiered Timer INPUT
             double _time = 0;
-            string _Found = comboBoxUnits_TIMER1_V1.Text;
+            string _unit = comboBoxUnits_TIMER1_V1.Text;
 
             double.TryParse(textBoxInput_TIMER1_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _time);
             // desiredFrequency is a frequency in Hz: 10 ms gives 100 Hz, 50 µs gives 20000 Hz and
             // 2 kHz gives 2000 Hz.
-            if (_Found == "ms")
+            if (_unit == "ms")
                 _time = (1 / ((_time) * 1e-3));
-            else if (_Found == "µs")
+            else if (_unit == "µs")
                 _time = (1 / ((_time) * 1e-6));
-            else if (_Found == "kHz")
+            else if (_unit == "kHz")
                 _time = (_time * 1000);
 
             MainForm.SP.timer1_v1.desiredFrequency = _time;

@@ -30,11 +30,11 @@ namespace SelraRex
 
         private void textBoxInput_TIMER3_V1_TextChanged(object sender, EventArgs e)
         {
-            double doubleocr = 0;
-            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleocr); // try get a number
+            double inputValue = 0;
+            double.TryParse(textBoxInput_TIMER3_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out inputValue); // try get a number
             // A failed parse also leaves 0, so empty text or text such as "." or "1.2.3" keeps
             // Calculate disabled.
-            if (doubleocr == 0)
+            if (inputValue == 0)
             {
                 buttonCalc_TIMER3_V1.Enabled = false;
             }

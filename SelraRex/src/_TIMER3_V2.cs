@@ -71,27 +71,27 @@ namespace SelraRex
             MainForm.SP.timer3_v2.INSCOPE = false;
             MainForm.SP.timer3_v2.MainOSC = MainForm.SP.MicrocontrollerOscillatorFrequency;
             MainForm.SP.timer3_v2.ExternalOSC = MainForm.SP.timer1_v0.ExternalOSC;
-            double _desieredtime;
-            string _text = comboBoxUnits_TIMER3_V2.Text;
-            double.TryParse(textBoxInput_TIMER3_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _desieredtime);
+            double _desiredFrequency;
+            string _unit = comboBoxUnits_TIMER3_V2.Text;
+            double.TryParse(textBoxInput_TIMER3_V2.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out _desiredFrequency);
 
             //Analyse input of desired frequency
-            if (_text == "ms")
+            if (_unit == "ms")
             {
                 // The input becomes a frequency in Hz for every unit. A period is inverted: 2 ms
                 // gives 1 / 0.002 = 500 Hz, and 50 µs gives 20000 Hz. kHz is scaled, so 2 kHz
                 // gives 2000. "Hz" passes through unchanged.
-                _desieredtime = (1 / (_desieredtime * 0.001));
+                _desiredFrequency = (1 / (_desiredFrequency * 0.001));
             }
-            if (_text == "µs")
+            if (_unit == "µs")
             {
-                _desieredtime = (1 / (_desieredtime * 0.000001));
+                _desiredFrequency = (1 / (_desiredFrequency * 0.000001));
             }
-            if (_text == "kHz")
+            if (_unit == "kHz")
             {
-                _desieredtime = _desieredtime * 1000;
+                _desiredFrequency = _desiredFrequency * 1000;
             }
-            MainForm.SP.timer3_v2.desiredFrequency = _desieredtime;
+            MainForm.SP.timer3_v2.desiredFrequency = _desiredFrequency;
            
             // Do the calculations              
             MainForm.SP.timer3_v2.Calculate_TIMER3_V2(MainForm.SP.BitByteMode);
@@ -221,9 +221,9 @@ namespace SelraRex
 
         private void checkBoxNotSynchronizeExternalClockSource_TIMER3_V2_MouseHover(object sender, EventArgs e)
         {
-            ToolTip toolTip_TIMER1_V0 = new ToolTip();
-            toolTip_TIMER1_V0.SetToolTip(this.checkBoxNotSynchronizeExternalClockSource_TIMER3_V2, "If checked Timer3 is in \"Asynchronous Counter\" mode");   
-            toolTip_TIMER1_V0.ShowAlways = true;
+            ToolTip toolTip = new ToolTip();
+            toolTip.SetToolTip(this.checkBoxNotSynchronizeExternalClockSource_TIMER3_V2, "If checked Timer3 is in \"Asynchronous Counter\" mode");   
+            toolTip.ShowAlways = true;
         }
     }
     

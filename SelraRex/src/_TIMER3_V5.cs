@@ -25,11 +25,11 @@ namespace SelraRex
 
         private void textBoxInput_TIMER3_V5_TextChanged(object sender, EventArgs e)
         {
-            double err = 0;
-            double.TryParse(textBoxInput_TIMER3_V5.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out err);
+            double inputValue = 0;
+            double.TryParse(textBoxInput_TIMER3_V5.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out inputValue);
 
             // Text that fails to parse, such as "." alone, yields 0 and keeps Calculate disabled.
-            if (err != 0)
+            if (inputValue != 0)
             {
                 buttonCalc_TIMER3_V5.Enabled = true;
             }

@@ -25,11 +25,11 @@ namespace SelraRex
 
         private void textBoxInput_TIMER4_V1_TextChanged(object sender, EventArgs e)
         {
-            double Enters = 0;
+            double inputValue = 0;
             // A failed parse leaves 0, so empty, zero or unparsable text keeps the button
             // disabled.
-            double.TryParse(textBoxInput_TIMER4_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out Enters);
-            if (Enters == 0)
+            double.TryParse(textBoxInput_TIMER4_V1.Text, NumberStyles.Float, CultureInfo.InvariantCulture, out inputValue);
+            if (inputValue == 0)
             {
                 buttonCalc_TIMER4_V1.Enabled = false;
                 return;

@@ -494,7 +494,7 @@ namespace SelraRex
 
 
             //capture mode 0x4, 0x5, 0x6, 0x7
-            if (Mode_Select_bit == (int)0x04 | Mode_Select_bit == (int)0x05 | Mode_Select_bit == (int)0x06 | Mode_Select_bit == (int)0x07)
+            if (Mode_Select_bit == 0x04 | Mode_Select_bit == 0x05 | Mode_Select_bit == 0x06 | Mode_Select_bit == 0x07)
             {
                 CodeString += FS + "User is responsible for desired clock source definition " + CRLF;
 
@@ -525,7 +525,7 @@ namespace SelraRex
             }
 
             //compare 2, 8, 9, 10, 11
-            else if (Mode_Select_bit == (int)0x02 | Mode_Select_bit == (int)0x08 | Mode_Select_bit == (int)0x09 | Mode_Select_bit == (int)0x0A | Mode_Select_bit == 0x0B)
+            else if (Mode_Select_bit == 0x02 | Mode_Select_bit == 0x08 | Mode_Select_bit == 0x09 | Mode_Select_bit == 0x0A | Mode_Select_bit == 0x0B)
             {
 
                 // "{0:0.00}" follows the current culture, so the decimal separator may be a comma.

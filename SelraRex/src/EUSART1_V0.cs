@@ -598,7 +598,7 @@ namespace SelraRex
                 // Relative error, positive when the calculated rate falls below the goal. Example:
                 // (9600 - 9615) / 9600 is -0.16%. A desiredBR of zero makes this and the register
                 // formulas divide by zero.
-                errorBR = ((double)desiredBR - calculatedBR) / desiredBR;
+                errorBR = (desiredBR - calculatedBR) / desiredBR;
                 sTemp1 += "//Error " + string.Format("{0:0.00}%", (errorBR * 100)) + CRLF;
 
                 if (BAUDCON1_BITS["BRG161"])

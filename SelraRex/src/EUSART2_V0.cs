@@ -653,7 +653,7 @@ namespace SelraRex
                     // Low speed asynchronous mode divides the oscillator by 64. Example: MainOSC
                     // 16000000 and desiredBR 9600 give 16000000/614400 - 1 = 25.04, which rounds
                     // to 25, and the actual rate is 16000000/(64*26) = 9615.
-                    registersBR = BR_REGISTER(((double)MainOSC) / (((double)64) * desiredBR) - (((double)1)));
+                    registersBR = BR_REGISTER(MainOSC / (64 * desiredBR) - 1);
                     // Integer division truncates the rate. The cast applies to MainOSC alone,
                     // before the division, so any fraction in the oscillator value is dropped too.
                     calculatedBR = (int)MainOSC / (64 * (registersBR + 1));
@@ -663,7 +663,7 @@ namespace SelraRex
                     // Reached only in asynchronous mode when BRG162 and BRGH2 differ, so exactly
                     // one of them is set; the divisor is 16. Example: 16000000/(16*9600) - 1 =
                     // 103.17, which rounds to 103, giving 16000000/(16*104) = 9615.
-                    registersBR = BR_REGISTER(((double)MainOSC) / (((double)16) * desiredBR) - (((double)1)));
+                    registersBR = BR_REGISTER(MainOSC / (16 * desiredBR) - 1);
                     calculatedBR = (int)MainOSC / (16 * (registersBR + 1));
                 }
                 else if ((TXSTA2_BITS["SYNC2"]) | (!TXSTA2_BITS["SYNC2"] & BAUDCON2_BITS["BRG162"] & TXSTA2_BITS["BRGH2"]))
@@ -671,7 +671,7 @@ namespace SelraRex
                     // Covers every synchronous setup and asynchronous mode with both BRG162 and
                     // BRGH2 set, using a divisor of 4. Example: 16000000/(4*9600) - 1 = 415.67,
                     // which rounds to 416, giving 16000000/(4*417) = 9592.
-                    registersBR = BR_REGISTER(((double)MainOSC) / (((double)4) * desiredBR) - (((double)1)));
+                    registersBR = BR_REGISTER(MainOSC / (4 * desiredBR) - 1);
                     calculatedBR = (int)MainOSC / (4 * (registersBR + 1));
                 }
 
@@ -683,7 +683,7 @@ namespace SelraRex
                 // The error is relative to the goal rate, so a calculated rate above the goal
                 // comes out negative. Example: (9600 - 9615) / 9600 = -0.16%. A desiredBR of zero
                 // gives an infinite or NaN value.
-                errorBR = (((double)desiredBR) - ((double)calculatedBR)) / (double)desiredBR;
+                errorBR = (desiredBR - calculatedBR) / desiredBR;
                 up += "//Error " + string.Format("{0:0.00}%", errorBR * 100) + CRLF;
 
                 //Generation of code
@@ -692,11 +692,11 @@ namespace SelraRex
                 {
                     // Only the low eight bits reach SPBRG2. In 8-bit mode, the divisor is limited
                     // to 255 during the calculation, so the register matches calculatedBR.
-                    SPBRG2 = (int)(registersBR & 0x00FF);
+                    SPBRG2 = registersBR & 0x00FF;
                     up += SPBRG2_COMMENT() + SPBRG2_CODE() + CodeConversion.CodeType(SPBRG2);
                     // The high byte is written only in 16-bit mode. Example: 416 splits into
                     // SPBRGH2 = 1 and SPBRG2 = 160.
-                    SPBRGH2 = (int)((registersBR >> 8) & 0x00FF);
+                    SPBRGH2 = (registersBR >> 8) & 0x00FF;
                     up += SPBRGH2_COMMENT() + SPBRGH2_CODE() + CodeConversion.CodeType(SPBRGH2);
                     // A snapshot is taken before the BRG162 bit line is appended. The byte-wise
                     // output then starts from the rate registers and sets BAUDCON2 as a whole byte
@@ -706,7 +706,7 @@ namespace SelraRex
                 }
                 else
                 {
-                    SPBRG2 = (int)(registersBR & 0x00FF);
+                    SPBRG2 = registersBR & 0x00FF;
                     up += SPBRG2_COMMENT() + SPBRG2_CODE() + CodeConversion.CodeType(SPBRG2);
                     down = up;
                     up += BAUDCON2_COMMENT("BRG162") + BAUDCON2_CODE("BRG162");

@@ -431,7 +431,7 @@ public class EUSART_V0 {
 					CODETEMP = CODETEMP + "//Calculated Baud Rate " + calculatedBR + "[bit/s]" + CRLF;
 					// The error is positive when the achieved rate is below the goal. 9600 against
 					// 9615 gives -0.00156, printed as "-0.16%".
-					errorBR = ((double) desiredBR - calculatedBR) / (double) desiredBR;
+					errorBR = (desiredBR - calculatedBR) / desiredBR;
 					CODETEMP = CODETEMP + "//Error " + string.Format("{0:0.00}%", errorBR * 100) + CRLF;
 					if (BAUDCON_BITS["BRG16"]) {
 						SPBRG = registersBR & (0xFF) ;

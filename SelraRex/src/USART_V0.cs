@@ -494,7 +494,7 @@ namespace SelraRex
                 }  
 
                 line += "//Goal Baud Rate " +     ((int)desiredBR) +        "[bit/s]" + CRLF;
-                line += "//Calculated Baud Rate " + (int)calculatedBR +     "[bit/s]" + CRLF;
+                line += "//Calculated Baud Rate " + calculatedBR +     "[bit/s]" + CRLF;
                 // Positive error means the real rate is slower than the goal, e.g. (9600 - 8928) /
                 // 9600 = 7.00%. A desiredBR of 0 divides by zero in the double math and gives NaN
                 // or infinity rather than an exception.

@@ -640,8 +640,8 @@ namespace SelraRex
 		{
 			// The slider minimum is 1, so the division never sees zero. Frequency and time are
 			// reciprocals scaled by CompareMax.
-			double frequencyValue = (double)(CompareMax/(double)trackBarCompare_CCP1_V1.Value);
-			double timeValue = (double)((double)trackBarCompare_CCP1_V1.Value/CompareMax);
+			double frequencyValue = CompareMax/trackBarCompare_CCP1_V1.Value;
+			double timeValue = trackBarCompare_CCP1_V1.Value/CompareMax;
 			if (frequencyValue>1000000)
 			{
 				labelCompareValueUnits_CCP1_V1.Text = (string.Format("{0:0.000}",(frequencyValue/1000000.0)) + "MHz\r\n\r\n" + string.Format("{0:0.000}",(timeValue*1000000.0)) + "µs");
@@ -671,10 +671,10 @@ namespace SelraRex
 			{
 				PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
 				// PWM period in microseconds. For example, 19531 Hz gives about 51.2 µs.
-				double stepsize = (double)(1/PWMFrequency)*1000000;
-				double maxValue = (double)(MainForm.SP.MicrocontrollerOscillatorFrequency/PWMFrequency);
+				double stepsize = (1/PWMFrequency)*1000000;
+				double maxValue = MainForm.SP.MicrocontrollerOscillatorFrequency/PWMFrequency;
 				double stepValue = 0;
-				double dutySize = (double)(1/PWMFrequency)*1000000;
+				double dutySize = (1/PWMFrequency)*1000000;
 
 				trackBarPWM_CCP1_V1.Enabled = true;
 				
@@ -716,7 +716,7 @@ namespace SelraRex
 			double value = ((double)trackBarPWM_CCP1_V1.Value/(double)trackBarPWM_CCP1_V1.Maximum);
 			
 				
-			double tS = (double)((1/PWMFrequency)*value*1000000);
+			double tS = (1/PWMFrequency)*value*1000000;
 			
 			value *= 100;
 			// The microsecond value is truncated to int only for the unit choice. At 1000 µs and

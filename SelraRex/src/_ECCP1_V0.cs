@@ -198,15 +198,15 @@ namespace SelraRex
                 int prescaler = MainForm.SP.timer2_v0.T2CON & 0x03;
                 prescaler = prescaler == 0 ? 1 : (prescaler == 1 ? 4 : 16);
                 PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency; // This button acts as a datasheet calculation
-                PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
+                PWMPeriod = 1 / PWMFrequency * 1000000; //µs
                 // A duty value of 4 * (PR2 + 1) is the whole period: FOSC / (FPWM * prescaler).
                 // For example, 20 MHz, 19.53 kHz and 1:1 give 1024, so CCPR1L:DC1B runs 0 to 1023.
-                N = Math.Round((double)MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency * prescaler), MidpointRounding.AwayFromZero);
+                N = Math.Round(MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency * prescaler), MidpointRounding.AwayFromZero);
                 if (N > 1024) N = 1024;
                 requiredCycle = PWMPeriod / N;
                 trackBarPWM_ECCP1_V0.Enabled = true;
                 trackBarPWM_ECCP1_V0.Maximum = (int)N;
-                resolution = (double)1 / N * 100;
+                resolution = 1 / N * 100;
                 richTextBoxPWM_ECCP1_V0.Text = "Resolution : " + String.Format("{0:0.0}", Math.Log(N) / Math.Log(2)) + "bits" + "\r\n"
                     + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
                     + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
@@ -242,7 +242,7 @@ namespace SelraRex
             // The duty register is 10 bits wide, so a full-scale 1024 is written as 1023.
             int DutyValue = Math.Min(trackBarPWM_ECCP1_V0.Value, 0x3FF);
             double DutyCyclePercentage = (double)DutyValue / (double)trackBarPWM_ECCP1_V0.Maximum;
-            double OnTimePerPeriod = (double)1 / PWMFrequency * DutyCyclePercentage * 1000000;
+            double OnTimePerPeriod = 1 / PWMFrequency * DutyCyclePercentage * 1000000;
             DutyCyclePercentage = DutyCyclePercentage * 100;
             if ((int)OnTimePerPeriod >= 1000)
             {
@@ -316,24 +316,24 @@ namespace SelraRex
                     // and a slider value of 2 this gives 8,000,000 / 8 = 1 MHz, which is a 1 µs
                     // delay.
                     FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / (4 * trackBarPWMDBDelay_ECCP1_V0.Value);
-                    MainForm.SP.eccp1_v0.pwmDeadBandDelay = (double)1000000 / FAIL_SafeTimerControlFrequency;
+                    MainForm.SP.eccp1_v0.pwmDeadBandDelay = 1000000 / FAIL_SafeTimerControlFrequency;
                     //Digit units
                     if (FAIL_SafeTimerControlFrequency >= 1000000)
                     {
                         FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000000;
                         labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "MHz\r\n\r\n" +
-                             String.Format("{0:0.000}", (double)1 / FAIL_SafeTimerControlFrequency) + "µs";
+                             String.Format("{0:0.000}", 1 / FAIL_SafeTimerControlFrequency) + "µs";
                     }
                     else if (FAIL_SafeTimerControlFrequency >= 1000)
                     {
                         FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000;
                         labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "KHz\r\n\r\n" +
-                             String.Format("{0:0.000}", (double)1000 / FAIL_SafeTimerControlFrequency) + "µs";
+                             String.Format("{0:0.000}", 1000 / FAIL_SafeTimerControlFrequency) + "µs";
                     }
                     else
                     {
                         labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "Hz\r\n\r\n" +
-                            String.Format("{0:0.00}", (double)1000 / FAIL_SafeTimerControlFrequency) + "ms";
+                            String.Format("{0:0.00}", 1000 / FAIL_SafeTimerControlFrequency) + "ms";
                     }
                 }
                 else labelPWMDBDelay_ECCP1_V0.Text = "Not\r\n\r\nAssign";

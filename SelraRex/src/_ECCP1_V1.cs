@@ -209,10 +209,10 @@ namespace SelraRex
                     if (MainForm.SP.timer4_v1.INSCOPE == true)
                     {
                         PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency; // This button acts as a datasheet calculation
-                        PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
-                        cycleWithoutScaler = (double)MainForm.SP.MicrocontrollerOscillatorFrequency / (double)PWMFrequency;
+                        PWMPeriod = 1 / PWMFrequency * 1000000; //µs
+                        cycleWithoutScaler = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         N = 0;
-                        requiredCycle = (double)1 / PWMFrequency * 1000000;
+                        requiredCycle = 1 / PWMFrequency * 1000000;
                         trackBarPWM_ECCP1_V1.Enabled = true;
                         // Takes log2 of the oscillator clocks per PWM period, rounds it to whole
                         // bits and caps it at 10, which is the width of the duty register. For
@@ -225,7 +225,7 @@ namespace SelraRex
                         // The duty slider spans one period, 4 * (PR4 + 1) duty counts within 10 bits,
                         // so its top value means 100 % duty.
                         trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
-                        resolution = (double)1 / N * 100;
+                        resolution = 1 / N * 100;
                         richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
                             + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
@@ -260,10 +260,10 @@ namespace SelraRex
                     if (MainForm.SP.timer2_v0.INSCOPE == true)
                     {
                         PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency; // This button acts as a datasheet calculation
-                        PWMPeriod = (double)1 / PWMFrequency * 1000000; //µs
-                        cycleWithoutScaler = (double)MainForm.SP.MicrocontrollerOscillatorFrequency / (double)PWMFrequency;
+                        PWMPeriod = 1 / PWMFrequency * 1000000; //µs
+                        cycleWithoutScaler = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         N = 0;
-                        requiredCycle = (double)1 / PWMFrequency * 1000000;
+                        requiredCycle = 1 / PWMFrequency * 1000000;
                         trackBarPWM_ECCP1_V1.Enabled = true;
                         cycleWithoutScaler = Math.Log(cycleWithoutScaler) / Math.Log(2);
                         cycleWithoutScaler = Math.Round(cycleWithoutScaler, MidpointRounding.AwayFromZero);
@@ -271,7 +271,7 @@ namespace SelraRex
                         N = Math.Pow(2, cycleWithoutScaler);
                         requiredCycle = requiredCycle / N;
                         trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
-                        resolution = (double)1 / N * 100;
+                        resolution = 1 / N * 100;
                         richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
                             + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
@@ -313,7 +313,7 @@ namespace SelraRex
             double DutyCyclePercentage = (double)trackBarPWM_ECCP1_V1.Value / (double)trackBarPWM_ECCP1_V1.Maximum;
             // PWMFrequency is 0 until a Get Timer value click has fetched it. Calls made before
             // that divide by zero and give Infinity.
-            double OnTimePerPeriod = (double)1 / PWMFrequency * DutyCyclePercentage * 1000000;
+            double OnTimePerPeriod = 1 / PWMFrequency * DutyCyclePercentage * 1000000;
             DutyCyclePercentage = DutyCyclePercentage * 100;
             // Times of 1000 µs or more are shown in ms. The check truncates to an integer first,
             // so for example 999.9 µs is still shown in µs.
@@ -397,24 +397,24 @@ namespace SelraRex
                     // and a slider value of 2 this gives 8,000,000 / 8 = 1 MHz, which is a 1 µs
                     // delay.
                     FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / (4 * trackBarPWMDBDelay_ECCP1_V1.Value);
-                    MainForm.SP.eccp1_v1.pwmDeadBandDelay = (double)1000000 / FAIL_SafeTimerControlFrequency;
+                    MainForm.SP.eccp1_v1.pwmDeadBandDelay = 1000000 / FAIL_SafeTimerControlFrequency;
                     //Digit units
                     if (FAIL_SafeTimerControlFrequency >= 1000000)
                     {
                         FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000000;
                         labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "MHz\r\n\r\n" +
-                             String.Format("{0:0.000}", (double)1 / FAIL_SafeTimerControlFrequency) + "µs";
+                             String.Format("{0:0.000}", 1 / FAIL_SafeTimerControlFrequency) + "µs";
                     }
                     else if (FAIL_SafeTimerControlFrequency >= 1000)
                     {
                         FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000;
                         labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "KHz\r\n\r\n" +
-                             String.Format("{0:0.000}", (double)1000 / FAIL_SafeTimerControlFrequency) + "µs";
+                             String.Format("{0:0.000}", 1000 / FAIL_SafeTimerControlFrequency) + "µs";
                     }
                     else
                     {
                         labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "Hz\r\n\r\n" +
-                            String.Format("{0:0.00}", (double)1000 / FAIL_SafeTimerControlFrequency) + "ms";
+                            String.Format("{0:0.00}", 1000 / FAIL_SafeTimerControlFrequency) + "ms";
                     }
                 }
                 else labelPWMDBDelay_ECCP1_V1.Text = "Not\r\n\r\nAssign";

@@ -29,14 +29,12 @@ namespace SelraRex
 
         public string ADRES_CODE()
         {
-            string withAt = "ADRES = ";
-            return withAt;
+            return "ADRES = ";
         }
 
         public string ADRES_COMMENT()
         {
-            string withAt = FS + "ADRES: A/D Result Register" + CRLF;
-            return withAt;
+            return FS + "ADRES: A/D Result Register" + CRLF;
         }
 
         public int ADRES
@@ -84,15 +82,13 @@ namespace SelraRex
 
         public string ADCON0_CODE()
         {
-            string withAt = "ADCON0 = ";
-            return withAt;
+            return "ADCON0 = ";
         }
 
 
         public string ADCON0_COMMENT()
         {
-            string withAt = FS + "ADCON0: A/D Control Register 0" + CRLF;
-            return withAt;
+            return FS + "ADCON0: A/D Control Register 0" + CRLF;
         }
 
 
@@ -313,15 +309,13 @@ namespace SelraRex
 
         public string ADCON1_CODE()
         {
-            string withAt = "ADCON1 = ";
-            return withAt;
+            return "ADCON1 = ";
         }
 
 
         public string ADCON1_COMMENT()
         {
-            string withAt = FS + "ADCON1: A/D Control Register" + CRLF;
-            return withAt;
+            return FS + "ADCON1: A/D Control Register" + CRLF;
         }
 
 

@@ -87,14 +87,12 @@ namespace SelraRex
         };
         public string CCP2CON_CODE()
         {
-            string OutString = "CCP2CON = ";
-            return OutString;
+            return "CCP2CON = ";
         }
 
         public string CCP2CON_COMMENT()
         {
-            string OutString = FS + "CCP2CON: ECCP CONTROL REGISTER" + CRLF;
-            return OutString;
+            return FS + "CCP2CON: ECCP CONTROL REGISTER" + CRLF;
         }
 
         /// <summary>
@@ -394,14 +392,12 @@ namespace SelraRex
 
         public string ECCP2DEL_CODE()
         {
-            string OutString = "ECCP2DEL = ";
-            return OutString;
+            return "ECCP2DEL = ";
         }
 
         public string ECCP2DEL_COMMENT()
         {
-            string OutString = FS + "ECCP2DEL: PWM DEAD-BAND DELAY REGISTER" + CRLF;
-            return OutString;
+            return FS + "ECCP2DEL: PWM DEAD-BAND DELAY REGISTER" + CRLF;
         }
 
         /// <summary>
@@ -585,14 +581,12 @@ namespace SelraRex
         #region "ECCP2AS"
         public string ECCP2AS_CODE()
         {
-            string OutString = "ECCP2AS = ";
-            return OutString;
+            return "ECCP2AS = ";
         }
 
         public string ECCP2AS_COMMENT()
         {
-            string OutString = FS + "ECCP2AS: ENHANCED CCP AUTO-SHUTDOWN CONTROL REGISTER" + CRLF;
-            return OutString;
+            return FS + "ECCP2AS: ENHANCED CCP AUTO-SHUTDOWN CONTROL REGISTER" + CRLF;
         }
 
         public Dictionary<string, string> ECCP2AS_ECCP2AS2_ECCP2AS1_ECCP2AS0 = new Dictionary<string, string>()
@@ -893,14 +887,12 @@ namespace SelraRex
         #region "CCPR2L"
         public string CCPR2L_CODE()
         {
-            string OutString = "CCPR2L = ";
-            return OutString;
+            return "CCPR2L = ";
         }
 
         public string CCPR2L_COMMENT()
         {
-            string OutString = FS + "CCPR2L: Capture/Compare/PWM Register 1 Low Byte" + CRLF;
-            return OutString;
+            return FS + "CCPR2L: Capture/Compare/PWM Register 1 Low Byte" + CRLF;
         }
 
         /// <summary>
@@ -923,14 +915,12 @@ namespace SelraRex
         #region "CCPR2H"
         public string CCPR2H_CODE()
         {
-            string OutString = "CCPR2H = ";
-            return OutString;
+            return "CCPR2H = ";
         }
 
         public string CCPR2H_COMMENT()
         {
-            string OutString = FS + "CCPR2H: Capture/Compare/PWM Register 1 High Byte" + CRLF;
-            return OutString;
+            return FS + "CCPR2H: Capture/Compare/PWM Register 1 High Byte" + CRLF;
         }
 
         /// <summary>

@@ -504,7 +504,7 @@ namespace SelraRex
             {
                 // The TryGetValue result is not used. state is false when the key is missing from
                 // CCP3CON_BITS, which selects the FALSE text.
-                bool blah = CCP3CON_BITS.TryGetValue(bitNameState, out state);
+                CCP3CON_BITS.TryGetValue(bitNameState, out state);
                 if (state)
                 {
                     // Most TRUE/FALSE texts are empty, so this often yields a bare "//" line.
@@ -633,7 +633,7 @@ namespace SelraRex
 
             if (ECCP3DEL_BITS_COMMENTS.ContainsKey(bitNameState))
             {
-                bool blah = ECCP3DEL_BITS.TryGetValue(bitNameState, out state);
+                ECCP3DEL_BITS.TryGetValue(bitNameState, out state);
                 if (state)
                 {
                     output = FS + ECCP3DEL_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
@@ -847,7 +847,7 @@ namespace SelraRex
             if (ECCP3AS_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 // As with CCP3CON, an absent key gives state false and selects the FALSE text.
-                bool blah = ECCP3AS_BITS.TryGetValue(bitNameState, out state);
+                ECCP3AS_BITS.TryGetValue(bitNameState, out state);
                 if (state)
                 {
                     output = FS + ECCP3AS_BITS_COMMENTS_TRUE[bitNameState] + CRLF;

@@ -154,7 +154,7 @@ namespace SelraRex
         public string ADCON0_CHS3_CHS2_CHS1_CHS0_COMMENT()
         {
             string comment = "";
-            string bitofbit = "";
+            string bitsKey = "";
 
             bool CHS3 = false, CHS2 = false, CHS1 = false, CHS0 = false;
             // TryGetValue already sets the flag; the indexer then reads the same value again. A
@@ -163,11 +163,11 @@ namespace SelraRex
             if (ADCON0_BITS.TryGetValue("CHS2", out CHS2)) { CHS2 = ADCON0_BITS["CHS2"]; }
             if (ADCON0_BITS.TryGetValue("CHS1", out CHS1)) { CHS1 = ADCON0_BITS["CHS1"]; }
             if (ADCON0_BITS.TryGetValue("CHS0", out CHS0)) { CHS0 = ADCON0_BITS["CHS0"]; }
-            bitofbit = CHS3.ToString() + "_" + CHS2.ToString() + "_" + CHS1.ToString() + "_" + CHS0.ToString();
+            bitsKey = CHS3.ToString() + "_" + CHS2.ToString() + "_" + CHS1.ToString() + "_" + CHS0.ToString();
 
-            if (ADCON0_CHS3_CHS2_CHS1_CHS0.ContainsKey(bitofbit))
+            if (ADCON0_CHS3_CHS2_CHS1_CHS0.ContainsKey(bitsKey))
             {
-                comment = FS + ADCON0_CHS3_CHS2_CHS1_CHS0[bitofbit] + CRLF;
+                comment = FS + ADCON0_CHS3_CHS2_CHS1_CHS0[bitsKey] + CRLF;
             }
 
             return comment;
@@ -311,18 +311,18 @@ namespace SelraRex
         public string ADCON1_PCFG3_PCFG2_PCFG1_PCFG0_COMMENT()
         {
             string comment = "";
-            string bitofbit = "";
+            string bitsKey = "";
 
             bool PCFG3 = false, PCFG2 = false, PCFG1 = false, PCFG0 = false;
             if (ADCON1_BITS.TryGetValue("PCFG3", out PCFG3)) { PCFG3 = ADCON1_BITS["PCFG3"]; }
             if (ADCON1_BITS.TryGetValue("PCFG2", out PCFG2)) { PCFG2 = ADCON1_BITS["PCFG2"]; }
             if (ADCON1_BITS.TryGetValue("PCFG1", out PCFG1)) { PCFG1 = ADCON1_BITS["PCFG1"]; }
             if (ADCON1_BITS.TryGetValue("PCFG0", out PCFG0)) { PCFG0 = ADCON1_BITS["PCFG0"]; }
-            bitofbit = PCFG3.ToString() + "_" + PCFG2.ToString() + "_" + PCFG1.ToString() + "_" + PCFG0.ToString();
+            bitsKey = PCFG3.ToString() + "_" + PCFG2.ToString() + "_" + PCFG1.ToString() + "_" + PCFG0.ToString();
 
-            if (ADCON1_PCFG3_PCFG2_PCFG1_PCFG0.ContainsKey(bitofbit))
+            if (ADCON1_PCFG3_PCFG2_PCFG1_PCFG0.ContainsKey(bitsKey))
             {
-                comment = FS + ADCON1_PCFG3_PCFG2_PCFG1_PCFG0[bitofbit] + CRLF;
+                comment = FS + ADCON1_PCFG3_PCFG2_PCFG1_PCFG0[bitsKey] + CRLF;
             }
 
             return comment;
@@ -450,17 +450,17 @@ namespace SelraRex
         public string ADCON2_ACQT2_ACQT1_ACQT0_COMMENT()
         {
             string comment = "";
-            string bitofbit = "";
+            string bitsKey = "";
 
             bool ACQT2 = false, ACQT1 = false, ACQT0 = false;
             if (ADCON2_BITS.TryGetValue("ACQT2", out ACQT2)) { ACQT2 = ADCON2_BITS["ACQT2"]; }
             if (ADCON2_BITS.TryGetValue("ACQT1", out ACQT1)) { ACQT1 = ADCON2_BITS["ACQT1"]; }
             if (ADCON2_BITS.TryGetValue("ACQT0", out ACQT0)) { ACQT0 = ADCON2_BITS["ACQT0"]; }
-            bitofbit = ACQT2.ToString() + "_" + ACQT1.ToString() + "_" + ACQT0.ToString();
+            bitsKey = ACQT2.ToString() + "_" + ACQT1.ToString() + "_" + ACQT0.ToString();
 
-            if (ADCON2_ACQT2_ACQT1_ACQT0.ContainsKey(bitofbit))
+            if (ADCON2_ACQT2_ACQT1_ACQT0.ContainsKey(bitsKey))
             {
-                comment = FS + ADCON2_ACQT2_ACQT1_ACQT0[bitofbit] + CRLF;
+                comment = FS + ADCON2_ACQT2_ACQT1_ACQT0[bitsKey] + CRLF;
             }
 
             return comment;
@@ -472,17 +472,17 @@ namespace SelraRex
         public string ADCON2_ADCS2_ADCS1_ADCS0_COMMENT()
         {
             string comment = "";
-            string bitofbit = "";
+            string bitsKey = "";
 
             bool ADCS2 = false, ADCS1 = false, ADCS0 = false;
             if (ADCON2_BITS.TryGetValue("ADCS2", out ADCS2)) { ADCS2 = ADCON2_BITS["ADCS2"]; }
             if (ADCON2_BITS.TryGetValue("ADCS1", out ADCS1)) { ADCS1 = ADCON2_BITS["ADCS1"]; }
             if (ADCON2_BITS.TryGetValue("ADCS0", out ADCS0)) { ADCS0 = ADCON2_BITS["ADCS0"]; }
-            bitofbit = ADCS2.ToString() + "_" + ADCS1.ToString() + "_" + ADCS0.ToString();
+            bitsKey = ADCS2.ToString() + "_" + ADCS1.ToString() + "_" + ADCS0.ToString();
 
-            if (ADCON2_ADCS2_ADCS1_ADCS0.ContainsKey(bitofbit))
+            if (ADCON2_ADCS2_ADCS1_ADCS0.ContainsKey(bitsKey))
             {
-                comment = FS + ADCON2_ADCS2_ADCS1_ADCS0[bitofbit] + CRLF;
+                comment = FS + ADCON2_ADCS2_ADCS1_ADCS0[bitsKey] + CRLF;
             }
 
             return comment;

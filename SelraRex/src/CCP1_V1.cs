@@ -369,9 +369,9 @@ namespace SelraRex
             // Masking with 0b1110 drops CCP1M0 and every bit above CCP1M3, so codes that differ
             // only in bit 0 take the same branch. For example, 0b0101 gives 4 (capture), 0b1001
             // gives 8 (compare) and 0b1101 gives 12 (PWM).
-            int G = _CCP1CON & 0b1110; // 14
+            int modeBits = _CCP1CON & 0b1110; // 14
             code_rich_text = code_rich_text + CCP1CON_CCP1M3_CCP1M2_CCP1M1_CCP1M0_COMMENT();
-            if (G == 0b100 || G == 0b101 || G == 0b110 || G == 0b111) // if Capture read CCPR1L and CCPR1H
+            if (modeBits == 0b100 || modeBits == 0b101 || modeBits == 0b110 || modeBits == 0b111) // if Capture read CCPR1L and CCPR1H
             {
                 code_rich_text = code_rich_text + FS + "User is responsible for desired clock source definition " + CRLF;
                 code_rich_text = code_rich_text + CCP1CON_COMMENT();
@@ -397,7 +397,7 @@ namespace SelraRex
 
 
             }
-            else if (G == 0b10 || G == 0b1000 || G == 0b1001 || G == 0b1010 || G == 0b1011)//Compare
+            else if (modeBits == 0b10 || modeBits == 0b1000 || modeBits == 0b1001 || modeBits == 0b1010 || modeBits == 0b1011)//Compare
             {
                 // string.Format here uses the current culture, so the decimal separator follows
                 // machine settings; 1234.5 prints as "1234.50Hz" with a point separator.

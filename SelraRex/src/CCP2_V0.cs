@@ -39,8 +39,8 @@ namespace SelraRex
         }
         public string CCP2CON_DC2B1_DC2B0_COMMENT()
         {
-            string CCPR2L_commentDC1_DC0 = "";
-            string CCP2CON_DC0_DC1 = "";
+            string CCP2CON_commentDC1_DC0 = "";
+            string CCP2CON_DC1_DC0 = "";
             bool ValDC0 = false;
             bool ValDC1 = false;
             // TryGetValue already fills ValDC1. The indexer read after it returns the same value.
@@ -48,9 +48,9 @@ namespace SelraRex
             if (CCP2CON_BITS.TryGetValue("DC2B0", out ValDC0)) ValDC0 = CCP2CON_BITS["DC2B0"];
             // The key order is DC2B1 then DC2B0. The "True_*" entries map to empty text, so they
             // still emit a bare comment line.
-            CCP2CON_DC0_DC1 = ValDC1.ToString() + "_" + ValDC0.ToString();
-            if (CCP2CON_DC2B1_DC2B0.ContainsKey(CCP2CON_DC0_DC1)) CCPR2L_commentDC1_DC0 = FS + CCP2CON_DC2B1_DC2B0[CCP2CON_DC0_DC1] + CRLF;
-            return CCPR2L_commentDC1_DC0;
+            CCP2CON_DC1_DC0 = ValDC1.ToString() + "_" + ValDC0.ToString();
+            if (CCP2CON_DC2B1_DC2B0.ContainsKey(CCP2CON_DC1_DC0)) CCP2CON_commentDC1_DC0 = FS + CCP2CON_DC2B1_DC2B0[CCP2CON_DC1_DC0] + CRLF;
+            return CCP2CON_commentDC1_DC0;
         }
         /// <summary>
         /// These are DC2B1_DC2B0 combinations. In PWM mode these two bits are the low bits of the
@@ -66,8 +66,8 @@ namespace SelraRex
         };
         public string CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0_COMMENT()
         {
-            string CCPR2L_commentM3_M2_M1_M0 = "";
-            string CCP2CON_M0_M1_M2_M3 = "";
+            string CCP2CON_commentM3_M2_M1_M0 = "";
+            string CCP2CON_M3_M2_M1_M0 = "";
             bool ValM0 = false;
             bool ValM1 = false;
             bool ValM2 = false;
@@ -79,10 +79,10 @@ namespace SelraRex
             // The key is built most significant bit first (M3, M2, M1, M0) from bool.ToString,
             // giving forms like "True_False_True_True". It must match the key format of
             // CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0 exactly.
-            CCP2CON_M0_M1_M2_M3 = ValM3.ToString() + "_" + ValM2.ToString() + "_" + ValM1.ToString() + "_" + ValM0.ToString();
-            if(CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0.ContainsKey(CCP2CON_M0_M1_M2_M3))
-            CCPR2L_commentM3_M2_M1_M0 = FS + CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0[CCP2CON_M0_M1_M2_M3] + CRLF;
-            return CCPR2L_commentM3_M2_M1_M0;
+            CCP2CON_M3_M2_M1_M0 = ValM3.ToString() + "_" + ValM2.ToString() + "_" + ValM1.ToString() + "_" + ValM0.ToString();
+            if(CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0.ContainsKey(CCP2CON_M3_M2_M1_M0))
+            CCP2CON_commentM3_M2_M1_M0 = FS + CCP2CON_CCP2M3_CCP2M2_CCP2M1_CCP2M0[CCP2CON_M3_M2_M1_M0] + CRLF;
+            return CCP2CON_commentM3_M2_M1_M0;
         }
         /// <summary>
         /// The 16 entries cover every combination of the four mode bits, so ContainsKey only fails
@@ -204,10 +204,10 @@ namespace SelraRex
         };
         public string CCP2CON_BIT_COMMENT(string bitNameDescription)
         {
-            string CCPR2L_commentBit_TF = "";
+            string CCP2CON_commentBit_TF = "";
             if (CCP2CON_BITS_COMMENTS.ContainsKey(bitNameDescription))
-                CCPR2L_commentBit_TF = FS + CCP2CON_BITS_COMMENTS[bitNameDescription] + CRLF;
-            return CCPR2L_commentBit_TF;
+                CCP2CON_commentBit_TF = FS + CCP2CON_BITS_COMMENTS[bitNameDescription] + CRLF;
+            return CCP2CON_commentBit_TF;
         }
         /// <summary>
         /// The key is checked against CCP2CON_BITS_COMMENTS, but the text comes from the TRUE/FALSE
@@ -216,17 +216,17 @@ namespace SelraRex
         /// </summary>
         public string CCP2CON_COMMENT(string bitNameState)
         {
-            string CCPR2L_commentBit_TF = "";
+            string CCP2CON_commentBit_TF = "";
             bool BitValue;
             if (CCP2CON_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 CCP2CON_BITS.TryGetValue(bitNameState, out BitValue);
                 if (BitValue)
-                    CCPR2L_commentBit_TF = FS + CCP2CON_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
+                    CCP2CON_commentBit_TF = FS + CCP2CON_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
                 else
-                    CCPR2L_commentBit_TF = FS + CCP2CON_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
+                    CCP2CON_commentBit_TF = FS + CCP2CON_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
             }
-            return CCPR2L_commentBit_TF;
+            return CCP2CON_commentBit_TF;
         }
         /// <summary>
         /// This emits one C assignment per named bit, such as "CCP2M0 = 1;". Unknown names yield an

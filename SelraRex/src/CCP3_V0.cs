@@ -67,7 +67,7 @@ namespace SelraRex
         public string CCP3CON_DC3B1_DC3B0_COMMENT()
         {
             string tc = "";
-            string SD5code = "";
+            string bitsKey = "";
             bool dc3b1 = false, dc3b0 = false;
             if (CCP3CON_BITS.TryGetValue("DC3B1", out dc3b1))
             {
@@ -79,10 +79,10 @@ namespace SelraRex
             }
             // The order is DC3B1 then DC3B0, matching the table. For example, DC3B1 false and
             // DC3B0 false gives "False_False", which maps to "PWM mode".
-            SD5code = dc3b1.ToString() + "_" + dc3b0.ToString();
-            if (CCP3CON_DC3B1_DC3B0.ContainsKey(SD5code))
+            bitsKey = dc3b1.ToString() + "_" + dc3b0.ToString();
+            if (CCP3CON_DC3B1_DC3B0.ContainsKey(bitsKey))
             {
-                tc = FS + CCP3CON_DC3B1_DC3B0[SD5code] + CRLF;
+                tc = FS + CCP3CON_DC3B1_DC3B0[bitsKey] + CRLF;
             }
             return tc;
         }

@@ -115,7 +115,7 @@ namespace SelraRex
         public string CCP4CON_CCP4M3_CCP4M2_CCP4M1_CCP4M0_COMMENT()
         {
             string tc = "";
-            string SF8code = "";
+            string bitsKey = "";
             bool ccp4m3 = false, ccp4m2 = false, ccp4m1 = false, ccp4m0 = false;
             if (CCP4CON_BITS.TryGetValue("CCP4M3", out ccp4m3))
             {
@@ -135,10 +135,10 @@ namespace SelraRex
             }
             // Concatenating the bool ccp4m0 calls its ToString implicitly, so this key has the
             // same form as the table keys.
-            SF8code = ccp4m3.ToString() + "_" + ccp4m2.ToString() + "_" + ccp4m1.ToString() + "_" + ccp4m0;
-            if (CCP4CON_CCP4M3_CCP4M2_CCP4M1_CCP4M0.ContainsKey(SF8code))
+            bitsKey = ccp4m3.ToString() + "_" + ccp4m2.ToString() + "_" + ccp4m1.ToString() + "_" + ccp4m0;
+            if (CCP4CON_CCP4M3_CCP4M2_CCP4M1_CCP4M0.ContainsKey(bitsKey))
             {
-                tc = FS + CCP4CON_CCP4M3_CCP4M2_CCP4M1_CCP4M0[SF8code] + CRLF;
+                tc = FS + CCP4CON_CCP4M3_CCP4M2_CCP4M1_CCP4M0[bitsKey] + CRLF;
             }
             return tc;
         }

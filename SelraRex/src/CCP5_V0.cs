@@ -104,17 +104,17 @@ namespace SelraRex
 
             var bitPort_State = "";
 
-            bool Com_54, Com_76;
+            bool dc5b1, dc5b0;
             // A missing key leaves the out value false, so the lookup falls back to the "False"
             // half of the state key.
-            if (CCP5CON_BITS.TryGetValue("DC5B1", out Com_54))
-                Com_54 = CCP5CON_BITS["DC5B1"];
-            if (CCP5CON_BITS.TryGetValue("DC5B0", out Com_76))
-                Com_76 = CCP5CON_BITS["DC5B0"];
+            if (CCP5CON_BITS.TryGetValue("DC5B1", out dc5b1))
+                dc5b1 = CCP5CON_BITS["DC5B1"];
+            if (CCP5CON_BITS.TryGetValue("DC5B0", out dc5b0))
+                dc5b0 = CCP5CON_BITS["DC5B0"];
 
             // bool.ToString gives "True"/"False", which must match the capitalisation of the keys
             // in CCP5CON_DC5B1_DC5B0.
-            bitPort_State = Com_54.ToString() + "_" + Com_76.ToString();
+            bitPort_State = dc5b1.ToString() + "_" + dc5b0.ToString();
 
 
 
@@ -133,22 +133,22 @@ namespace SelraRex
             var returnString = "";
 
             var bitPort_State = "";
-            bool ADCON0_54, ADCON0_32, ADCON0_1, ADCON0_0;
+            bool ccp5m3, ccp5m2, ccp5m1, ccp5m0;
 
-            if (CCP5CON_BITS.TryGetValue("CCP5M3", out ADCON0_54))
-                ADCON0_54 = CCP5CON_BITS["CCP5M3"];
-            if (CCP5CON_BITS.TryGetValue("CCP5M2", out ADCON0_32))
-                ADCON0_32 = CCP5CON_BITS["CCP5M2"];
-            if (CCP5CON_BITS.TryGetValue("CCP5M1", out ADCON0_1))
-                ADCON0_1 = CCP5CON_BITS["CCP5M1"];
-            if (CCP5CON_BITS.TryGetValue("CCP5M0", out ADCON0_0))
-                ADCON0_0 = CCP5CON_BITS["CCP5M0"];
+            if (CCP5CON_BITS.TryGetValue("CCP5M3", out ccp5m3))
+                ccp5m3 = CCP5CON_BITS["CCP5M3"];
+            if (CCP5CON_BITS.TryGetValue("CCP5M2", out ccp5m2))
+                ccp5m2 = CCP5CON_BITS["CCP5M2"];
+            if (CCP5CON_BITS.TryGetValue("CCP5M1", out ccp5m1))
+                ccp5m1 = CCP5CON_BITS["CCP5M1"];
+            if (CCP5CON_BITS.TryGetValue("CCP5M0", out ccp5m0))
+                ccp5m0 = CCP5CON_BITS["CCP5M0"];
 
 
             // The key is built in CCP5M3..CCP5M0 order, the same order as the keys of
             // CCP5CON_CCP5M3_CCP5M2_CCP5M1_CCP5M0. A key that is not in the table yields an empty
             // comment.
-            bitPort_State = ADCON0_54.ToString() + "_" + ADCON0_32.ToString() + "_" + ADCON0_1.ToString() + "_" + ADCON0_0.ToString();
+            bitPort_State = ccp5m3.ToString() + "_" + ccp5m2.ToString() + "_" + ccp5m1.ToString() + "_" + ccp5m0.ToString();
 
 
 

@@ -116,19 +116,19 @@ namespace SelraRex
             {
             string strCCP1CONP1M1P1M0COMMENT = "";
             string strCCP1CON_P1M1P1M0 = "";
-            bool CCP1CONCCP1M1 = false;
-            bool CCP1CONCCP1M0 = false;
-            if (CCP1CON_BITS.TryGetValue("P1M1", out CCP1CONCCP1M1))
+            bool CCP1CONP1M1 = false;
+            bool CCP1CONP1M0 = false;
+            if (CCP1CON_BITS.TryGetValue("P1M1", out CCP1CONP1M1))
                 {
-                CCP1CONCCP1M1 = CCP1CON_BITS["P1M1"];
+                CCP1CONP1M1 = CCP1CON_BITS["P1M1"];
                 }
-            if (CCP1CON_BITS.TryGetValue("P1M0", out CCP1CONCCP1M0))
+            if (CCP1CON_BITS.TryGetValue("P1M0", out CCP1CONP1M0))
                 {
-                CCP1CONCCP1M0 = CCP1CON_BITS["P1M0"];
+                CCP1CONP1M0 = CCP1CON_BITS["P1M0"];
                 }
             // The key order is P1M1 then P1M0. Example: 0x8C gives "True_False", which selects the
             // half-bridge output.
-            strCCP1CON_P1M1P1M0 = CCP1CONCCP1M1 + "_" + CCP1CONCCP1M0;
+            strCCP1CON_P1M1P1M0 = CCP1CONP1M1 + "_" + CCP1CONP1M0;
             if (CCP1CON_P1M1_P1M0.ContainsKey(strCCP1CON_P1M1P1M0))
                 {
                 strCCP1CONP1M1P1M0COMMENT = FS + CCP1CON_P1M1_P1M0[strCCP1CON_P1M1P1M0] + CRLF;

@@ -708,7 +708,7 @@ namespace SelraRex
 		public void Calculate_ECCP1_V1(bool byteBit)
 		{
 			string ECCP_CODE = "//////////////ECCP1//////////////" + CRLF;
-			string dummy = "";
+			string byteCode = "";
 			
 			// Only the mode nibble CCP1M3..CCP1M0 selects the branch; for example CCP1CON 0x8C
 			// gives mask0 0x0C, which falls to the PWM branch.
@@ -724,10 +724,10 @@ namespace SelraRex
 				ECCP_CODE = ECCP_CODE + FS + "User is responsible for desired clock source definition " + CRLF;
 				
 				ECCP_CODE += CCP1CON_CCP1M3_CCP1M2_CCP1M1_CCP1M0_COMMENT();
-				// dummy holds the whole-byte listing and ECCP_CODE the bit-by-bit one. Each is a
+				// byteCode holds the whole-byte listing and ECCP_CODE the bit-by-bit one. Each is a
 				// snapshot of the shared header text at this point, so everything appended to
 				// ECCP_CODE before this line shows up in both listings.
-				dummy = ECCP_CODE + CCP1CON_CODE() +
+				byteCode = ECCP_CODE + CCP1CON_CODE() +
 					CodeConversion.CodeType(CCP1CON);
 				
 				// The group description is printed once, above the first bit of the group, and the
@@ -746,12 +746,12 @@ namespace SelraRex
 					
 				ECCP_CODE = ECCP_CODE + CCPR1H_COMMENT() + FS + "X = CCPR1H;" + CRLF;
 				
-				// The capture read-out lines are added separately to dummy, because dummy was
+				// The capture read-out lines are added separately to byteCode, because byteCode was
 				// split off before the per-bit lines and would not otherwise receive them.
-				dummy = dummy + FS + "On Capture event read register pair:" + CRLF +
+				byteCode = byteCode + FS + "On Capture event read register pair:" + CRLF +
 					CCPR1L_COMMENT() + FS +"X = CCPR1L;" + CRLF;
 					
-				dummy = dummy + CCPR1H_COMMENT() + FS + "X = CCPR1H;" + CRLF;
+				byteCode = byteCode + CCPR1H_COMMENT() + FS + "X = CCPR1H;" + CRLF;
 			} 
 			else if( mask0 == 0x02 || //compare mode
 					mask0 == 0x08 || //compare mode
@@ -772,7 +772,7 @@ namespace SelraRex
 					
 				// In compare mode the CCPR1L and CCPR1H byte writes come before this snapshot, so
 				// they appear in both listings, ahead of the CCP1CON write.
-				dummy = ECCP_CODE + CCP1CON_CODE() +
+				byteCode = ECCP_CODE + CCP1CON_CODE() +
 					CodeConversion.CodeType(CCP1CON);
 				
 				ECCP_CODE += CCP1CON_BIT_COMMENT("CCP1M0");
@@ -798,7 +798,7 @@ namespace SelraRex
 				
 				// In PWM mode only CCPR1L is written ahead of the snapshot; the duty cycle's low
 				// two bits travel in DC1B1:DC1B0 inside CCP1CON.
-				dummy = ECCP_CODE + CCP1CON_CODE() +
+				byteCode = ECCP_CODE + CCP1CON_CODE() +
 					CodeConversion.CodeType(CCP1CON);
 				
 				ECCP_CODE += CCP1CON_CODE("DC1B0");
@@ -843,13 +843,13 @@ namespace SelraRex
 					
 					ECCP_CODE += ECCP1DEL_CODE("P1DC6");
 					
-					dummy += ECCP1DEL_COMMENT();
+					byteCode += ECCP1DEL_COMMENT();
 					
-					dummy = dummy + FS + "Dead-Band Delay is : " + string.Format("{0:0.00}", pwmDeadBandDelay) + "µs" + CRLF;
+					byteCode = byteCode + FS + "Dead-Band Delay is : " + string.Format("{0:0.00}", pwmDeadBandDelay) + "µs" + CRLF;
 					
 					// The byte listing gets a single ECCP1DEL assignment in place of the seven
 					// P1DC bit lines above; P1RSEN is written in neither listing.
-					dummy = dummy + ECCP1DEL_CODE() + 
+					byteCode = byteCode + ECCP1DEL_CODE() + 
 						CodeConversion.CodeType(ECCP1DEL);
 				}
 			}
@@ -859,7 +859,7 @@ namespace SelraRex
 			// true selects the whole-byte listing, false the bit-by-bit one; only the selected
 			// text is kept in ECCP1_V1_CODE.
 			if(byteBit){
-				ECCP1_V1_CODE = dummy;
+				ECCP1_V1_CODE = byteCode;
 			} else {
 				ECCP1_V1_CODE = ECCP_CODE;
 			}

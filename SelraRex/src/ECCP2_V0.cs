@@ -955,12 +955,12 @@ namespace SelraRex
             // Only the low four bits, CCP2M3..CCP2M0, choose the layout. For example, CCP2CON =
             // 0x8C gives 0x0C = 12, which falls to the PWM branch; the P2M1 bit (0x80) does not
             // affect the choice.
-            int CCP1M_value = (_CCP2CON & 0x0F);
+            int CCP2M_value = (_CCP2CON & 0x0F);
 
             // Values 3 to 7 take this branch. Values 2 and 8 to 11 take the compare branch, and
             // every other value (0, 1, 12 to 15) falls through to the PWM branch.
-            if (CCP1M_value == 3 || CCP1M_value == 4 || CCP1M_value == 5
-                || CCP1M_value == 6 || CCP1M_value == 7)
+            if (CCP2M_value == 3 || CCP2M_value == 4 || CCP2M_value == 5
+                || CCP2M_value == 6 || CCP2M_value == 7)
             {
                 //CCP2CON
                 OutString += FS + "User is responsible for desired clock source definition " + CRLF;
@@ -995,8 +995,8 @@ namespace SelraRex
                 CodeString += CCPR2H_COMMENT() + FS + "X = CCPR2H;" + CRLF;
 
             }
-            else if (CCP1M_value == 2 || CCP1M_value == 8 || CCP1M_value == 9
-                || CCP1M_value == 10 || CCP1M_value == 11) // Compare
+            else if (CCP2M_value == 2 || CCP2M_value == 8 || CCP2M_value == 9
+                || CCP2M_value == 10 || CCP2M_value == 11) // Compare
             {
                 OutString += FS + "Compare event Frequency : " + String.Format("{0:0.00}",compareFrequency) + "Hz" + CRLF;
 

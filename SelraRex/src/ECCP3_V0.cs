@@ -936,12 +936,12 @@ namespace SelraRex
             // Masks the low four bits of CCP3CON, the CCP3M3..CCP3M0 mode field, so the P3M and
             // DC3B bits never affect which generator branch runs. Example: 0b11001100 gives
             // 0b1100, which selects the PWM branch.
-            int lastThreeBits = _CCP3CON & 0b001111;
+            int modeBits = _CCP3CON & 0b001111;
 
             // Mode values 3 through 7 take the capture path here. Values 2 and 8 through 11 take
             // the compare path, and 12 through 15 fall to PWM. Values 0 and 1 (off and reserved)
             // also land in the PWM branch, because nothing tests for them.
-            if ((lastThreeBits == 0b000011) | (lastThreeBits == 0b000100) | (lastThreeBits == 0b000101) | (lastThreeBits == 0b000110) | (lastThreeBits == 0b000111))
+            if ((modeBits == 0b000011) | (modeBits == 0b000100) | (modeBits == 0b000101) | (modeBits == 0b000110) | (modeBits == 0b000111))
             {
                 temp_reg = temp_reg + FS + "User is responsible for desired clock source definition " + CRLF;
 
@@ -968,7 +968,7 @@ namespace SelraRex
                 temp_byte = temp_byte + CCPR3H_COMMENT() + FS + "X = CCPR3H;" + CRLF;
 
             }
-            else if ((lastThreeBits == 0b000010) | (lastThreeBits == 0b001000) | (lastThreeBits == 0b001001) | (lastThreeBits == 0b001010) | (lastThreeBits == 0b001011))
+            else if ((modeBits == 0b000010) | (modeBits == 0b001000) | (modeBits == 0b001001) | (modeBits == 0b001010) | (modeBits == 0b001011))
             {
                 // compare code generator
                 temp_reg = temp_reg + FS + "Compare event Frequency : " + String.Format("{0:0.00}", compareFrequency) + "Hz" + CRLF;

@@ -116,7 +116,7 @@ namespace SelraRex
         {
             // The period count is held as a double so the 65536 subtraction and the multiply by
             // desiredFrequency are done in floating point.
-            double preScale = 0;
+            double tickCount = 0;
             if (MainForm.SP.timer3_v1.enableCCPAppend)
             {
                 if (MainForm.SP.timer3_v1.T3CON_BITS["T3CCP2"] == false & MainForm.SP.timer3_v1.T3CON_BITS["T3CCP1"] == false)
@@ -129,18 +129,18 @@ namespace SelraRex
                         // Value is reset before Maximum shrinks, so it is never left above the new
                         // Maximum.
                         trackBarCompare_CCP2_V0.Value = trackBarCompare_CCP2_V0.Maximum;
-                        preScale = MainForm.SP.timer1_v0.TMR1H << 8;
-                        preScale = preScale + MainForm.SP.timer1_v0.TMR1L;
+                        tickCount = MainForm.SP.timer1_v0.TMR1H << 8;
+                        tickCount = tickCount + MainForm.SP.timer1_v0.TMR1L;
                         // This gives the number of ticks from the timer preload to overflow. A
                         // preload of 0xFC00 gives 65536 - 64512 = 1024, so the track bar runs
                         // 1..1023.
-                        preScale = 65536 - preScale;
+                        tickCount = 65536 - tickCount;
                         // A preload of 0xFFFF gives 1 tick, which makes Maximum 0. That is below
                         // the designer Minimum of 1.
-                        trackBarCompare_CCP2_V0.Maximum = (int)preScale - 1;
+                        trackBarCompare_CCP2_V0.Maximum = (int)tickCount - 1;
                         // CompareMax scales the timer's desiredFrequency by the tick count. The track
                         // bar value divides it in the Scroll handler.
-                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * preScale;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * tickCount;
                         // Recomputes the labels and the CCPR2 registers right away from the new
                         // range. The null sender marks the call as internal.
                         trackBarCompare_CCP2_V0_Scroll(null, null);
@@ -158,11 +158,11 @@ namespace SelraRex
                     {
                         trackBarCompare_CCP2_V0.Enabled = true;
                         trackBarCompare_CCP2_V0.Value = trackBarCompare_CCP2_V0.Maximum;
-                        preScale = MainForm.SP.timer3_v1.TMR3H << 8;
-                        preScale = preScale + MainForm.SP.timer3_v1.TMR3L;
-                        preScale = 65536 - preScale;
-                        trackBarCompare_CCP2_V0.Maximum = (int)preScale - 1;
-                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * preScale;
+                        tickCount = MainForm.SP.timer3_v1.TMR3H << 8;
+                        tickCount = tickCount + MainForm.SP.timer3_v1.TMR3L;
+                        tickCount = 65536 - tickCount;
+                        trackBarCompare_CCP2_V0.Maximum = (int)tickCount - 1;
+                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * tickCount;
                         trackBarCompare_CCP2_V0_Scroll(null, null);
                         return;
                     }

@@ -113,7 +113,7 @@ namespace SelraRex
         {
             if (MainForm.SP.timer3_v1.enableCCPAppend)
             {
-                double OutputFrequency = 0;
+                double tickCount = 0;
                 if (MainForm.SP.timer3_v1.T3CON_BITS["T3CCP2"])
                 {
                     labelCompareClockSource_ECCP1_V0.Text = "Selected Clock Source : Timer 3";
@@ -124,11 +124,11 @@ namespace SelraRex
                         // Count of timer ticks up to overflow, taken from the timer's preload
                         // value. For example, with TMR3H:TMR3L = 0xFF00 it is 0x10000 - 0xFF00 =
                         // 256, so the slider runs from 1 to 255.
-                        OutputFrequency = MainForm.SP.timer3_v1.TMR3H << 8;
-                        OutputFrequency += MainForm.SP.timer3_v1.TMR3L;
-                        OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
-                        trackBarCompare_ECCP1_V0.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * OutputFrequency; // OutputFrequency
+                        tickCount = MainForm.SP.timer3_v1.TMR3H << 8;
+                        tickCount += MainForm.SP.timer3_v1.TMR3L;
+                        tickCount = 0x10000 - tickCount; // Number of cycles
+                        trackBarCompare_ECCP1_V0.Maximum = (int)tickCount - 1;
+                        CompareMax = MainForm.SP.timer3_v1.desiredFrequency * tickCount;
                         trackBarCompare_ECCP1_V0_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V0.Text = "Please\r\n" + "Configure\r\n" + "Timer 3";
@@ -140,11 +140,11 @@ namespace SelraRex
                     {
                         trackBarCompare_ECCP1_V0.Enabled = true;
                         trackBarCompare_ECCP1_V0.Value = trackBarCompare_ECCP1_V0.Maximum;
-                        OutputFrequency = MainForm.SP.timer1_v0.TMR1H << 8;
-                        OutputFrequency += MainForm.SP.timer1_v0.TMR1L;
-                        OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
-                        trackBarCompare_ECCP1_V0.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * OutputFrequency; // OutputFrequency
+                        tickCount = MainForm.SP.timer1_v0.TMR1H << 8;
+                        tickCount += MainForm.SP.timer1_v0.TMR1L;
+                        tickCount = 0x10000 - tickCount; // Number of cycles
+                        trackBarCompare_ECCP1_V0.Maximum = (int)tickCount - 1;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * tickCount;
                         trackBarCompare_ECCP1_V0_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V0.Text = "Please\r\n" + "Configure\r\n" + "Timer 1";
@@ -307,33 +307,33 @@ namespace SelraRex
         // Dead-Band Delay
         private void trackBarPWMDBDelay_ECCP1_V0_Scroll(object sender, EventArgs e)
         {
-            double FAIL_SafeTimerControlFrequency = MainForm.SP.MicrocontrollerOscillatorFrequency;
-            if (FAIL_SafeTimerControlFrequency != 0)
+            double frequency = MainForm.SP.MicrocontrollerOscillatorFrequency;
+            if (frequency != 0)
             {
                 if (trackBarPWMDBDelay_ECCP1_V0.Value != 0)
                 {
                     // The delay is counted in steps of 4 oscillator clocks. For example, at 8 MHz
                     // and a slider value of 2 this gives 8,000,000 / 8 = 1 MHz, which is a 1 µs
                     // delay.
-                    FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / (4 * trackBarPWMDBDelay_ECCP1_V0.Value);
-                    MainForm.SP.eccp1_v0.pwmDeadBandDelay = 1000000 / FAIL_SafeTimerControlFrequency;
+                    frequency = frequency / (4 * trackBarPWMDBDelay_ECCP1_V0.Value);
+                    MainForm.SP.eccp1_v0.pwmDeadBandDelay = 1000000 / frequency;
                     //Digit units
-                    if (FAIL_SafeTimerControlFrequency >= 1000000)
+                    if (frequency >= 1000000)
                     {
-                        FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000000;
-                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "MHz\r\n\r\n" +
-                             String.Format("{0:0.000}", 1 / FAIL_SafeTimerControlFrequency) + "µs";
+                        frequency = frequency / 1000000;
+                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", frequency) + "MHz\r\n\r\n" +
+                             String.Format("{0:0.000}", 1 / frequency) + "µs";
                     }
-                    else if (FAIL_SafeTimerControlFrequency >= 1000)
+                    else if (frequency >= 1000)
                     {
-                        FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000;
-                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "KHz\r\n\r\n" +
-                             String.Format("{0:0.000}", 1000 / FAIL_SafeTimerControlFrequency) + "µs";
+                        frequency = frequency / 1000;
+                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", frequency) + "KHz\r\n\r\n" +
+                             String.Format("{0:0.000}", 1000 / frequency) + "µs";
                     }
                     else
                     {
-                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "Hz\r\n\r\n" +
-                            String.Format("{0:0.00}", 1000 / FAIL_SafeTimerControlFrequency) + "ms";
+                        labelPWMDBDelay_ECCP1_V0.Text = String.Format("{0:0.00}", frequency) + "Hz\r\n\r\n" +
+                            String.Format("{0:0.00}", 1000 / frequency) + "ms";
                     }
                 }
                 else labelPWMDBDelay_ECCP1_V0.Text = "Not\r\n\r\nAssign";

@@ -111,7 +111,7 @@ namespace SelraRex
         {
             if (MainForm.SP.timer3_v4.enableCCPAppend)
             {
-                double OutputFrequency = 0;
+                double tickCount = 0;
                 if (MainForm.SP.timer3_v4.T3CON_BITS["T3CCP2"] & MainForm.SP.timer3_v4.T3CON_BITS["T3CCP1"])
                 {
                     labelCompareClockSource_ECCP1_V1.Text = "Selected Clock Source : Timer 3";
@@ -125,14 +125,14 @@ namespace SelraRex
                         // Count of timer ticks up to overflow, taken from the timer's preload
                         // value. For example, with TMR3H:TMR3L = 0xFF00 it is 0x10000 - 0xFF00 =
                         // 256, so the slider runs from 1 to 255.
-                        OutputFrequency = MainForm.SP.timer3_v4.TMR3H << 8;
-                        OutputFrequency += MainForm.SP.timer3_v4.TMR3L;
-                        OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
-                        trackBarCompare_ECCP1_V1.Maximum = (int)OutputFrequency - 1;
+                        tickCount = MainForm.SP.timer3_v4.TMR3H << 8;
+                        tickCount += MainForm.SP.timer3_v4.TMR3L;
+                        tickCount = 0x10000 - tickCount; // Number of cycles
+                        trackBarCompare_ECCP1_V1.Maximum = (int)tickCount - 1;
                         // desiredFrequency multiplied by the tick count gives the ratio that the
                         // scroll handler divides by the slider value to show the compare frequency
                         // and period.
-                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * OutputFrequency; // OutputFrequency
+                        CompareMax = MainForm.SP.timer3_v4.desiredFrequency * tickCount;
                         trackBarCompare_ECCP1_V1_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V1.Text = "Please\r\n" + "Configure\r\n" + "Timer 3";
@@ -144,11 +144,11 @@ namespace SelraRex
                     {
                         trackBarCompare_ECCP1_V1.Enabled = true;
                         trackBarCompare_ECCP1_V1.Value = trackBarCompare_ECCP1_V1.Maximum;
-                        OutputFrequency = MainForm.SP.timer1_v0.TMR1H << 8;
-                        OutputFrequency += MainForm.SP.timer1_v0.TMR1L;
-                        OutputFrequency = 0x10000 - OutputFrequency; // Number of cycles
-                        trackBarCompare_ECCP1_V1.Maximum = (int)OutputFrequency - 1;
-                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * OutputFrequency; // OutputFrequency
+                        tickCount = MainForm.SP.timer1_v0.TMR1H << 8;
+                        tickCount += MainForm.SP.timer1_v0.TMR1L;
+                        tickCount = 0x10000 - tickCount; // Number of cycles
+                        trackBarCompare_ECCP1_V1.Maximum = (int)tickCount - 1;
+                        CompareMax = MainForm.SP.timer1_v0.desiredFrequency * tickCount;
                         trackBarCompare_ECCP1_V1_Scroll(null, null);
                     }
                     else labelCompareValueUnits_ECCP1_V1.Text = "Please\r\n" + "Configure\r\n" + "Timer 1";
@@ -388,33 +388,33 @@ namespace SelraRex
         {
             // An oscillator frequency of 0 skips the division, and the label then shows the
             // default half-bridge text. The register is still written below in that case.
-            double FAIL_SafeTimerControlFrequency = MainForm.SP.MicrocontrollerOscillatorFrequency;
-            if (FAIL_SafeTimerControlFrequency != 0)
+            double frequency = MainForm.SP.MicrocontrollerOscillatorFrequency;
+            if (frequency != 0)
             {
                 if (trackBarPWMDBDelay_ECCP1_V1.Value != 0)
                 {
                     // The delay is counted in steps of 4 oscillator clocks. For example, at 8 MHz
                     // and a slider value of 2 this gives 8,000,000 / 8 = 1 MHz, which is a 1 µs
                     // delay.
-                    FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / (4 * trackBarPWMDBDelay_ECCP1_V1.Value);
-                    MainForm.SP.eccp1_v1.pwmDeadBandDelay = 1000000 / FAIL_SafeTimerControlFrequency;
+                    frequency = frequency / (4 * trackBarPWMDBDelay_ECCP1_V1.Value);
+                    MainForm.SP.eccp1_v1.pwmDeadBandDelay = 1000000 / frequency;
                     //Digit units
-                    if (FAIL_SafeTimerControlFrequency >= 1000000)
+                    if (frequency >= 1000000)
                     {
-                        FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000000;
-                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "MHz\r\n\r\n" +
-                             String.Format("{0:0.000}", 1 / FAIL_SafeTimerControlFrequency) + "µs";
+                        frequency = frequency / 1000000;
+                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", frequency) + "MHz\r\n\r\n" +
+                             String.Format("{0:0.000}", 1 / frequency) + "µs";
                     }
-                    else if (FAIL_SafeTimerControlFrequency >= 1000)
+                    else if (frequency >= 1000)
                     {
-                        FAIL_SafeTimerControlFrequency = FAIL_SafeTimerControlFrequency / 1000;
-                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "KHz\r\n\r\n" +
-                             String.Format("{0:0.000}", 1000 / FAIL_SafeTimerControlFrequency) + "µs";
+                        frequency = frequency / 1000;
+                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", frequency) + "KHz\r\n\r\n" +
+                             String.Format("{0:0.000}", 1000 / frequency) + "µs";
                     }
                     else
                     {
-                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", FAIL_SafeTimerControlFrequency) + "Hz\r\n\r\n" +
-                            String.Format("{0:0.00}", 1000 / FAIL_SafeTimerControlFrequency) + "ms";
+                        labelPWMDBDelay_ECCP1_V1.Text = String.Format("{0:0.00}", frequency) + "Hz\r\n\r\n" +
+                            String.Format("{0:0.00}", 1000 / frequency) + "ms";
                     }
                 }
                 else labelPWMDBDelay_ECCP1_V1.Text = "Not\r\n\r\nAssign";

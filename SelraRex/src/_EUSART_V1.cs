@@ -672,44 +672,44 @@ namespace SelraRex
             }
             else
             {
-                int xx;
-                xx = (int)MainForm.SP.MicrocontrollerOscillatorFrequency;
+                int oscFreq;
+                oscFreq = (int)MainForm.SP.MicrocontrollerOscillatorFrequency;
                 if (radioButtonAsynch_EUSART_V1.Checked & !checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked & !checkBoxHighBaudRate_EUSART_V1.Checked)
                 {
-                    // Example with xx = 20 000 000: 20 000 000 / 128 = 156 250 and 20 000 000 / 16
+                    // Example with oscFreq = 20 000 000: 20 000 000 / 128 = 156 250 and 20 000 000 / 16
                     // 320 = 1 225, so the range is 1 225 to 156 250 bit/s.
-                    BaudRateRange[0] = xx / 128;
-                    BaudRateRange[1] = xx / 16320;
+                    BaudRateRange[0] = oscFreq / 128;
+                    BaudRateRange[1] = oscFreq / 16320;
                 }
                 else if (radioButtonAsynch_EUSART_V1.Checked & !checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked & checkBoxHighBaudRate_EUSART_V1.Checked)
                 {
-                    // Example with xx = 20 000 000: 625 000 down to 4 901 bit/s.
-                    BaudRateRange[0] = xx / 32;
-                    BaudRateRange[1] = xx / 4080;
+                    // Example with oscFreq = 20 000 000: 625 000 down to 4 901 bit/s.
+                    BaudRateRange[0] = oscFreq / 32;
+                    BaudRateRange[1] = oscFreq / 4080;
                 }
                 else if (radioButtonAsynch_EUSART_V1.Checked & checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked & !checkBoxHighBaudRate_EUSART_V1.Checked)
                 {
-                    // Example with xx = 20 000 000: 625 000 down to 19 bit/s (20 000 000 / 1 048
+                    // Example with oscFreq = 20 000 000: 625 000 down to 19 bit/s (20 000 000 / 1 048
                     // 560 = 19.07, truncated).
-                    BaudRateRange[0] = xx / 32;
-                    BaudRateRange[1] = xx / 1048560;
+                    BaudRateRange[0] = oscFreq / 32;
+                    BaudRateRange[1] = oscFreq / 1048560;
                 }
                 else if (radioButtonAsynch_EUSART_V1.Checked & checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked & checkBoxHighBaudRate_EUSART_V1.Checked)
                 {
-                    // Example with xx = 20 000 000: 2 500 000 down to 76 bit/s.
-                    BaudRateRange[0] = xx / 8;
-                    BaudRateRange[1] = xx / 262140;
+                    // Example with oscFreq = 20 000 000: 2 500 000 down to 76 bit/s.
+                    BaudRateRange[0] = oscFreq / 8;
+                    BaudRateRange[1] = oscFreq / 262140;
                 }
                 else if (!radioButtonAsynch_EUSART_V1.Checked & !checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked)
                 {
-                    // Example with xx = 20 000 000: 2 500 000 down to 19 607 bit/s.
-                    BaudRateRange[0] = xx / 8;
-                    BaudRateRange[1] = xx / 1020;
+                    // Example with oscFreq = 20 000 000: 2 500 000 down to 19 607 bit/s.
+                    BaudRateRange[0] = oscFreq / 8;
+                    BaudRateRange[1] = oscFreq / 1020;
                 }
                 else if (!radioButtonAsynch_EUSART_V1.Checked & checkBox16BitBaudRateRegisterEnable_EUSART_V1.Checked)
                 {
-                    BaudRateRange[0] = xx / 8;
-                    BaudRateRange[1] = xx / 262140;
+                    BaudRateRange[0] = oscFreq / 8;
+                    BaudRateRange[1] = oscFreq / 262140;
                 }
             }
             return BaudRateRange;

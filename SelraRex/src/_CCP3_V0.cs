@@ -96,8 +96,8 @@ namespace SelraRex
                     if (MainForm.SP.timer1_v0.INSCOPE)
                     {
                         trackBarCompare_CCP3_V0.Enabled = true;
-                        // The value is pushed to the old maximum first. When line 94 lowers
-                        // Maximum, the TrackBar pulls Value down to the new maximum, so the
+                        // The value is pushed to the old maximum first. When Maximum is lowered
+                        // below, the TrackBar pulls Value down to the new maximum, so the
                         // compare starts at the full span.
                         trackBarCompare_CCP3_V0.Value = trackBarCompare_CCP3_V0.Maximum;
                         Lc = MainForm.SP.timer1_v0.TMR1H << 8;

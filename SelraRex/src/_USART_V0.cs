@@ -369,7 +369,7 @@ namespace SelraRex
                         int[] baudeRates = BaudRateRangers();
                         int userBaudeRate;
 
-                        // range[1] is the lower limit and range[0] the upper, so the typed rate
+                        // baudeRates[1] is the lower limit and baudeRates[0] the upper, so the typed rate
                         // must lie between them inclusive.
                         if (int.TryParse(textBoxBaudRate_USART_V0.Text, out userBaudeRate) && userBaudeRate >= baudeRates[1] & userBaudeRate <= baudeRates[0])
                         {

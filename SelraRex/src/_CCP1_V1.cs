@@ -671,8 +671,8 @@ namespace SelraRex
 			{
 				PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
 				// PWM period in microseconds. For example, 19531 Hz gives about 51.2 µs.
-				double stepsize = (1/PWMFrequency)*1000000;
-				double maxValue = MainForm.SP.MicrocontrollerOscillatorFrequency/PWMFrequency;
+				double periodUs = (1/PWMFrequency)*1000000;
+				double resolution = MainForm.SP.MicrocontrollerOscillatorFrequency/PWMFrequency;
 				double stepValue = 0;
 				double dutySize = (1/PWMFrequency)*1000000;
 
@@ -680,12 +680,12 @@ namespace SelraRex
 				
 				// Resolution in bits is round(log2(oscillator / PWM frequency)), capped at 10. For
 				// example, 20 MHz / 19531 Hz ≈ 1024 gives 10 bits.
-				maxValue = Math.Log(maxValue)/Math.Log(2);
-				maxValue = Math.Round(maxValue,MidpointRounding.AwayFromZero);
+				resolution = Math.Log(resolution)/Math.Log(2);
+				resolution = Math.Round(resolution,MidpointRounding.AwayFromZero);
 				
-				if (maxValue>10) maxValue = 10;
+				if (resolution>10) resolution = 10;
 				
-				stepValue = Math.Pow(2,maxValue);
+				stepValue = Math.Pow(2,resolution);
 				
 				dutySize /= stepValue;
 				
@@ -693,13 +693,13 @@ namespace SelraRex
 				trackBarPWM_CCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
 				stepValue = 100 * (1/(stepValue));
 				
-				richTextBoxPWMValues_CCP1_V1.Text = "Resolution : " + string.Format("{0:0}",(maxValue)) + "bits\r\nFrequency : " + PWMFrequency + "Hz\r\n" +
-					"Step size   : " + string.Format("{0:0.00}",stepValue) + "%\r\nPeriod       : " + string.Format("{0:0.00}",stepsize) + "µs\r\n" +
+				richTextBoxPWMValues_CCP1_V1.Text = "Resolution : " + string.Format("{0:0}",(resolution)) + "bits\r\nFrequency : " + PWMFrequency + "Hz\r\n" +
+					"Step size   : " + string.Format("{0:0.00}",stepValue) + "%\r\nPeriod       : " + string.Format("{0:0.00}",periodUs) + "µs\r\n" +
 					"Step size   : " + string.Format("{0:0.000}",dutySize) + "µs";
 				// Starts at 100 % duty, then runs the scroll handler once to store the registers.
 				trackBarPWM_CCP1_V1.Value = trackBarPWM_CCP1_V1.Maximum;
 				
-				MainForm.SP.ccp1_v1.pwmPeriod = stepsize;
+				MainForm.SP.ccp1_v1.pwmPeriod = periodUs;
 				trackBarPWM_CCP1_V1_Scroll(null,null);
 			}
 			else 

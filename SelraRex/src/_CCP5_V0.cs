@@ -161,20 +161,20 @@ namespace SelraRex
             // CompareMax is the timer tick time multiplied by the remaining tick count, so
             // dividing by the slider value gives the displayed frequency and the reciprocal gives
             // the time. Value is never 0 here, because the designer sets Minimum to 1.
-            double maxVal = CompareMax / trackBarCompare_CCP5_V0.Value;
-            double minVal = trackBarCompare_CCP5_V0.Value / CompareMax;
-            if (maxVal > 1000000)
-                labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", maxVal / 1000000) + "MHz\r\n\r\n"+String.Format("{0:0.000}", minVal * 1000000) + "µs";
+            double frequency = CompareMax / trackBarCompare_CCP5_V0.Value;
+            double time = trackBarCompare_CCP5_V0.Value / CompareMax;
+            if (frequency > 1000000)
+                labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", frequency / 1000000) + "MHz\r\n\r\n"+String.Format("{0:0.000}", time * 1000000) + "µs";
             else
-                if (maxVal > 1000)
-                    labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", maxVal / 1000) + "KHz\r\n\r\n" + String.Format("{0:0.000}", minVal * 1000) + "ms";
+                if (frequency > 1000)
+                    labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", frequency / 1000) + "KHz\r\n\r\n" + String.Format("{0:0.000}", time * 1000) + "ms";
                 else
-                    labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", maxVal) + "Hz\r\n\r\n" + String.Format("{0:0.000}", minVal) + "s";
+                    labelCompareValueUnits_CCP5_V0.Text = String.Format("{0:0.000}", frequency) + "Hz\r\n\r\n" + String.Format("{0:0.000}", time) + "s";
             // The compare register gets 0x10000 minus the slider value, split low/high byte. For
             // example, Value 1000 gives 0xFC18, so CCPR5L = 0x18 and CCPR5H = 0xFC.
             MainForm.SP.ccp5_v0.CCPR5L = ((0x10000 - trackBarCompare_CCP5_V0.Value) & 0x00FF);
             MainForm.SP.ccp5_v0.CCPR5H = ((0x10000 - trackBarCompare_CCP5_V0.Value)>>8 & 0x00FF);
-            MainForm.SP.ccp5_v0.compareFrequency = maxVal;
+            MainForm.SP.ccp5_v0.compareFrequency = frequency;
         }
         #endregion
 
@@ -261,17 +261,17 @@ namespace SelraRex
         {
             // Duty fraction from 0 to 1. PWMFrequency must already be set by the "Get Timer value"
             // handler, otherwise the period below divides by zero.
-            double minVal = ((double)(trackBarPWM_CCP5_V0.Value) / (double)(trackBarPWM_CCP5_V0.Maximum));
-            double maxVal = (1 / PWMFrequency) * minVal * 1000000;
-            minVal *= 100;
+            double dutyCycle = ((double)(trackBarPWM_CCP5_V0.Value) / (double)(trackBarPWM_CCP5_V0.Maximum));
+            double onTimeUs = (1 / PWMFrequency) * dutyCycle * 1000000;
+            dutyCycle *= 100;
             // Periods of 1000 µs or more are shown in ms.
-            if (((int)maxVal) >= 1000)
+            if (((int)onTimeUs) >= 1000)
             {
-                maxVal = maxVal / 1000;
-                labelPWMDC_CCP5_V0.Text = String.Format("{0:0.00}", minVal) + "%\r\n\r\n" + String.Format("{0:0.00}", maxVal) + "ms";
+                onTimeUs = onTimeUs / 1000;
+                labelPWMDC_CCP5_V0.Text = String.Format("{0:0.00}", dutyCycle) + "%\r\n\r\n" + String.Format("{0:0.00}", onTimeUs) + "ms";
             }
             else
-                labelPWMDC_CCP5_V0.Text = String.Format("{0:0.00}", minVal) + "%\r\n\r\n" + String.Format("{0:0.00}", maxVal) + "µs";
+                labelPWMDC_CCP5_V0.Text = String.Format("{0:0.00}", dutyCycle) + "%\r\n\r\n" + String.Format("{0:0.00}", onTimeUs) + "µs";
             // PWM duty value is split across two registers: bits 9..2 go to CCPR5L, and bits 1..0
             // go into CCP5CON bits 5..4. For example, a value of 1023 gives CCPR5L = 0xFF, and
             // 0x30 is ORed into CCP5CON.
@@ -281,7 +281,7 @@ namespace SelraRex
             // the += below.
             MainForm.SP.ccp5_v0.CCP5CON &= 0xCF;
             MainForm.SP.ccp5_v0.CCP5CON += (((ushort)(trackBarPWM_CCP5_V0.Value) & 0x03) << 4);
-            MainForm.SP.ccp5_v0.pwmDutyCycle = minVal;
+            MainForm.SP.ccp5_v0.pwmDutyCycle = dutyCycle;
         }
         #endregion
 

@@ -193,7 +193,7 @@ namespace SelraRex
                 double PWMPeriod;
                 double N;
                 double requiredCycle;
-                double resolution;
+                double stepSizePercent;
                 // TMR2 prescaler from T2CKPS1:T2CKPS0 (T2CON bits 1:0): 1, 4 or 16
                 int prescaler = MainForm.SP.timer2_v0.T2CON & 0x03;
                 prescaler = prescaler == 0 ? 1 : (prescaler == 1 ? 4 : 16);
@@ -206,10 +206,10 @@ namespace SelraRex
                 requiredCycle = PWMPeriod / N;
                 trackBarPWM_ECCP1_V0.Enabled = true;
                 trackBarPWM_ECCP1_V0.Maximum = (int)N;
-                resolution = 1 / N * 100;
+                stepSizePercent = 1 / N * 100;
                 richTextBoxPWM_ECCP1_V0.Text = "Resolution : " + String.Format("{0:0.0}", Math.Log(N) / Math.Log(2)) + "bits" + "\r\n"
                     + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
-                    + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
+                    + "Step size   : " + String.Format("{0:0.00}", stepSizePercent) + "%" + "\r\n"
                     + "Period       : " + String.Format("{0:0.00}", PWMPeriod) + "µs" + "\r\n"
                     + "Step size   : " + String.Format("{0:0.000}", requiredCycle) + "µs";
 

@@ -197,10 +197,10 @@ namespace SelraRex
             if (MainForm.SP.timer3_v4.enableCCPAppend)
             {
                 double PWMPeriod;
-                double cycleWithoutScaler;
+                double resolutionBits;
                 double N;
                 double requiredCycle;
-                double resolution;
+                double stepSizePercent;
                 // Both T3CCP bits set selects Timer 4 as the PWM time base, otherwise Timer 2 is
                 // used. The compare path makes the same test to choose between Timer 3 and Timer
                 // 1.
@@ -210,25 +210,25 @@ namespace SelraRex
                     {
                         PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency; // This button acts as a datasheet calculation
                         PWMPeriod = 1 / PWMFrequency * 1000000; //µs
-                        cycleWithoutScaler = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
+                        resolutionBits = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         N = 0;
                         requiredCycle = 1 / PWMFrequency * 1000000;
                         trackBarPWM_ECCP1_V1.Enabled = true;
                         // Takes log2 of the oscillator clocks per PWM period, rounds it to whole
                         // bits and caps it at 10, which is the width of the duty register. For
                         // example, 16 MHz / 15.625 kHz = 1024 gives 10 bits and N = 1024.
-                        cycleWithoutScaler = Math.Log(cycleWithoutScaler) / Math.Log(2);
-                        cycleWithoutScaler = Math.Round(cycleWithoutScaler, MidpointRounding.AwayFromZero);
-                        if (cycleWithoutScaler > 10) cycleWithoutScaler = 10;
-                        N = Math.Pow(2, cycleWithoutScaler);
+                        resolutionBits = Math.Log(resolutionBits) / Math.Log(2);
+                        resolutionBits = Math.Round(resolutionBits, MidpointRounding.AwayFromZero);
+                        if (resolutionBits > 10) resolutionBits = 10;
+                        N = Math.Pow(2, resolutionBits);
                         requiredCycle = requiredCycle / N;
                         // The duty slider spans one period, 4 * (PR4 + 1) duty counts within 10 bits,
                         // so its top value means 100 % duty.
                         trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
-                        resolution = 1 / N * 100;
-                        richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
+                        stepSizePercent = 1 / N * 100;
+                        richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", resolutionBits) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
-                            + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
+                            + "Step size   : " + String.Format("{0:0.00}", stepSizePercent) + "%" + "\r\n"
                             + "Period       : " + String.Format("{0:0.00}", PWMPeriod) + "µs" + "\r\n"
                             + "Step size   : " + String.Format("{0:0.000}", requiredCycle) + "µs";
 
@@ -261,20 +261,20 @@ namespace SelraRex
                     {
                         PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency; // This button acts as a datasheet calculation
                         PWMPeriod = 1 / PWMFrequency * 1000000; //µs
-                        cycleWithoutScaler = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
+                        resolutionBits = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         N = 0;
                         requiredCycle = 1 / PWMFrequency * 1000000;
                         trackBarPWM_ECCP1_V1.Enabled = true;
-                        cycleWithoutScaler = Math.Log(cycleWithoutScaler) / Math.Log(2);
-                        cycleWithoutScaler = Math.Round(cycleWithoutScaler, MidpointRounding.AwayFromZero);
-                        if (cycleWithoutScaler > 10) cycleWithoutScaler = 10;
-                        N = Math.Pow(2, cycleWithoutScaler);
+                        resolutionBits = Math.Log(resolutionBits) / Math.Log(2);
+                        resolutionBits = Math.Round(resolutionBits, MidpointRounding.AwayFromZero);
+                        if (resolutionBits > 10) resolutionBits = 10;
+                        N = Math.Pow(2, resolutionBits);
                         requiredCycle = requiredCycle / N;
                         trackBarPWM_ECCP1_V1.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
-                        resolution = 1 / N * 100;
-                        richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", cycleWithoutScaler) + "bits" + "\r\n"
+                        stepSizePercent = 1 / N * 100;
+                        richTextBoxPWM_ECCP1_V1.Text = "Resolution : " + String.Format("{0:0}", resolutionBits) + "bits" + "\r\n"
                             + "Frequency : " + PWMFrequency + "Hz" + "\r\n"
-                            + "Step size   : " + String.Format("{0:0.00}", resolution) + "%" + "\r\n"
+                            + "Step size   : " + String.Format("{0:0.00}", stepSizePercent) + "%" + "\r\n"
                             + "Period       : " + String.Format("{0:0.00}", PWMPeriod) + "µs" + "\r\n"
                             + "Step size   : " + String.Format("{0:0.000}", requiredCycle) + "µs";
 

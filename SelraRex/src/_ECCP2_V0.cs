@@ -208,7 +208,7 @@ namespace SelraRex
             if (MainForm.SP.timer3_v4.enableCCPAppend)
             {
                 Double period, MicroFreq, Resolution, value;
-                Double ECCPPeriod;
+                Double stepSizeTimeUS;
 
                 if (MainForm.SP.timer3_v4.T3CON_BITS["T3CCP1"])
                 {
@@ -220,7 +220,7 @@ namespace SelraRex
                         period = (1 / (PWMFrequency) * 1000000);
                         MicroFreq = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         value = 0;
-                        ECCPPeriod = (1 / (PWMFrequency) * 1000000);
+                        stepSizeTimeUS = (1 / (PWMFrequency) * 1000000);
                         trackBarPWM_ECCP2_V0.Enabled = true;
                         // The resolution in bits is log2 of the oscillator clocks per PWM period,
                         // rounded and capped at 10 below. For a 4 MHz oscillator and a 1 kHz PWM
@@ -236,14 +236,14 @@ namespace SelraRex
                         value = Math.Pow(2, Resolution);//Step count of the resolution.
                         // The time per duty step is the period divided by 2^Resolution. For a 1000
                         // µs period at 10 bits it is 1000 / 1024, about 0.977 µs.
-                        ECCPPeriod = ECCPPeriod / value;
+                        stepSizeTimeUS = stepSizeTimeUS / value;
                         trackBarPWM_ECCP2_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
                         value = (1 / value) * 100;//Step Size (%)
                         richTextBoxPWM_ECCP2_V0.Text = "Resolution : " + string.Format("{0:0}", Resolution) + "bits"
                             + "\r\nFrequency : " + PWMFrequency + "Hz"
                             + "\r\nStep size   : " + string.Format("{0:0.00}", value) + "%"
                             + "\r\nPeriod       : " + string.Format("{0:0.00}", period) + "µs"
-                            + "\r\nStep size   : " + string.Format("{0:0.000}", ECCPPeriod) + "µs";
+                            + "\r\nStep size   : " + string.Format("{0:0.000}", stepSizeTimeUS) + "µs";
                         // Setting the slider to its maximum here gives a default duty of 100%
                         // until the user moves it.
                         trackBarPWM_ECCP2_V0.Value = trackBarPWM_ECCP2_V0.Maximum;
@@ -281,7 +281,7 @@ namespace SelraRex
                         period = (1 / (PWMFrequency) * 1000000);
                         MicroFreq = MainForm.SP.MicrocontrollerOscillatorFrequency / PWMFrequency;
                         value = 0;
-                        ECCPPeriod = (1 / (PWMFrequency) * 1000000);
+                        stepSizeTimeUS = (1 / (PWMFrequency) * 1000000);
                         trackBarPWM_ECCP2_V0.Enabled = true;
                         Resolution = (Math.Log(MicroFreq) / Math.Log(2));
                         Resolution = Math.Round(Resolution, MidpointRounding.AwayFromZero);
@@ -290,14 +290,14 @@ namespace SelraRex
                             Resolution = 10;
                         }
                         value = Math.Pow(2, Resolution);//Step count of the resolution.
-                        ECCPPeriod = ECCPPeriod / value;
+                        stepSizeTimeUS = stepSizeTimeUS / value;
                         trackBarPWM_ECCP2_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
                         value = (1 / value) * 100;//Step Size (%)
                         richTextBoxPWM_ECCP2_V0.Text = "Resolution : " + string.Format("{0:0}", Resolution) + "bits"
                             + "\r\nFrequency : " + PWMFrequency + "Hz"
                             + "\r\nStep size   : " + string.Format("{0:0.00}", value) + "%"
                             + "\r\nPeriod       : " + string.Format("{0:0.00}", period) + "µs"
-                            + "\r\nStep size   : " + string.Format("{0:0.000}", ECCPPeriod) + "µs";
+                            + "\r\nStep size   : " + string.Format("{0:0.000}", stepSizeTimeUS) + "µs";
                         trackBarPWM_ECCP2_V0.Value = trackBarPWM_ECCP2_V0.Maximum;
                         MainForm.SP.eccp2_v0.pwmPeriod = period;
                         trackBarPWM_ECCP2_V0_Scroll(null, null);
@@ -338,19 +338,19 @@ namespace SelraRex
         private void trackBarPWM_ECCP2_V0_Scroll(object sender, EventArgs e)
         {
             // The duty percentage is the slider position over the slider maximum. PWMFrequency
-            // must already have been set by the "Get Timer value" handler, or the period below
+            // must already have been set by the "Get Timer value" handler, or the on-time below
             // divides by zero.
             Double Value = (Convert.ToDouble(trackBarPWM_ECCP2_V0.Value) / Convert.ToDouble(trackBarPWM_ECCP2_V0.Maximum)) * 100;
-            Double period = 1 / (PWMFrequency) * (Value / 100) * 1000000;
+            Double onTimeUs = 1 / (PWMFrequency) * (Value / 100) * 1000000;
             // The cast truncates, so anything from 1000 µs upward is shown in ms.
-            if ((int)period >= 1000)
+            if ((int)onTimeUs >= 1000)
             {
-                period = period / 1000;
-                labelPWMDC_ECCP2_V0.Text = string.Format("{0:0.00}", Value) + "%" + "\r\n\r\n" + string.Format("{0:0.00}", period) + "ms";
+                onTimeUs = onTimeUs / 1000;
+                labelPWMDC_ECCP2_V0.Text = string.Format("{0:0.00}", Value) + "%" + "\r\n\r\n" + string.Format("{0:0.00}", onTimeUs) + "ms";
             }
             else
             {
-                labelPWMDC_ECCP2_V0.Text = string.Format("{0:0.00}", Value) + "%" + "\r\n\r\n" + string.Format("{0:0.00}", period) + "µs";
+                labelPWMDC_ECCP2_V0.Text = string.Format("{0:0.00}", Value) + "%" + "\r\n\r\n" + string.Format("{0:0.00}", onTimeUs) + "µs";
             }
             MainForm.SP.eccp2_v0.CCPR2L = (trackBarPWM_ECCP2_V0.Value>>2) & 0xFF;
             // Keep bits 7:6 and 3:0 (mask 0xCF) and clear bits 5:4, so that the two low bits of

@@ -167,7 +167,7 @@ namespace SelraRex
         {
             if (MainForm.SP.timer3_v4.enableCCPAppend)
             {
-                double PWMPeriod, DutyCycleResolutionBits, StepSize, PeriodMicro;
+                double resolutionBits, dutySteps, StepSize, PeriodMicro;
                 // Both timer-select bits clear means the Timer 1/Timer 2 pair is used. Any other
                 // setting uses Timer 3/Timer 4 for PWM and compare.
                 if (!MainForm.SP.timer3_v4.T3CON_BITS["T3CCP2"] & !MainForm.SP.timer3_v4.T3CON_BITS["T3CCP1"])
@@ -176,27 +176,27 @@ namespace SelraRex
                     {
                         PWMFrequency = MainForm.SP.timer2_v0.desiredFrequency;
                         PeriodMicro = (1 / PWMFrequency) * 1000000;
-                        PWMPeriod = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
+                        resolutionBits = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
                         StepSize = (1 / PWMFrequency) * 1000000;
                         trackBarPWM_ECCP3_V0.Enabled = true;
                         // The resolution in bits is log2(Fosc / Fpwm), rounded and capped at 10 to
                         // match the 10-bit duty register. For example, 16 MHz / 15625 Hz = 1024
                         // gives 10 bits.
-                        PWMPeriod = System.Math.Log(PWMPeriod) / System.Math.Log(2);
-                        PWMPeriod = System.Math.Round(PWMPeriod, MidpointRounding.AwayFromZero);
-                        if (PWMPeriod > 10)
+                        resolutionBits = System.Math.Log(resolutionBits) / System.Math.Log(2);
+                        resolutionBits = System.Math.Round(resolutionBits, MidpointRounding.AwayFromZero);
+                        if (resolutionBits > 10)
                         {
-                            PWMPeriod = 10;
+                            resolutionBits = 10;
                         }
-                        DutyCycleResolutionBits = (System.Math.Pow(2, PWMPeriod));
-                        StepSize = StepSize / DutyCycleResolutionBits;
+                        dutySteps = (System.Math.Pow(2, resolutionBits));
+                        StepSize = StepSize / dutySteps;
                         // The slider spans one period, 4 * (PR2 + 1) duty counts within the 10-bit
                         // field, so 100% duty equals the maximum.
                         trackBarPWM_ECCP3_V0.Maximum = Math.Min(4 * (MainForm.SP.timer2_v0.PR2 + 1), 1023);
-                        DutyCycleResolutionBits = (1 / DutyCycleResolutionBits) * 100;
-                        richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", PWMPeriod) + "bits" +
+                        dutySteps = (1 / dutySteps) * 100;
+                        richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", resolutionBits) + "bits" +
                              "\r\nFrequency : " + PWMFrequency.ToString() + "Hz" +
-                             "\r\nStep size   : " + string.Format("{0:0.00}", DutyCycleResolutionBits) + "%" +
+                             "\r\nStep size   : " + string.Format("{0:0.00}", dutySteps) + "%" +
                              "\r\nPeriod       : " + string.Format("{0:0.00}", PeriodMicro) + "µs" +
                              "\r\nStep size   : " + string.Format("{0:0.000}", StepSize) + "µs";
                         // Starts at 100% duty, and the scroll handler right after it writes the
@@ -228,22 +228,22 @@ namespace SelraRex
                     {
                         PWMFrequency = MainForm.SP.timer4_v1.desiredFrequency;
                         PeriodMicro = (1 / PWMFrequency) * 1000000;
-                        PWMPeriod = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
+                        resolutionBits = (MainForm.SP.MicrocontrollerOscillatorFrequency / (PWMFrequency));
                         StepSize = (1 / PWMFrequency) * 1000000;
                         trackBarPWM_ECCP3_V0.Enabled = true;
-                        PWMPeriod = System.Math.Log(PWMPeriod) / System.Math.Log(2);
-                        PWMPeriod = System.Math.Round(PWMPeriod, MidpointRounding.AwayFromZero);
-                        if (PWMPeriod > 10)
+                        resolutionBits = System.Math.Log(resolutionBits) / System.Math.Log(2);
+                        resolutionBits = System.Math.Round(resolutionBits, MidpointRounding.AwayFromZero);
+                        if (resolutionBits > 10)
                         {
-                            PWMPeriod = 10;
+                            resolutionBits = 10;
                         }
-                        DutyCycleResolutionBits = (System.Math.Pow(2, PWMPeriod));
-                        StepSize = StepSize / DutyCycleResolutionBits;
+                        dutySteps = (System.Math.Pow(2, resolutionBits));
+                        StepSize = StepSize / dutySteps;
                         trackBarPWM_ECCP3_V0.Maximum = Math.Min(4 * (MainForm.SP.timer4_v1.PR4 + 1), 1023);
-                        DutyCycleResolutionBits = (1 / DutyCycleResolutionBits) * 100;
-                        richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", PWMPeriod) + "bits" +
+                        dutySteps = (1 / dutySteps) * 100;
+                        richTextBoxPWM_ECCP3_V0.Text = "Resolution : " + string.Format("{0:0}", resolutionBits) + "bits" +
                                 "\r\nFrequency : " + PWMFrequency.ToString() + "Hz" +
-                                "\r\nStep size   : " + string.Format("{0:0.00}", DutyCycleResolutionBits) + "%" +
+                                "\r\nStep size   : " + string.Format("{0:0.00}", dutySteps) + "%" +
                                 "\r\nPeriod       : " + string.Format("{0:0.00}", PeriodMicro) + "µs" +
                                 "\r\nStep size   : " + string.Format("{0:0.000}", StepSize) + "µs";
                         trackBarPWM_ECCP3_V0.Value = trackBarPWM_ECCP3_V0.Maximum;

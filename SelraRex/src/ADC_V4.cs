@@ -95,7 +95,7 @@ namespace SelraRex
         public string ADCON0_ADCS1_ADCS0_COMMENT()
         {
 
-            string withAt = "";
+            string registerText = "";
             string CON0 = "";
             bool BIT1 = false;
             bool BIT0 = false;
@@ -118,16 +118,16 @@ namespace SelraRex
             CON0 = BIT1.ToString() + "_" + BIT0.ToString();
             if (ADCON0_ADCS1_ADCS0.ContainsKey(CON0))
             {
-                withAt = FS + ADCON0_ADCS1_ADCS0[CON0] + CRLF;
+                registerText = FS + ADCON0_ADCS1_ADCS0[CON0] + CRLF;
             }
 
-            return withAt;
+            return registerText;
         }
 
         public string ADCON0_CHS2_CHS1_CHS0_COMMENT()
         {
 
-            string withAt = "";
+            string registerText = "";
             string CON0 = "";
             bool BIT2 = false;
             bool BIT1 = false;
@@ -151,10 +151,10 @@ namespace SelraRex
             CON0 = BIT2.ToString() + "_" + BIT1.ToString() + "_" + BIT0.ToString();
             if (ADCON0_CHS2_CHS1_CHS0.ContainsKey(CON0))
             {
-                withAt = FS + ADCON0_CHS2_CHS1_CHS0[CON0] + CRLF;
+                registerText = FS + ADCON0_CHS2_CHS1_CHS0[CON0] + CRLF;
             }
 
-            return withAt;
+            return registerText;
         }
 
         /// <summary>
@@ -222,14 +222,14 @@ namespace SelraRex
 
         public string ADCON0_BIT_COMMENT(string bitNameDescription)
         {
-            string withAt = "";
+            string registerText = "";
             if (ADCON0_BITS_COMMENTS.ContainsKey(bitNameDescription))
             {
 
-                withAt = FS + ADCON0_BITS_COMMENTS[bitNameDescription]+ CRLF;
+                registerText = FS + ADCON0_BITS_COMMENTS[bitNameDescription]+ CRLF;
 
             }
-            return withAt;
+            return registerText;
         }
 
         /// <summary>
@@ -239,41 +239,41 @@ namespace SelraRex
         public string ADCON0_COMMENT(string bitNameState)
         {
 
-            string withAt = "";
+            string registerText = "";
             if (ADCON0_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 bool state;
                 ADCON0_BITS.TryGetValue(bitNameState, out state);
                 if (state)
                 {
-                    withAt = FS + ADCON0_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
+                    registerText = FS + ADCON0_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
                 }
                 else
                 {
-                    withAt = FS + ADCON0_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
+                    registerText = FS + ADCON0_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
                 }
             }
-            return withAt;
+            return registerText;
         }
 
         public string ADCON0_CODE(string bitNameState)
         {
 
-            string withAt = "";
+            string registerText = "";
             // The key check uses the description table, not ADCON0_BITS, so both tables must hold
             // the same names or the indexer below throws.
             if (ADCON0_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 if (ADCON0_BITS[bitNameState])
                 {
-                    withAt = bitNameState + " = 1;" + CRLF;
+                    registerText = bitNameState + " = 1;" + CRLF;
                 }
                 else
                 {
-                    withAt = bitNameState + " = 0;" + CRLF;
+                    registerText = bitNameState + " = 0;" + CRLF;
                 }
             }
-            return withAt;
+            return registerText;
         }
 
     //ADCON1: A/D Control Register
@@ -322,7 +322,7 @@ namespace SelraRex
         public string ADCON1_PCFG2_PCFG1_PCFG0_COMMENT()
         {
 
-            string withAt = "";
+            string registerText = "";
             string CON1 = "";
             bool _PCFG2 = false;
             bool _PCFG1 = false;
@@ -347,10 +347,10 @@ namespace SelraRex
             CON1 = _PCFG2.ToString() + "_" + _PCFG1.ToString() + "_" + _PCFG0.ToString();
             if (ADCON1_PCFG2_PCFG1_PCFG0.ContainsKey(CON1))
             {
-                withAt = FS + ADCON1_PCFG2_PCFG1_PCFG0[CON1] + CRLF;
+                registerText = FS + ADCON1_PCFG2_PCFG1_PCFG0[CON1] + CRLF;
             }
 
-            return withAt;
+            return registerText;
         }
 
         /// <summary>
@@ -412,54 +412,54 @@ namespace SelraRex
 
         public string ADCON1_BIT_COMMENT(string bitNameDescription)
         {
-            string withAt = "";
+            string registerText = "";
             if (ADCON1_BITS_COMMENTS.ContainsKey(bitNameDescription))
             {
 
-                withAt = FS + ADCON1_BITS_COMMENTS[bitNameDescription] + CRLF;
+                registerText = FS + ADCON1_BITS_COMMENTS[bitNameDescription] + CRLF;
 
             }
-            return withAt;
+            return registerText;
         }
 
         public string ADCON1_COMMENT(string bitNameState)
         {
 
-            string withAt = "";
+            string registerText = "";
             if (ADCON1_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 bool state;
                 ADCON1_BITS.TryGetValue(bitNameState, out state);
                 if (state)
                 {
-                    withAt = FS + ADCON1_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
+                    registerText = FS + ADCON1_BITS_COMMENTS_TRUE[bitNameState] + CRLF;
                 }
                 else
                 {
-                    withAt = FS + ADCON1_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
+                    registerText = FS + ADCON1_BITS_COMMENTS_FALSE[bitNameState] + CRLF;
                 }
             }
-            return withAt;
+            return registerText;
         }
 
         public string ADCON1_CODE(string bitNameState)
         {
 
-            string withAt = "";
+            string registerText = "";
             // The existence check goes through ADCON1_BITS_COMMENTS, so every name there must also
             // be a key of ADCON1_BITS.
             if (ADCON1_BITS_COMMENTS.ContainsKey(bitNameState))
             {
                 if (ADCON1_BITS[bitNameState])
                 {
-                    withAt = bitNameState + " = 1;" + CRLF;
+                    registerText = bitNameState + " = 1;" + CRLF;
                 }
                 else
                 {
-                    withAt = bitNameState + " = 0;" + CRLF;
+                    registerText = bitNameState + " = 0;" + CRLF;
                 }
             }
-            return withAt;
+            return registerText;
         }
 
         public string portConfigurationDisplay = "";

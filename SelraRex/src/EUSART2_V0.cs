@@ -614,16 +614,6 @@ namespace SelraRex
         private int registersBR;
         #endregion
 
-        private int BR_REGISTER(double value)
-        {
-            int reg = Math.Max(0, (int)Math.Round(value));
-            if (!BAUDCON2_BITS["BRG162"])
-            {
-                reg = Math.Min(reg, 0xFF);
-            }
-            return reg;
-        }
-
         public void Calculate_EUSART2_V0(bool byteBit)
         {
             string up = "/////////////EUSART/////////////" + CRLF;
@@ -644,6 +634,7 @@ namespace SelraRex
                 calculatedBR = 0;
                 errorBR = 0;
                 registersBR = 0;
+                int maxBR = BAUDCON2_BITS["BRG162"] ? int.MaxValue : 0xFF;
                 #region baud_rate_calculation
 
                 //Calculation
@@ -653,7 +644,7 @@ namespace SelraRex
                     // Low speed asynchronous mode divides the oscillator by 64. Example: MainOSC
                     // 16000000 and desiredBR 9600 give 16000000/614400 - 1 = 25.04, which rounds
                     // to 25, and the actual rate is 16000000/(64*26) = 9615.
-                    registersBR = BR_REGISTER(MainOSC / (64 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (64 * desiredBR) - 1)));
                     // Integer division truncates the rate. The cast applies to MainOSC alone,
                     // before the division, so any fraction in the oscillator value is dropped too.
                     calculatedBR = (int)MainOSC / (64 * (registersBR + 1));
@@ -663,7 +654,7 @@ namespace SelraRex
                     // Reached only in asynchronous mode when BRG162 and BRGH2 differ, so exactly
                     // one of them is set; the divisor is 16. Example: 16000000/(16*9600) - 1 =
                     // 103.17, which rounds to 103, giving 16000000/(16*104) = 9615.
-                    registersBR = BR_REGISTER(MainOSC / (16 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (16 * desiredBR) - 1)));
                     calculatedBR = (int)MainOSC / (16 * (registersBR + 1));
                 }
                 else if ((TXSTA2_BITS["SYNC2"]) | (!TXSTA2_BITS["SYNC2"] & BAUDCON2_BITS["BRG162"] & TXSTA2_BITS["BRGH2"]))
@@ -671,7 +662,7 @@ namespace SelraRex
                     // Covers every synchronous setup and asynchronous mode with both BRG162 and
                     // BRGH2 set, using a divisor of 4. Example: 16000000/(4*9600) - 1 = 415.67,
                     // which rounds to 416, giving 16000000/(4*417) = 9592.
-                    registersBR = BR_REGISTER(MainOSC / (4 * desiredBR) - 1);
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (4 * desiredBR) - 1)));
                     calculatedBR = (int)MainOSC / (4 * (registersBR + 1));
                 }
 

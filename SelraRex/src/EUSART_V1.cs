@@ -634,13 +634,6 @@ namespace SelraRex
         #endregion
 
         #region Calculate
-        //Rounds the register value, keeping it at least 0 and within 255 in 8-bit mode.
-        private int ClampRegisterBR(double value)
-        {
-            int reg = Math.Max(0, (int)Math.Round(value));
-            return BAUDCON_BITS["BRG16"] ? reg : Math.Min(reg, 0xff);
-        }
-
         /// <summary>
         /// Builds the C initialisation text from the current bit states, MainOSC and desiredBR, and
         /// stores it in EUSART_V1_CODE.
@@ -669,12 +662,13 @@ namespace SelraRex
                 calculatedBR = 0;
                 errorBR = 0;
                 registersBR = 0;
+                int maxBR = BAUDCON_BITS["BRG16"] ? int.MaxValue : 0xFF;
 
                 if (!TXSTA_BITS["SYNC"]&(!BAUDCON_BITS["BRG16"]&!TXSTA_BITS["BRGH"]))
                 {
                     // Asynchronous with BRG16=0 and BRGH=0 divides by 64. Example: MainOSC 16 MHz
                     // and 9600 bit/s give 16000000/614400 - 1 = 25.04, which rounds to 25.
-                    registersBR = ClampRegisterBR((MainOSC / (64*desiredBR) - 1));
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (64*desiredBR) - 1)));
                     // The rate is recomputed from the rounded register value, so it differs from
                     // desiredBR. Example: 16000000/(64*26) = 9615 bit/s. The cast truncates
                     // MainOSC to whole Hz before the integer division.
@@ -682,12 +676,12 @@ namespace SelraRex
                 }
                 else if (!TXSTA_BITS["SYNC"]&((BAUDCON_BITS["BRG16"] == TXSTA_BITS["BRGH"])==false))
                 {
-                    registersBR = ClampRegisterBR((MainOSC / (16 * desiredBR) - 1));
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (16 * desiredBR) - 1)));
                     calculatedBR = ((int)MainOSC / (16 * (registersBR + 1)));
                 }
                 else if (TXSTA_BITS["SYNC"]|((!TXSTA_BITS["SYNC"])&(BAUDCON_BITS["BRG16"])&(TXSTA_BITS["BRGH"])))
                 {
-                    registersBR = ClampRegisterBR((MainOSC / (4 * desiredBR) - 1));
+                    registersBR = Math.Min(maxBR, Math.Max(0, (int)Math.Round(MainOSC / (4 * desiredBR) - 1)));
                     calculatedBR = ((int)MainOSC / (4 * (registersBR + 1)));
                 }
                 CODE += "//Goal Baud Rate " + (int)desiredBR + "[bit/s]\r\n";

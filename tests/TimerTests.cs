@@ -184,13 +184,8 @@ namespace Diviner.Tests
         public void AnEmptyUnitBoxCountsTheInputInHz(string version, string model, string mhz, string input, string unit, string flag)
         {
             var panel = Open(version, model, mhz);
-            string v = panel.GetType().Name, hz = Hz(input, unit).ToString();
-            App.Do(() =>
-            {
-                App.Find<ComboBox>(panel, "comboBoxUnits" + v).SelectedIndex = -1;
-                App.Find<TextBox>(panel, "textBoxInput" + v).Text = hz;
-                App.Find<Button>(panel, "buttonCalc" + v).PerformClick();
-            });
+            string hz = Hz(input, unit).ToString();
+            Calculate(panel, hz, null);
 
             AssertTiming(version, App.Code, double.Parse(mhz) * 1e6 / 4, double.Parse(hz));
         }

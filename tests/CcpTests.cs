@@ -41,6 +41,9 @@ namespace Diviner.Tests
             Mode(c, "PWM");
             App.Do(() => Slide(Get<TrackBar>(c, "trackBarPWM_"), Get<TrackBar>(c, "trackBarPWM_").Maximum / 4));
             Assert.StartsWith("25.00%", App.Do(() => Get<Label>(c, "labelPWMDC_").Text));
+            // Another tab and back, without fetching the timer's values again, keeps that duty.
+            Tab(c, "Capture");
+            Tab(c, "PWM");
             App.Click(c, "buttonCalc_" + cls);
             // Both frequencies take the 1:4 prescaler at 20 MHz, and 4 * (PR + 1) = FOSC / (FPWM * prescale).
             Assert.Equal((int)(0.25 * 20e6 / (pwmHz * 4)), Reg("CCPR" + n + "L") << 2 | Reg("DC" + n + "B1") << 1 | Reg("DC" + n + "B0"));
@@ -49,10 +52,11 @@ namespace Diviner.Tests
             Assert.True(App.Do(() => App.Main.moduleForm.checkedListBoxSelectModule.GetItemChecked(App.Main.moduleForm.listBoxSelectModule.Items.IndexOf(module))));
 
             Mode(c, "Compare");
-            App.Do(() => Get<RadioButton>(c, "radioButtonCompareSoftwareInterrupt_").Checked = true);
             App.Click(c, "buttonCompareGetValues_" + cls);
             // 0.5 ms at FOSC/4 = 5 MHz (100 Hz needs no prescaler): the match comes 2500 counts before the overflow.
             App.Do(() => Slide(Get<TrackBar>(c, "trackBarCompare_"), 2500));
+            // A compare option picked after the slider keeps its value.
+            App.Do(() => Get<RadioButton>(c, "radioButtonCompareSoftwareInterrupt_").Checked = true);
             Assert.EndsWith("0.500ms", App.Do(() => Get<Label>(c, "labelCompareValueUnits_").Text));
             App.Answer = DialogResult.Yes;
             try { App.Click(c, "buttonCalc_" + cls); } finally { App.Answer = DialogResult.OK; }
@@ -129,6 +133,8 @@ namespace Diviner.Tests
                     Get<RadioButton>(c, "radioButtonPWMHalfBridgeOutput_").Checked = true;
                     Slide(Get<TrackBar>(c, "trackBarPWMDBDelay_"), Get<TrackBar>(c, "trackBarPWMDBDelay_").Maximum);
                 });
+                Tab(c, "Capture");
+                Tab(c, "PWM");
                 App.Click(c, "buttonCalc_" + cls);
                 // The delay counts FOSC/4 cycles: 127 * 4 / 20 MHz = 25.4 µs.
                 Assert.Equal(127, Enumerable.Range(0, 7).Sum(i => Reg(delayBit + i) << i));
@@ -163,11 +169,16 @@ namespace Diviner.Tests
         /// <summary>Selects the mode's tab and, for PWM, fetches the timer's values.</summary>
         static void Mode(Control c, string tab)
         {
+            Tab(c, tab);
+            if (tab == "PWM") App.Do(() => All(Get<TabPage>(c, "tabPagePWM_")).OfType<Button>().Single(b => b.Name.StartsWith("buttonPWMValues")).PerformClick());
+        }
+
+        static void Tab(Control c, string tab)
+        {
             App.Do(() =>
             {
                 var page = Get<TabPage>(c, "tabPage" + tab + "_");
                 ((TabControl)page.Parent).SelectedTab = page;
-                if (tab == "PWM") All(page).OfType<Button>().Single(b => b.Name.StartsWith("buttonPWMValues")).PerformClick();
             });
         }
 

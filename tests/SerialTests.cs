@@ -110,6 +110,26 @@ namespace Diviner.Tests
             finally { App.Answer = DialogResult.OK; }
         }
 
+        [Fact]
+        public void SingleReceiveIsEnabledWhenContinuousReceiveIsOff()
+        {
+            Pick("877A", "20");
+            var c = Open("USART_V0", "USART");
+            string code = App.Do(() =>
+            {
+                App.Find<RadioButton>(c, "radioButtonMaster_USART_V0").Checked = true;
+                App.Find<CheckBox>(c, "checkBoxReceive_USART_V0").Checked = true;
+                App.Find<CheckBox>(c, "checkBoxEnablesSingleReceive_USART_V0").Checked = true;
+                App.Find<TextBox>(c, "textBoxBaudRate_USART_V0").Text = "57600";
+                App.Find<Button>(c, "buttonCalculate_USART_V0").PerformClick();
+                // The next test's new control finds the class asynchronous again.
+                App.Find<RadioButton>(c, "radioButtonAsynch_USART_V0").Checked = true;
+                return App.Main.dicCodeSet["USART"];
+            });
+            Assert.Equal(1, Val(code, "SREN"));
+            Assert.Equal(0, Val(code, "CREN"));
+        }
+
         /// <summary>Picks another model first, so that picking this one always cleans all modules.</summary>
         private static void Pick(string model, string mhz)
         {

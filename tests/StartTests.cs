@@ -30,6 +30,13 @@ namespace Diviner.Tests
             Assert.Equal("20", App.Do(() => App.Main.textBoxInputOscillatorFrequency.Text));
             Assert.Equal(20000000, App.Do(() => App.Main.MicrocontrollerOscillatorFrequency));
             App.Do(() => App.Main.checkBoxCancelErrors.Checked = false);
+
+            // A model whose row holds no maximum takes the frequency as it is.
+            var row = App.Do(() => App.Main.dbFamilyID.dbDataSet.Tables["PICDB"].Rows[App.Main.comboBoxSelectModel.SelectedIndex]);
+            App.Do(() => row["MaxOCS"] = System.DBNull.Value);
+            try { App.Do(() => App.Main.textBoxInputOscillatorFrequency.Text = "64"); }
+            finally { App.Do(() => row["MaxOCS"] = "20"); }
+            Assert.Equal(64000000, App.Do(() => App.Main.MicrocontrollerOscillatorFrequency));
         }
     }
 }

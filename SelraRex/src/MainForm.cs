@@ -353,7 +353,9 @@ namespace SelraRex
             {
                 OSCValidateMask = false;
             }
-            else if (inputOSCFreq >= double.Parse(dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["MaxOCS"].ToString()) + .0001)
+            // An empty MaxOCS sets no limit, as in labelMAXOSCFrequencyChange.
+            else if (dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["MaxOCS"].ToString() != ""
+                && inputOSCFreq >= double.Parse(dbFamilyID.dbDataSet.Tables["PICDB"].Rows[comboBoxSelectModel.SelectedIndex]["MaxOCS"].ToString()) + .0001)
             {
                 if (!checkBoxCancelErrors.Checked)
                 {

@@ -556,8 +556,8 @@ namespace SelraRex
                         "//TXREG = X;" + CRLF;
             }
 
-            // The reception block runs when either CREN or SREN is set, but it only writes CREN,
-            // so an SREN-only setup prints CREN = 0.
+            // The reception block runs when either CREN or SREN is set. SREN is written only when
+            // CREN is clear, as continuous reception takes over otherwise.
             if (RCSTA_BITS["CREN"] | RCSTA_BITS["SREN"])//Reception enabled
             {
                 line += CRLF + "//Reception configuration :" + CRLF;
@@ -578,6 +578,11 @@ namespace SelraRex
                     }
                 }
 
+                if (!RCSTA_BITS["CREN"])
+                {
+                    line += RCSTA_COMMENT("SREN") +
+                            RCSTA_CODE("SREN");
+                }
                 line += RCSTA_COMMENT("CREN") +
                         RCSTA_CODE("CREN");
 

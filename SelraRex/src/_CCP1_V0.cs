@@ -145,10 +145,16 @@ namespace SelraRex
                 {
                     MainForm.SP.ccp1_v0.CCP1CON = MainForm.SP.ccp1_v0.CCP1CON + 11;
                 }
+                // CCPR1H:CCPR1L were cleared above
+                if (trackBarCompare_CCP1_V0.Enabled)
+                    trackBarCompare_CCP1_V0_Scroll(null, null);
             }
             else if (tabControlModes_CCP1_V0.SelectedTab == tabPagePWM_CCP1_V0)
             {
                 MainForm.SP.ccp1_v0.CCP1CON = MainForm.SP.ccp1_v0.CCP1CON + 12;
+                // The duty bits were cleared above
+                if (trackBarPWM_CCP1_V0.Enabled)
+                    trackBarPWM_CCP1_V0_Scroll(null, null);
             }
         }
 

@@ -569,10 +569,14 @@ namespace SelraRex
 				else if (radioButtonCompareInitializeCCP1PinLow_CCP1_V1.Checked) MainForm.SP.ccp1_v1.CCP1CON += 8;
 				else if (radioButtonCompareInitializeCCP1PinHigh_CCP1_V1.Checked) MainForm.SP.ccp1_v1.CCP1CON += 9;
 				else if (radioButtonComapreTriggerSpecialEvent_CCP1_V1.Checked) MainForm.SP.ccp1_v1.CCP1CON += 11;
+				// CCPR1H:CCPR1L were cleared above
+				if (trackBarCompare_CCP1_V1.Enabled) trackBarCompare_CCP1_V1_Scroll(null,null);
 			}
 			else if (tabControlModes_CCP1_V1.SelectedTab == tabPagePWM_CCP1_V1)
 			{
 				MainForm.SP.ccp1_v1.CCP1CON += 12;
+				// The duty bits were cleared above
+				if (trackBarPWM_CCP1_V1.Enabled) trackBarPWM_CCP1_V1_Scroll(null,null);
 			}
 		}
 		private void buttonCompareGetValues_CCP1_V1_Click(object sender, System.EventArgs e)

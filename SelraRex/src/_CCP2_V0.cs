@@ -55,8 +55,8 @@ namespace SelraRex
         /*  Mode configuration when switching between tabs or radio buttons */
         private void Mode_Select()
         {
-            // CCP2CON is rebuilt from zero each time, so the += below add to a clean register. Any
-            // duty-cycle low bits set earlier by the PWM track bar are lost here.
+            // CCP2CON is rebuilt from zero each time, so the += below add to a clean register. The
+            // compare value and the duty bits are cleared too, and written again from the sliders.
             MainForm.SP.ccp2_v0.CCP2_V0_CLEAR();
             if (tabControlModes_CCP2_V0.SelectedTab == tabPageCapture_CCP2_V0)
             {
@@ -102,12 +102,16 @@ namespace SelraRex
                 {
                     MainForm.SP.ccp2_v0.CCP2CON += 11;					//Compare mode, trigger special event: RESET TMR1, start A/D			
                 }
+                if (trackBarCompare_CCP2_V0.Enabled)
+                    trackBarCompare_CCP2_V0_Scroll(null, null);
             }
             else if (tabControlModes_CCP2_V0.SelectedTab == tabPagePWM_CCP2_V0)
             {
                 // 12 sets both top mode bits, which Calculate_CCP2_V0 treats as PWM and so skips
                 // the CCP2 interrupt descriptions.
                 MainForm.SP.ccp2_v0.CCP2CON += 12;  					//PWM mode
+                if (trackBarPWM_CCP2_V0.Enabled)
+                    trackBarPWM_CCP2_V0_Scroll(null, null);
             }
         }
 

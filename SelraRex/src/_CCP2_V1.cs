@@ -82,12 +82,17 @@ namespace SelraRex
                     MainForm.SP.ccp2_v1.CCP2CON += 0x09;
                 else if (radioButtonComapreTriggerSpecialEvent_CCP2_V1.Checked)
                     MainForm.SP.ccp2_v1.CCP2CON += 0x0B;
+                // CCPR2H:CCPR2L were cleared above
+                if (trackBarCompare_CCP2_V1.Enabled == true)
+                    trackBarCompare_CCP2_V1_Scroll(null, null);
             }
             else if (tabControlModes_CCP2_V1.SelectedTab == tabPagePWM_CCP2_V1)
             {
-                // PWM mode sets only the mode value here; the duty bits are added later by the PWM
-                // scroll handler.
+                // PWM mode sets only the mode value here; the duty bits are added by the PWM
+                // scroll handler, run again here once the timer's values were fetched.
                 MainForm.SP.ccp2_v1.CCP2CON += 0x0C;
+                if (trackBarPWM_CCP2_V1.Enabled == true)
+                    trackBarPWM_CCP2_V1_Scroll(null, null);
             }
         }
 

@@ -77,9 +77,17 @@ namespace SelraRex
                     MainForm.SP.ccp3_v0.CCP3CON += 8;
                 else if (radioButtonCompareInitializeCCP3PinHigh_CCP3_V0.Checked) //CCP3M<3:0> = 1001 G_COMPARE_INITIALIZE_CCP3_PIN_HIGH
                     MainForm.SP.ccp3_v0.CCP3CON += 9;
+                // CCPR3H:CCPR3L were cleared above
+                if (trackBarCompare_CCP3_V0.Enabled)
+                    trackBarCompare_CCP3_V0_Scroll(null, null);
             }
             else if (tabControlModes_CCP3_V0.SelectedTab == tabPagePWM_CCP3_V0)
+            {
                 MainForm.SP.ccp3_v0.CCP3CON += 12; //CCP3M<3:0> = 1100 G_PWM
+                // The duty bits were cleared above
+                if (trackBarPWM_CCP3_V0.Enabled)
+                    trackBarPWM_CCP3_V0_Scroll(null, null);
+            }
         }
 
         #region CompareTAB

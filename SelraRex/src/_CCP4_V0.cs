@@ -722,11 +722,17 @@ namespace SelraRex
                 {
                     MainForm.SP.ccp4_v0.CCP4CON += 0xB;
                 }
+                //CCPR4H:CCPR4L were cleared above
+                if (trackBarCompare_CCP4_V0.Enabled)
+                    trackBarCompare_CCP4_V0_Scroll(null, null);
             }
             //if PWM mode is selected set value ccp4con register
             else if (tabControlModes_CCP4_V0.SelectedTab == tabPagePWM_CCP4_V0)
             {
                 MainForm.SP.ccp4_v0.CCP4CON += 0xC;
+                //the duty bits were cleared above
+                if (trackBarPWM_CCP4_V0.Enabled)
+                    trackBarPWM_CCP4_V0_Scroll(null, null);
             }
         }
         #endregion

@@ -91,10 +91,18 @@ namespace SelraRex
                                 else
                                     if (radioButtonComapreTriggerSpecialEvent_CCP5_V0.Checked)
                                         MainForm.SP.ccp5_v0.CCP5CON += 0x0B;
+                    // CCPR5H:CCPR5L were cleared above
+                    if (trackBarCompare_CCP5_V0.Enabled)
+                        trackBarCompare_CCP5_V0_Scroll(null, null);
                 }
                 else
                     if (tabControlModes_CCP5_V0.SelectedTab == tabPagePWM_CCP5_V0)//PWM
+                    {
                         MainForm.SP.ccp5_v0.CCP5CON += 0x0C;
+                        // The duty bits were cleared above
+                        if (trackBarPWM_CCP5_V0.Enabled)
+                            trackBarPWM_CCP5_V0_Scroll(null, null);
+                    }
         }
         #endregion 
 

@@ -46,7 +46,9 @@ namespace SelraRex
         }
         /// <summary>
         /// Rebuilds CCP1CON from scratch for the active tab. Every change of tab or radio button
-        /// clears the register state and adds the mode value for the selected option.
+        /// clears the register state and adds the mode value for the selected option, then applies
+        /// again the compare value or the PWM duty, output and dead-band settings that the clear
+        /// dropped.
         /// </summary>
         void Mode_Select()
         {
@@ -96,14 +98,22 @@ namespace SelraRex
                 {
                     MainForm.SP.eccp1_v1.CCP1CON += 11;
                 }
+                // CCPR1H:CCPR1L were cleared above
+                if (trackBarCompare_ECCP1_V1.Enabled == true)
+                    trackBarCompare_ECCP1_V1_Scroll(null, null);
             }
             // PWM Operating Modes : CCP1CON => 12
             else if (tabControlModes_ECCP1_V1.SelectedTab == tabPagePWM_ECCP1_V1)
             {
-                // PWM mode value 12 puts 11 in bits 3:2. Polarity, bridge mode and duty bits are
-                // added later by PWMconfiguaration and the duty slider, and those are lost
-                // whenever this method clears the register again.
+                // PWM mode value 12 puts 11 in bits 3:2. Polarity, bridge mode and duty bits come
+                // from PWMconfiguaration and the duty slider, run again here once the timer's
+                // values were fetched.
                 MainForm.SP.eccp1_v1.CCP1CON += 12;
+                if (groupBoxPWMDutyCycle_ECCP1_V1.Enabled == true)
+                {
+                    trackBarPWM_ECCP1_V1_Scroll(null, null);
+                    PWMconfiguaration(null, null);
+                }
             }
         }
         // Compare Operating Modes

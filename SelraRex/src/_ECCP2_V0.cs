@@ -99,13 +99,21 @@ namespace SelraRex
                 {
                     MainForm.SP.eccp2_v0.CCP2CON += 0x0B;
                 }
+                // CCPR2H:CCPR2L were cleared above
+                if (trackBarCompare_ECCP2_V0.Enabled)
+                    trackBarCompare_ECCP2_V0_Scroll(null, null);
             }
             else if (tabControlModes_ECCP2_V0.SelectedTab == tabPagePWM_ECCP2_V0)
             {
                 // PWM mode bits 0x0C are set here. The handlers that follow mask around bits 3:2,
                 // so this value survives their updates.
                 MainForm.SP.eccp2_v0.CCP2CON += 0x0C; // To initially configure CCPxCON to avoid 'in scope' errors
-
+                // Duty, output and dead-band settings were cleared above
+                if (groupBoxPWMDutyCycle_ECCP2_V0.Enabled)
+                {
+                    trackBarPWM_ECCP2_V0_Scroll(null, null);
+                    PWMconfiguaration(null, null);
+                }
             }
         }
 

@@ -66,12 +66,21 @@ namespace SelraRex
                     MainForm.SP.eccp3_v0.CCP3CON += 0x09;
                 else if (radioButtonComapreTriggerSpecialEvent_ECCP3_V0.Checked)
                     MainForm.SP.eccp3_v0.CCP3CON += 0x0B;
+                // CCPR3H:CCPR3L were cleared above
+                if (trackBarCompare_ECCP3_V0.Enabled)
+                    trackBarCompare_ECCP3_V0_Scroll(null, null);
             }
             else if (tabControlModes_ECCP3_V0.SelectedTab == tabPagePWM_ECCP3_V0)//PWM SELECTED
             {
-                // Only the PWM mode bits are set here. Duty, polarity and bridge bits come from
-                // the PWM handlers, which must run after this.
+                // The PWM mode bits are set here. Duty, polarity and bridge bits come from the PWM
+                // handlers, which must run after this, as they do here once the timer's values
+                // were fetched.
                 MainForm.SP.eccp3_v0.CCP3CON += 0x0C;
+                if (groupBoxPWMDutyCycle_ECCP3_V0.Enabled)
+                {
+                    trackBarPWM_ECCP3_V0_Scroll(null, null);
+                    PWMconfiguaration(null, null);
+                }
             }
         }//Set CCP3CON to selected mode !!
         private void tabControlModes_ECCP3_V0_Selected(object sender, TabControlEventArgs e)
